@@ -1,0 +1,10 @@
+namespace Com.HP.App.HPAppTools
+{
+    public interface IPrintablePage
+    {
+        /// <summary>
+        /// Prints the current page.
+        /// </summary>
+        void PrintPage();
+    }
+}

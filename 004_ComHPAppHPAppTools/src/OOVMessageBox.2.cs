@@ -1,0 +1,24 @@
+using Com.HP.App.HPToolkit.HPDevice;
+
+namespace Com.HP.App.HPAppTools
+{
+    /// <summary>
+    /// Sets which buttons the message box shows.
+    /// </summary>
+    public enum OOVMessageBoxButtons
+    {
+        Ok,
+        OkCancel,
+        YesNo
+    }
+
+    public enum OOVMessageBoxImageType
+    {
+        None,
+        Warning,
+        Error,
+        NotAllowed,
+        Question,
+        Information
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Com.HP.App.HPTools.LogTools;
+
+namespace Com.HP.App.Device.Communication
+{
+    /// <summary>
+    /// Simulated HTTP communication with a printer, which answers GET requests
+    /// with the contents of local files.
+    /// </summary>
+    public class HttpCommunicationSimulator : IHttpCommunication
+    {
+        #region Constructors
+
+        /// <summary>
+        /// No state is held; every request is answered from the file system relative to the current
+        /// directory.
+        /// </summary>
+        public HttpCommunicationSimulator()
+        {
+        }
+
+        #endregion
+
+        #region Member Functions
+
+        /// <summary>
+        /// HTTP GET request.
+        /// </summary>
+        /// <param name="request">The request to send to the printer.</param>
+        /// <returns>The response received from the printer.</returns>
+        public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpGetRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
+        {
+            // A request URL of "/status.xml" maps to the file "status.xml".
+            Com.HP.App.Device.HPHTTPProxy.HttpResponse response = null;
+
+            // Strip off the leading '/'
+            string fileName = request.Url.Substring(1);
+
+            // See if the "file" exists 
+            if (File.Exists(fileName))
+            {
+                // Create a FileInfo for the file so we know how many bytes it is
+                // e.g. to put in the content length header.
+                FileInfo fileInfo = new System.IO.FileInfo(fileName);
+
+                // Read the file into a byte array for use as the web content
+                byte[] fileBytes = new byte[fileInfo.Length];
+
+                // A read error is only written to the console; fileBytes is already allocated, so
+                // the response is still 200 with a partly zeroed body.
+                try
+                {
+                    using (FileStream fs = System.IO.File.OpenRead(fileName))
+                    {
+
+                        // Each loop pass adds the bytes read so far; a read that returns 0 before
+                        // the end would keep the loop spinning.
+                        int bytesLeft = fs.Read(fileBytes, 0, (int)fileInfo.Length);
+
+                        while (bytesLeft < fileInfo.Length)
+                        {
+                            bytesLeft = bytesLeft + fs.Read(fileBytes, bytesLeft, (int)fileInfo.Length - bytesLeft);
+                        }
+                    }
+                }
+                catch (Exception exception)
+                {
+                    // Console.WriteLine will appear in the Output console of VS
+                    Console.WriteLine("Exception reading file: {0}", exception.Message);
+                }
+
+
+                // If we did read the bytes from the file, return an OK Response
+                // with the requested "file" as the contents.
+                if (fileBytes != null)
+                {
+                    // Create the response with a success code and content length
+                    response = new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:" + fileInfo.Length }, fileBytes);
+                }
+                else
+                {
+                    // We must've had a problem reading the file, return internal server error
+                    response = new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 500 Server Error" });
+                }
+            }
+            else
+            {
+                // The file doesn't exist, return not found
+                response = new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 404 Not Found" });
+            }
+
+            // return the (hopefully) success response
+            return response;
+        }
+
+        /// <summary>
+        /// HTTP GET requests.
+        /// </summary>
+        /// <param name="requests">The requests to send to the printer.</param>
+        /// <returns>The responses received from the printer.</returns>
+        public override List<Com.HP.App.Device.HPHTTPProxy.HttpResponse> MultipleHttpGetRequests(List<Com.HP.App.Device.HPHTTPProxy.HttpRequest> requests)
+        {
+            // Requests are answered in order, one response per request in the same position.
+            List<Com.HP.App.Device.HPHTTPProxy.HttpResponse> responses = new List<Com.HP.App.Device.HPHTTPProxy.HttpResponse>();
+
+            // Process the http requests
+            requests.ForEach(request => responses.Add(this.HttpGetRequest(request)));
+
+            // return the responses
+            return responses;
+        }
+
+        #endregion
+    }
+}
