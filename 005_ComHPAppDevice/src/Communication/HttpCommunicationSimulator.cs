@@ -113,6 +113,51 @@ namespace Com.HP.App.Device.Communication
             return responses;
         }
 
+        /// <summary>
+        /// Stores the request body as the "file" the URL names, as a device stores a tree it is sent.
+        /// </summary>
+        public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpPostRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
+        {
+            string fileName = request.Url.Substring(1);
+            try
+            {
+                string directory = Path.GetDirectoryName(fileName);
+                if (directory.Length > 0)
+                {
+                    Directory.CreateDirectory(directory);
+                }
+                File.WriteAllText(fileName, request.Body ?? string.Empty);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine("Exception writing file: {0}", exception.Message);
+                return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 500 Server Error" });
+            }
+            return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:0" }, new byte[0]);
+        }
+
+        /// <summary>
+        /// A PUT replaces the "file" the same way a POST stores it.
+        /// </summary>
+        public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpPutRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
+        {
+            return HttpPostRequest(request);
+        }
+
+        /// <summary>
+        /// Removes the "file" the URL names; 404 when there is none.
+        /// </summary>
+        public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpDeleteRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
+        {
+            string fileName = request.Url.Substring(1);
+            if (!File.Exists(fileName))
+            {
+                return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 404 Not Found" });
+            }
+            File.Delete(fileName);
+            return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:0" }, new byte[0]);
+        }
+
         #endregion
     }
 }

@@ -48,6 +48,8 @@ namespace Com.HP.App.Device.DeviceSearch
         dWord,
         
         binary,
+        
+        sz = @string,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+
+namespace Com.HP.App.HPTools.HPDebug
+{
+    /// <summary>
+    /// Trace levels; a message is written when its level is at or below the level set at start.
+    /// </summary>
+    public enum DebugLevel
+    {
+        ShowInternalState = 3
+    }
+
+    /// <summary>
+    /// Debug tracing to a file, off until Start is called.
+    /// </summary>
+    public static class DebugOutput
+    {
+        public enum Category
+        {
+            Trace = 1
+        }
+
+        private static readonly object _lock = new object();
+        private static TextWriter _writer;
+        private static int _level;
+
+        /// <summary>
+        /// Starts tracing messages up to the given level into the given file.
+        /// </summary>
+        public static void Start(string path, int level)
+        {
+            lock (_lock)
+            {
+                _writer = TextWriter.Synchronized(new StreamWriter(path, true) { AutoFlush = true });
+                _level = level;
+            }
+        }
+
+        public static bool IsDebugEnabled()
+        {
+            return _writer != null;
+        }
+
+        public static void WriteLine(string message, int level)
+        {
+            if (_writer != null && level <= _level)
+            {
+                _writer.WriteLine("{0:HH:mm:ss.fff} [{1}] {2}", DateTime.Now, level, message);
+            }
+        }
+
+        public static void WriteLine(string format, int level, params object[] args)
+        {
+            if (_writer != null && level <= _level)
+            {
+                WriteLine(string.Format(format, args), level);
+            }
+        }
+
+        public static void WriteLine(string format, DebugLevel level, params object[] args)
+        {
+            WriteLine(format, (int)level, args);
+        }
+
+        public static void WriteLine(string message, Category category)
+        {
+            WriteLine(message, (int)category);
+        }
+    }
+}
