@@ -1,0 +1,80 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using Com.HP.App.HPToolkit.HPDevice;
+
+namespace Com.HP.App.HPToolkit
+{
+    /// <summary>
+    /// Strings of a ".properties" file (key=value lines, '#' comments) in the language of a
+    /// culture: name_ll-CC.properties, else name_ll.properties, else name.properties. A relative
+    /// file is taken from the program's folder.
+    /// </summary>
+    public class StringFactory
+    {
+        private readonly Hashtable _strings = new Hashtable();
+        private readonly CultureInfo _culture;
+
+        public StringFactory(string propertiesFile, string cultureName)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, propertiesFile);
+            string stem = Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file));
+            _culture = CultureInfo.GetCultureInfo(cultureName ?? string.Empty);
+            foreach (string candidate in new string[] { stem + "_" + _culture.Name + ".properties", stem + "_" + _culture.TwoLetterISOLanguageName + ".properties", file })
+            {
+                if (File.Exists(candidate))
+                {
+                    if (candidate != file)
+                    {
+                        Read(file);
+                    }
+                    Read(candidate);
+                    break;
+                }
+            }
+        }
+
+        private void Read(string file)
+        {
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int equals = line.IndexOf('=');
+                if (equals > 0 && !line.TrimStart().StartsWith("#"))
+                {
+                    _strings[line.Substring(0, equals).Trim()] = line.Substring(equals + 1).Trim().Replace("\\n", "\n");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The string of a key, or the key itself when the file has none.
+        /// </summary>
+        public string GetString(string key)
+        {
+            string value = (string)_strings[key];
+            return value ?? key;
+        }
+
+        /// <summary>
+        /// Two-letter language of the culture; "en" for the invariant culture.
+        /// </summary>
+        public string Language
+        {
+            get { return _culture.Name.Length == 0 ? "en" : _culture.TwoLetterISOLanguageName; }
+        }
+
+        /// <summary>
+        /// Two-letter country of the culture; "US" when the culture names none.
+        /// </summary>
+        public string Country
+        {
+            get { return _culture.Name.Contains("-") ? new RegionInfo(_culture.Name).TwoLetterISORegionName : "US"; }
+        }
+
+        /// <summary>
+        /// The printer whose strings these are.
+        /// </summary>
+        public ClientDevice StringFactoryDevice { get; set; }
+    }
+}
