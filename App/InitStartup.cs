@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -43,7 +44,9 @@ namespace Com.HP.App.Startup
         [STAThread]
         public static int Main(string[] args)
         {
-            Preferences.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaults/preferences.xml"));
+            // A native bundle of the program has no assembly file; its folder is that of the process.
+            string root = Path.GetDirectoryName(typeof(InitStartup).Assembly.Location);
+            Preferences.Load(string.IsNullOrEmpty(root) ? Path.GetDirectoryName(Process.GetCurrentProcess().Modules[0].FileName) : root);
             return new InitStartup().Run(args);
         }
 
@@ -82,7 +85,8 @@ namespace Com.HP.App.Startup
         }
 
         /// <summary>
-        /// Every module of the program, in initialisation order; adding a module is one line.
+        /// Every module of the program, in initialisation order; adding a module is one line: its
+        /// key, the argument prefix it takes, and whether it starts only when asked for.
         /// </summary>
         private void CreateModules()
         {
@@ -90,7 +94,7 @@ namespace Com.HP.App.Startup
             Add("FUS", null, false, new FUSManager());
         }
 
-        private void Add(string key, string prefix, bool onDemand, IStartupModule instance)
+        public void Add(string key, string prefix, bool onDemand, IStartupModule instance)
         {
             Module module = new Module();
             module.Key = key;

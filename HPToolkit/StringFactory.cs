@@ -3,13 +3,14 @@ using System.Collections;
 using System.Globalization;
 using System.IO;
 using Com.HP.App.HPToolkit.HPDevice;
+using Com.HP.App.HPTools;
 
 namespace Com.HP.App.HPToolkit
 {
     /// <summary>
     /// Strings of a ".properties" file (key=value lines, '#' comments) in the language of a
     /// culture: name_ll-CC.properties, else name_ll.properties, else name.properties. A relative
-    /// file is taken from the program's folder.
+    /// file is taken from the program's folder (the RootDirectory preference).
     /// </summary>
     public class StringFactory
     {
@@ -18,7 +19,7 @@ namespace Com.HP.App.HPToolkit
 
         public StringFactory(string propertiesFile, string cultureName)
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, propertiesFile);
+            string file = Path.Combine((string)Preferences.GetValue("RootDirectory"), propertiesFile);
             string stem = Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file));
             _culture = CultureInfo.GetCultureInfo(cultureName ?? string.Empty);
             foreach (string candidate in new string[] { stem + "_" + _culture.Name + ".properties", stem + "_" + _culture.TwoLetterISOLanguageName + ".properties", file })

@@ -18,13 +18,13 @@ namespace Com.HP.App.HPTools
         private static string _userFile;
 
         /// <summary>
-        /// Loads the defaults file, then the user file (AppName/preferences.xml in the user's
-        /// application data) if it exists.
+        /// Loads the defaults file of the program's folder (defaults/preferences.xml), then the
+        /// user file (AppName/preferences.xml in the user's application data) if it exists.
         /// </summary>
-        public static void Load(string defaultsFile)
+        public static void Load(string rootDirectory)
         {
-            _values["RootDirectory"] = AppDomain.CurrentDomain.BaseDirectory;
-            Read(defaultsFile);
+            _values["RootDirectory"] = rootDirectory;
+            Read(Path.Combine(rootDirectory, "defaults/preferences.xml"));
             _userFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), (string)_values["AppName"], "preferences.xml");
             if (File.Exists(_userFile))
             {

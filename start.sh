@@ -1,0 +1,10 @@
+#!/bin/sh
+# Builds the program as a native executable (bin/printerapp) and starts it from stubs/printer,
+# against the simulated printers. Arguments are handed to the program (e.g. /shutdown).
+set -e
+cd "$(dirname "$0")"
+dotnet build Printers.slnx -nologo -v q >/dev/null
+(cd bin && mkbundle --simple -o printerapp PrinterApp.exe -L /usr/lib/mono/4.5 -L . \
+    --machine-config /etc/mono/4.5/machine.config --config /etc/mono/config >/dev/null)
+cd stubs/printer
+MONO_IOMAP=all exec ../../bin/printerapp "$@"
