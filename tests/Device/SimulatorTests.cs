@@ -10,12 +10,38 @@ namespace Tests.Device
         [Fact]
         public void PostThenGetThenDelete()
         {
-            Directory.SetCurrentDirectory(Path.GetTempPath());
-            var sim = new HttpCommunicationSimulator();
-            Assert.Equal("200", sim.HttpPostRequest(new HttpRequest("/simtest/a.xml", "<a/>")).ResponseCode);
-            Assert.Equal("<a/>", System.Text.Encoding.UTF8.GetString(sim.HttpGetRequest(new HttpRequest("/simtest/a.xml")).ResponseData));
-            Assert.Equal("200", sim.HttpDeleteRequest(new HttpRequest("/simtest/a.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
-            Assert.Equal("404", sim.HttpGetRequest(new HttpRequest("/simtest/a.xml")).ResponseCode);
+            using (new DeviceFolder())
+            {
+                var sim = new HttpCommunicationSimulator();
+                Assert.Equal("200", sim.HttpPostRequest(new HttpRequest("/simtest/a.xml", "<a/>")).ResponseCode);
+                Assert.Equal("<a/>", System.Text.Encoding.UTF8.GetString(sim.HttpGetRequest(new HttpRequest("/simtest/a.xml")).ResponseData));
+                Assert.Equal("200", sim.HttpDeleteRequest(new HttpRequest("/simtest/a.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
+                Assert.Equal("404", sim.HttpGetRequest(new HttpRequest("/simtest/a.xml")).ResponseCode);
+            }
+        }
+
+        [Fact]
+        public void AnswersFromTheCurrentFolderWith404PutAndDelete()
+        {
+            using (new DeviceFolder())
+            {
+                var sim = new HttpCommunicationSimulator();
+                HttpResponse found = sim.HttpGetRequest(new HttpRequest("/DevMgmt/DiscoveryTree.xml"));
+                Assert.Equal(File.ReadAllBytes("DevMgmt/DiscoveryTree.xml"), found.ResponseData);
+                Assert.Equal(found.ResponseData.Length.ToString(), found.GetHeaderValue("CONTENT-LENGTH"));
+
+                HttpResponse missing = sim.HttpGetRequest(new HttpRequest("/DevMgmt/Missing.xml"));
+                Assert.Equal("404", missing.ResponseCode);
+                Assert.Null(missing.ResponseData);
+
+                HttpRequest put = new HttpRequest("/DevMgmt/ProductStatusDyn.xml", HttpRequest.MethodFilter.Put) { Body = "<b/>" };
+                Assert.Equal("200", sim.HttpPutRequest(put).ResponseCode);
+                Assert.Equal("<b/>", File.ReadAllText("DevMgmt/ProductStatusDyn.xml"));
+
+                Assert.Equal("404", sim.HttpDeleteRequest(new HttpRequest("/DevMgmt/Missing.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
+                Assert.Equal("200", sim.HttpDeleteRequest(new HttpRequest("/DevMgmt/ProductStatusDyn.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
+                Assert.False(File.Exists("DevMgmt/ProductStatusDyn.xml"));
+            }
         }
     }
 }
