@@ -1,5 +1,4 @@
 using Com.HP.HPXML.Mapper;
-using Com.HP.HPXML.Framework;
 
 namespace Com.HP.HPXML.Mapper
 {

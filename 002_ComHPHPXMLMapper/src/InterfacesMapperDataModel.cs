@@ -2520,5 +2520,6 @@ namespace Com.HP.HPXML.Mapper
         
         /// <remarks/>
         PML,
+        Hpxml,
     }
 }

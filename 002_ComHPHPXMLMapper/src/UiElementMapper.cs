@@ -28,7 +28,12 @@ namespace Com.HP.HPXML.Mapper
             verifiedGenuineHP,
             verifiedNonHP,
             unableToVerified,
-            limitExceed
+            limitExceed,
+            NOT_QUERIED, GenuinePriorHP, Counterfeit, AUTHENTICATED_GENUINE_HP_WITH_HP_CHIP,
+            AUTHENTICATED_GENUINE_HP_WITHOUT_HP_CHIP, AUTHENTICATED_NOT_GENUINE_HP, CHECK_TYPE_NOT_POSSIBLE,
+            UNABLE_TO_AUTHENTICATE_PROXYHCL, UNABLE_TO_AUTHENTICATE_TONER, Unknown = unknown,
+            UI_OCV_AUTHENTICATION_STATUS_NONE = unknown, AlertOcvUnknown = unknown, GenuineHP = verifiedGenuineHP,
+            UnableAuth = unableToVerified
         }
 	
         /// <summary>
@@ -41,7 +46,8 @@ namespace Com.HP.HPXML.Mapper
             readWrite,
             readOnly,
             writeOnly,
-            disabled
+            disabled,
+            NONE
         };
 
         [Serializable()]
@@ -56,14 +62,23 @@ namespace Com.HP.HPXML.Mapper
             mediaSize,
             mediaType,
             markerColor,
-            userAction
+            userAction,
+            UI_ALERT_DETAILS_LABEL_CODE = markerColor, UI_ALERT_DETAILS_ALERT_SUB_ID = errorCode,
+            UI_ALERT_DETAILS_BIN_NUMBER = inputBin, UI_ALERT_DETAILS_CLEAR_ACCESS_LOCATION = jamClearAccessLocation,
+            UI_ALERT_DETAILS_DOOR_COVER_LOCATION = doorCoverLocation, UI_ALERT_DETAILS_JAM_LOCATION = jamLocation,
+            UI_ALERT_DETAILS_MEDIA_SIZE = mediaSize, UI_ALERT_DETAILS_MEDIA_TYPE = mediaType,
+            UI_ALERT_DETAILS_USER_ACTION = userAction, Code = errorCode, ConsumableName = markerColor,
+            JamClearAccess = jamClearAccessLocation, LoadedSize = mediaSize, Location = jamLocation,
+            MediaType = mediaType, UserAction = userAction, WhichDoor = doorCoverLocation, WhichTray = inputBin,
+            UiConsumableLabelCode = markerColor, tray = inputBin
         }
 
         public enum UiAlertDetailsUserAction
         {
             notSet,
             pressOK,
-            powerCycle
+            powerCycle,
+            PressOk = pressOK, UI_USER_ACTION_ON = pressOK, UI_USER_ACTION_OFF = notSet
         }
 
         [Serializable()]
@@ -73,7 +88,11 @@ namespace Com.HP.HPXML.Mapper
             warning,
             strictWarning,
             error,
-            info
+            info,
+            UI_ALERT_SEVERITY_ALERT_GONE, FATAL, Critical, EVENT, MAINTENANCE, ErrorOrWarning,
+            UI_ALERT_SEVERITY_ERROR = error, UI_ALERT_SEVERITY_WARNING = warning, UI_ALERT_SEVERITY_INFO = info,
+            ERROR = error, Error = error, WARNING = warning, Warning = warning, Informational = info,
+            Notification = info, Undefined = notSet, UI_ALERT_SEVERITY_SEVERE = strictWarning
         }
 
         public enum UiConsumableLabelCodes
@@ -83,7 +102,14 @@ namespace Com.HP.HPXML.Mapper
             black,
             cyan,
             magenta,
-            yellow
+            yellow,
+            CODE_2, CODE_3, CODE_4, CODE_5, BLACK = black, Black = black, UI_BLACK = black,
+            UI_CONSUMABLE_LABEL_CODE_BLACK = black, blackCartridge = black, CYAN = cyan, Cyan = cyan, UI_CYAN = cyan,
+            UI_CONSUMABLE_LABEL_CODE_CYAN = cyan, cyanCartridge = cyan, MAGENTA = magenta, Magenta = magenta,
+            UI_MAGENTA = magenta, UI_CONSUMABLE_LABEL_CODE_MAGENTA = magenta, magentaCartridge = magenta,
+            YELLOW = yellow, Yellow = yellow, UI_YELLOW = yellow, UI_CONSUMABLE_LABEL_CODE_YELLOW = yellow,
+            yellowCartridge = yellow, MARKING_AGENT = multi, UI_NONE = notSet, UiConsumablesLabelNone = notSet,
+            Unknown = notSet
         }
 
         public enum UiConsumableStateAction
@@ -92,7 +118,9 @@ namespace Com.HP.HPXML.Mapper
             none,
             continueRegular,
             continueInBlack,
-            stop
+            stop,
+            ADD, CLEAR, SET, UNAVAILABLE, VeryLowContinue = continueRegular, VeryLowContinueInBlack = continueInBlack,
+            VeryLowStop = stop
         }
 
         /// <remarks>
@@ -111,7 +139,15 @@ namespace Com.HP.HPXML.Mapper
             used,
             ok,
             unknown,
-            unsupported
+            unsupported,
+            NOTAUTHORIZED, OUTOFAUTHORIZED, INVALIDFORPRINTCARTRIDGETYPE, ADVISORYONLY, OKFAILINGEOLOUTOFREGIONEXHAUSTED,
+            NOTAUTHORIZEDFAILINGEOLOUTOFREGIONEXHAUSTED, INVALIDFORPRINTCARTRIDGETYPEFAILINGOUTOFREGIONEXHAUSTED,
+            BADSEAL, LOW, LifeOver, OEMPrecOptAndInkUsed, unauthorized, unauthorized_offline, unauthorized_supplies,
+            unsupported_trusted, Consumables, HP_IDENTIFIED, OTHER, AUTHORIZED = ok,
+            UI_CONSUMABLES_AUTHORIZATION_STATE_OKAY = ok, UiConsumablesGenuineAndAuthorized = ok, Trusted = ok,
+            BadDataFromMem = defectiveMemory, memoryError = defectiveMemory, MissingMem = missingMemory, Used = used,
+            installCartridge = missing, wrongPosition = misinstalled, incompatible = unsupported,
+            NotAuthorized = NOTAUTHORIZED
         };
 
         public enum UiConsumablesBrandOptions
@@ -119,7 +155,9 @@ namespace Com.HP.HPXML.Mapper
             notSet,
             HP,
             clone,
-            unknown
+            unknown,
+            NONHP, BRANDPROTECTION, HP_GENUINE = HP, HPBranded = HP, UNAVAIALBLE = unknown, NONE = notSet,
+            UI_CONSUMABLES_BRAND_OPTIONS_NONE = notSet, non_HP = NONHP, Generic = NONHP
         };
 
         public enum UiConsumablesMeasuredQuantityState
@@ -129,7 +167,10 @@ namespace Com.HP.HPXML.Mapper
             low,
             veryLow,
             outRegular,
-            outOverrideActive
+            outOverrideActive,
+            ADVISORYONLY, UltraLow, VeryLowStop, Used, UI_CONSUMABLES_ESTIMATED, OK = ok, LOW = low, Low = low,
+            VERYLOW = veryLow, VeryLow = veryLow, VeryLowPrompt = veryLow, EMPTY = outRegular, Depleted = outRegular,
+            UNAVAILABLE = notSet
         };
 
         /// <summary>
@@ -147,7 +188,9 @@ namespace Com.HP.HPXML.Mapper
             dark2,
             dark3,
             dark4,
-            dark5
+            dark5,
+            Light_5 = light5, Light_4 = light4, Light_3 = light3, Light_2 = light2, Light_1 = light1, Default = normal,
+            Dark_1 = dark1, Dark_2 = dark2, Dark_3 = dark3, Dark_4 = dark4, Dark_5 = dark5
         }
 
         public enum UiDoorCoverLocation
@@ -157,13 +200,15 @@ namespace Com.HP.HPXML.Mapper
             cover,
             rearDoor,
             lowerRightDoor,
-            upperRightDoor
+            upperRightDoor,
+            UI_DOOR_COVER_OPEN, UI_DOOR_COVER_CLOSED, UI_DOOR_COVER_JAMMED, UI_DOOR_COVER_LEVER, UI_DOOR_COVER_ROLLER
         }
             
         public enum UiEmailAddressIds
         {
             address1,
-            address2
+            address2,
+            EmailAddressOne = address1
         };
         
         public enum UiEmailAlertList
@@ -180,7 +225,9 @@ namespace Com.HP.HPXML.Mapper
             mispick,
             manualFeedMode,
             insufficientMemory,
-            unexpectedPaperSize
+            unexpectedPaperSize,
+            INPUT, INPUT_MEDIA, INPUT_TRAY, JOB_MANAGER, OUTPUT_BIN, PRINTER_GENERAL, PRINTER_SELFDIAGNOSTICTEST,
+            PRINT_QUALITY, SUPPLIES_USED
         }
         
         public enum UiExtendedPrintModeTypes
@@ -189,7 +236,8 @@ namespace Com.HP.HPXML.Mapper
             Transfer,
             DuplexTranfer,
             Toner,
-            Discharge
+            Discharge,
+            Normal, Walkup, Camera, UnAttended
         }
 
         public enum UiFaxResultCode
@@ -242,7 +290,8 @@ namespace Com.HP.HPXML.Mapper
             /// <remarks>Medium Host name priority.</remarks>
             Dhcpv4,
             /// <remarks>Lowest Host name priority.</remarks>
-            Dhcpv6
+            Dhcpv6,
+            ADMINISTRATOR = BootpManualDefault, DHCP_BOOTP = Dhcpv4, DHCPV6 = Dhcpv6
         }
 
         public enum UiIPConfigurationMethods
@@ -253,7 +302,8 @@ namespace Com.HP.HPXML.Mapper
             BOOTP,
             AUTO,
             NOTCONFIGURED,
-            DEFAULT
+            DEFAULT,
+            Manual = MANUAL, notConfigured = NOTCONFIGURED, DEVICE_DEFAULT = DEFAULT
         }
 
         public enum UiInputBin
@@ -265,7 +315,9 @@ namespace Com.HP.HPXML.Mapper
             tray2,
             tray3,
             manualFeed,
-            multiPurposeTray
+            multiPurposeTray,
+            INPUT_CASSETTE_4, INPUT_CASSETTE_5, INPUT_ENVELOPE, INPUT_BIN_1 = tray1, INPUT_BIN_2 = tray2,
+            INPUT_CASSETTE_3 = tray3, INPUT_MANUAL = manualFeed
         }
 
         public enum UiJamClearAccessLocation
@@ -291,7 +343,9 @@ namespace Com.HP.HPXML.Mapper
             tray3,
             cartridgeArea,
             printPaperPath,
-            unknownJamLocation
+            unknownJamLocation,
+            UI_JAM_FEEDER, UI_JAM_FUSER, UI_JAM_INPUT, UI_JAM_INPUT_GATE, UI_JAM_CARTRIDGE = cartridgeArea,
+            UI_JAM_OUTPUT = outputBin, UI_JAM_PRINT_ENGINE = printPaperPath, UI_JAM_UNKNOWN = unknownJamLocation
         }
 
         public enum UiMediaSize
@@ -328,7 +382,17 @@ namespace Com.HP.HPXML.Mapper
             na_monarch_3875x75in,
             iso_b5_176x250mm,
             iso_c5_162x229mm,
-            iso_dl_110x220mm
+            iso_dl_110x220mm,
+            UI_MEDIA_SIZE_2A0_ISO, UI_MEDIA_SIZE_A1_ISO, UI_MEDIA_SIZE_A2_ISO, UI_MEDIA_SIZE_A3_TRANS_ISO,
+            UI_MEDIA_SIZE_A3_WIDE_ISO, UI_MEDIA_SIZE_A4_TRANS_ISO, UI_MEDIA_SIZE_A5_TRANS_ISO, UI_MEDIA_SIZE_B1_ISO,
+            UI_MEDIA_SIZE_B2_ISO, UI_MEDIA_SIZE_B2_JIS, UI_MEDIA_SIZE_B3_ISO, UI_MEDIA_SIZE_B3_TRANS_ISO,
+            UI_MEDIA_SIZE_B4_TRANS_ISO, UI_MEDIA_SIZE_B5_ENV_ISO, UI_MEDIA_SIZE_B5_TRANS_ISO, UI_MEDIA_SIZE_B6,
+            UI_MEDIA_SIZE_B6_ENV_ISO, UI_MEDIA_SIZE_B6_TRANS_ISO, UI_MEDIA_SIZE_C3_ENV_ISO, UI_MEDIA_SIZE_C4_ENV_ISO,
+            UI_MEDIA_SIZE_C6_C5_ENV_ISO, UI_MEDIA_SIZE_C6_ENV_ISO, UI_MEDIA_SIZE_ISO_A3_EXTRA, UI_MEDIA_SIZE_ISO_B4,
+            UI_MEDIA_SIZE_ANY = any, UI_MEDIA_SIZE_A3_ISO = iso_a3_297x420mm, UI_MEDIA_SIZE_A4 = iso_a4_210x297mm,
+            UI_MEDIA_SIZE_A5 = iso_a5_148x210mm, UI_MEDIA_SIZE_A6_ISO = iso_a6_105x148mm,
+            UI_MEDIA_SIZE_ISO_B5 = iso_b5_176x250mm, UI_MEDIA_SIZE_C5_ENV_ISO = iso_c5_162x229mm,
+            UI_MEDIA_SIZE_DL_ENV_ISO = iso_dl_110x220mm
         }
 
         public enum UiMediaType
@@ -366,7 +430,20 @@ namespace Com.HP.HPXML.Mapper
             rough,
             heavyRough,
             toughPaper,
-            filmOpaque
+            filmOpaque,
+            UI_MEDIA_TYPE_BLUE_TINT, UI_MEDIA_TYPE_BOND_ENV, UI_MEDIA_TYPE_BOND_TINT, UI_MEDIA_TYPE_BOND_WHITE,
+            UI_MEDIA_TYPE_CARDSTOCK_106_130_LB, UI_MEDIA_TYPE_CARDSTOCK_75_90_LB, UI_MEDIA_TYPE_CARDSTOCK_91_105_LB,
+            UI_MEDIA_TYPE_CARDSTOCK_GE_THAN_221_LB, UI_MEDIA_TYPE_CARDSTOCK_NOT_MORE_THAN_163_GSM,
+            UI_MEDIA_TYPE_CARDSTOCK_NOT_MORE_THAN_60_LB, UI_MEDIA_TYPE_GREEN_BAR, UI_MEDIA_TYPE_GREEN_TINT,
+            UI_MEDIA_TYPE_HEAVY_106_130_GSM, UI_MEDIA_TYPE_HEAVY_131_175_GSM, UI_MEDIA_TYPE_LABELS_COATED,
+            UI_MEDIA_TYPE_LIGHTWEIGHT_16_20_LB, UI_MEDIA_TYPE_PINK_TINT, UI_MEDIA_TYPE_RED_TINT, UI_MEDIA_TYPE_SPECIAL,
+            UI_MEDIA_TYPE_YELLOW_TINT, UI_MEDIA_TYPE_PLAIN = plain, UI_MEDIA_TYPE_BOND = bond,
+            UI_MEDIA_TYPE_ENVELOPE = envelope, UI_MEDIA_TYPE_HEAVY_ENVELOPE = heavyEnvelope,
+            UI_MEDIA_TYPE_LABELS = labels, UI_MEDIA_TYPE_LETTER_HEAD = stationeryletterhead,
+            UI_MEDIA_TYPE_PREPUNCHED = stationeryprepunched, UI_MEDIA_TYPE_PRINTED = stationerypreprinted,
+            UI_MEDIA_TYPE_RECYCLED = recycled, UI_MEDIA_TYPE_ROUGH = rough,
+            UI_MEDIA_TYPE_TRANSPARENCY = transparencyColorLaser, UI_MEDIA_TYPE_HEAVYWEIGHT = heavy,
+            UI_MEDIA_TYPE_LIGHTWEIGHT = light
         }
 
         public enum UiPortConfiguration
@@ -476,7 +553,23 @@ namespace Com.HP.HPXML.Mapper
             unsupportedCartridge,
             upgradeFailed,
             usedConsumable,
-            genuineHP
+            genuineHP,
+            BIN_ALMOST_FULL, BIN_FULL, BIN_OVERFLOW, CANCELED_JOB, CANCELING, CARTRIDGE_SKU_CONFIRM, CLEANING,
+            COMPLETING_JOB, EMPTY_CLEANING, FEEDER_JAM, INITIALIZING, IO_READY, JAM_IN_ACCESSORY, MEDIA_JAM, OFFLINE,
+            PAUSED, PRESSED_BUTTON, PRINTER_MEDIA_RELOAD, PRINTING, PROCESSING, READY, REPEATED_SCANNING, REPLACE_SUPPLY,
+            SCANNER_JAM, STARTING, SUPPLIES_OUT, SUPPLY_LOW, TRANSIENT_JOB_ALERT, USER_INTERVENTION, WARMING_UP,
+            DeviceError, EngineError, EngineWarning, FilterMissing, InputTray, MediaInPrompt, MediaWrongOrientation,
+            MissingOrDamagedSupply, OptionalResourceInstallProblem, OrderMarkerSupplyLow, OrderMarkerSupplyVeryLowPrompt,
+            OrderSuppliesPrompt, OrderSuppliesStop, OtherPeripheral, Output, Personality, RequiredResource, ScannerError,
+            SecurityViolation, Stacker, Stapler, UnexpectedConfigChange, UnexpectedExternalAccessoryDisconnect,
+            UnexpectedInternalError, oneGenuineCartridge, MARKER_SUPPLY_LOW = cartridgeLow,
+            MarkerSupplyLow = cartridgeLow, MarkerSupplyVeryLowPrompt = cartridgeVeryLow,
+            TONER_CARTRIDGE_OUT = replaceCartridgeOut, MarkerSupplyVeryLowStop = replaceCartridgeOut,
+            OPEN_DOOR = closeDoorOrCover, JAM = jamInPrinter, JamInPrinter = jamInPrinter, LOAD_TRAY = trayEmptyOrOpen,
+            MediaEmptyInTray = trayEmptyOrOpen, OUTPUT_BIN_FULL = outputBinFull, MissingMem = missingMemory,
+            BadDataFromMem = defectiveMemory, UnsupportedConsumable = unsupportedCartridge,
+            MediaWrongSize = unexpectedSizeInTray, ManualPaperFeedPrompt = manuallyFeed, NO_ALERT_ID = unknown,
+            NoAlert = notSet
         }
         
         public enum UiStatusCategory
@@ -578,7 +671,17 @@ namespace Com.HP.HPXML.Mapper
             faxReceiveError,
             massStorageFilesFound,
             memoryCardError,
-            memoryCardPhotosNotFound
+            memoryCardPhotosNotFound,
+            printing, detectingPaperSize, ACCESSORY, ACCESSORY_MISSING, ADDITIONAL_DATA, AFTER_ENGINE, AFTER_IMAGE_PREP,
+            ALERT_CODE, ALERT_NOTE, AUTO_DISABLE, BUNDLE_TIMEOUT_REMAINING, CALIBRATION, CLOUD_SERVICES,
+            CONFIGURABLE_KEYS, CUTTER, DEVICE, DISK, DRYER, DUPLEXER, ENGINE_QUEUE, ENVIRONMENT, EVENT_LOG,
+            FAULT_DETAILS, FAX, FINISHER, FIRMWARE_UPDATE, FOLDER, HEALTH_MODULE, IMAGE_PREP_QUEUE,
+            INDICATOR_LIGHT_PATTERN, INK_SYSTEM, INPUT_BIN, INPUT_SUPPLIES, IPPS_QUEUE, JOB, LANGUAGE_NOT_INSTALLED,
+            LARGEST_CONTIGUOUS_BLOCK, MAINTENANCE_CARTRIDGE, MARKER_SUPPLIES, MEDIA, MEDIA_INPUT_PATH, MEDIA_OUTPUT_PATH,
+            MEDIA_TRACKING_SERVER, MESSAGE_CATALOG, NETWORK_CONNECTIVITY, NETWORK_STATS, NETWORK_STATUS, NFC, OTHER,
+            OUTPUT_BIN, PAPER_PATH, POWER, PRINTER_INFORMATION, PRINTHEAD, PROCESSING_PATH, REPORT_EXCHANGE, SCANNER,
+            SCANNER_ADF, SCANNER_SOURCE, SEAMLESS_COPIES, SECURITY, SEND_QUEUE, SERVICE_STATION, SIMPLE_ALERT, STACKER,
+            STORAGE, SUPPLY_MANAGEMENT, TAKEUP_REEL, WEB_SERVICES, WIRELESS_DIRECT
         }
 
 

@@ -1,6 +1,5 @@
 using System;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.DD.LEDMObjects.DeviceAttributes;
 
 namespace Com.HP.HPXML.Mapper 
 {

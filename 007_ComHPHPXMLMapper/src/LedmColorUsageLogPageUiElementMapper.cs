@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 
 using Com.HP.HPXML;
-using Com.HP.HPXML.TreeObject;
-using Com.HP.HPXML.Util.RuntimeCommon;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.DD.LEDMObjects.ProductLogs;
+using static Com.HP.HPXML.DD.LEDMObjects.ProductLogs;
 
 namespace Com.HP.HPXML.Mapper {
 	/// <summary>

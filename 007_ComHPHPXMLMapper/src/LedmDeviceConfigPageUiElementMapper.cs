@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Text;
 using Com.HP.HPXML;
-using Trace=Com.Hp.Hpltcl.Tools.Trace;
-using StringResourceX=Com.Hp.Hpltcl.Tools.StringResourceX;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.LEDMObjects;
 using Com.HP.HPXML.DD.DDFax;

@@ -8,6 +8,7 @@ using Com.HP.App.HPTools.HPDebug;
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.LEDMObjects;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 
 namespace Com.HP.HPXML.Mapper
 {

@@ -4,9 +4,8 @@ using System.Collections;
 using DD = Com.HP.HPXML.DD;
 using LEDMObjects = Com.HP.HPXML.DD.LEDMObjects;
 
-using HPTools.TraceTools;
 
-using  Com.HP.HPXML.DD.LEDMObjects.ProductLogs;
+using static Com.HP.HPXML.DD.LEDMObjects.ProductLogs;
 
 
 namespace Com.HP.HPXML.Mapper

@@ -1,9 +1,5 @@
 using System.Collections;
-using Com.HP.HPXML.DD.ErrorMessages;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.HPExceptions;
-using Com.HP.HPXML.Util;
-using HP.ToolKit.Extensions.Util;
 
 namespace Com.HP.HPXML.Mapper
 {

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Globalization;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.DDFax.LEDMObjects;
-using Com.HP.HPXML.DDFax.LEDMObjects.FaxActivityLog;
-using Com.HP.HPXML.Fax;
 
 #region Fax Methods - LEDM
 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.DD.LEDMObjects.DeviceAttributes;
-using Com.HP.HPXML.DD.LEDMObjects.FaxUpload;
-using Com.HP.HPXML.DD.LEDMObjects.Jobs;
 
 #region LEDM methods for the Fax Upload UI Element Page Mapper
 

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using DD = Com.HP.HPXML.DD;
 using LEDMObjects = Com.HP.HPXML.DD.LEDMObjects;
 
-using HPTools.TraceTools;
 
 namespace Com.HP.HPXML.Mapper
 {

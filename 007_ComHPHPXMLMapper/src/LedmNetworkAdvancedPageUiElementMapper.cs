@@ -2,16 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using LowEndDataModel = Com.HP.HPXML.DD.LEDMObjects.LowEndDataModel;
-using hpLedmWifiStatusDyn = Com.HP.HPXML.DD.LEDMObjects.hpLedmWifiStatusDyn;
-using hpLedmTimeServicesDyn = Com.HP.HPXML.DD.LEDMObjects.hpLedmTimeServicesDyn;
-using hpLedmTimeServicesCap = Com.HP.HPXML.DD.LEDMObjects.hpLedmTimeServicesCap;
 using hpLedmIoConfigCap = Com.HP.HPXML.DD.LEDMObjects.hpLedmIoConfigCap;
 using hpLedmIoConfigDyn = Com.HP.HPXML.DD.LEDMObjects.hpLedmIoConfigDyn;
 using hpLedmProductConfigCap = Com.HP.HPXML.DD.LEDMObjects.hpLedmProductConfigCap;
 using hpLedmProductConfigDyn = Com.HP.HPXML.DD.LEDMObjects.hpLedmProductConfigDyn;
 using LedmXmlObjectManager = Com.HP.HPXML.DD.LEDMObjects.LedmXmlObjectManager;
-using LedmTreeObjectDataModelUpdater = Com.HP.HPXML.DD.LEDMObjects.LedmTreeObjectDataModelUpdater;
-using LedmTreeObject = Com.HP.HPXML.DD.LEDMObjects.LedmTreeObject;
 using XmlObjectManager = Com.HP.HPXML.XmlObjectManager;
 using System.Resources;
 

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.Communicator;
-using Com.HP.HPLP.MIT.PML.Mapper;
-using Com.HP.HPLP.MIT.DD.Hood.PML.Node;
 using System.Collections.Specialized;
 
 namespace Com.HP.HPXML.Mapper

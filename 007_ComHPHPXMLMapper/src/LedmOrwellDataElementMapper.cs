@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
-using Com.HP.HPXML.Util;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.LEDMObjects;
 

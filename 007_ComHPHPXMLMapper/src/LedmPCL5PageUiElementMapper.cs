@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.Utils;
-using ControlObjects;
 
 namespace Com.HP.HPXML.Mapper {
     /// <summary>

@@ -1,10 +1,7 @@
 using System.Collections;
 using System.Collections.Specialized;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.DD.LEDMObjects.InternalPrint;
-using Com.HP.HPXML.DD.LEDMObjects.Jobs;
-using Com.HP.HPXML.DDFax.LEDMObjects;
-using Com.HP.HPXML.DDFax.LEDMObjects.DeviceAttributes;
+using static Com.HP.HPXML.DD.LEDMObjects.InternalPrint;
 using System;
 
 namespace Com.HP.HPXML.Mapper 

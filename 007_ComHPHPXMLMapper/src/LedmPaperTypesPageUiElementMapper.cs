@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.HPLogger;
 
 namespace Com.HP.HPXML.Mapper
 {

@@ -2,10 +2,8 @@ using System;
 using System.Text;
 using System.Collections;
 using System.IO;
-using Com.HP.HPLP.MIT.PML.Mapper;
 using Com.HP.HPXML.DD.LEDMObjects;
 using Com.HP.HPXML.DD.LEDMObjects.Security;
-using Com.HP.HPLP.MIT.DD.Hood.PML.Node;
 using Com.HP.HPXML.DD;
 
 namespace Com.HP.HPXML.Mapper

@@ -1,6 +1,3 @@
-using Com.HP.HPXML.Communicator;
-using Com.HP.HPLP.MIT.PML.Mapper;
-using Com.HP.HPLP.MIT.DD.Hood.PML.Node;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.LEDMObjects;
 using System.Collections;

@@ -1,7 +1,4 @@
-using Com.HP.HPXML.Communicator;
-using Com.HP.HPLP.MIT.PML.Mapper;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPLP.MIT.DD.Hood.PML.Node;
 using Com.HP.HPXML.DD;
 
 namespace Com.HP.HPXML.Mapper

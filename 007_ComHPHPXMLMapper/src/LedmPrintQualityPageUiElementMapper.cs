@@ -3,8 +3,6 @@ using System.Collections;
 
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD;
-using Com.HP.HPXML.TreeObject;
-using Com.HP.HPXML.Util.RuntimeCommon;
 using Com.HP.HPXML.DD.LEDMObjects;
 
 namespace Com.HP.HPXML.Mapper {

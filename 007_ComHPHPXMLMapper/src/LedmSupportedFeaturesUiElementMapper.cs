@@ -1,4 +1,3 @@
-using Com.HP.HPXML.DD.ErrorMessages;
 using Com.HP.HPXML.DD.LEDMObjects;
 
 namespace Com.HP.HPXML.Mapper

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Specialized;
-using Com.HP.HPXML.DD.ErrorMessages;
 using Com.HP.HPXML.DD.LEDMObjects;
-using Com.HP.HPXML.HPExceptions;
-using Com.HP.HPXML.Util;
 
 namespace Com.HP.HPXML.Mapper
 {

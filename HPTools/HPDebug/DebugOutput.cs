@@ -67,5 +67,16 @@ namespace Com.HP.App.HPTools.HPDebug
         {
             WriteLine(message, (int)category);
         }
+
+        /// <summary>
+        /// Writes the bytes as UTF-8 text (a document received from a printer).
+        /// </summary>
+        public static void WriteByteArray(byte[] bytes, int level)
+        {
+            if (_writer != null && level <= _level && bytes != null)
+            {
+                _writer.WriteLine(System.Text.Encoding.UTF8.GetString(bytes));
+            }
+        }
     }
 }

@@ -2,14 +2,13 @@ using System;
 using System.Collections;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
-using HPHTTPProxy;
 using HPServiceCommunicator;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
 using Com.HP.HPXML.Mapper;
 using Com.HP.App.HPTools.LogTools;
-using Com.HP.App.HPToolkit.HPStreams;
+using Com.HP.App.Device.HPHTTPProxy.HPStreams;
 
 namespace Com.HP.HPXML {
     /// <summary>
@@ -53,13 +52,16 @@ namespace Com.HP.HPXML {
         public enum ConnectionType : int {
             Direct,
             Network,
-            File
+            File,
+            USB
         }
 
         public enum SetType : int {
             New,//post
             Change,//put
-            Remove//delete
+            Remove,//delete
+            Post = New, Put = Change, Delete = Remove, RELIABLE_HTTP11 = New, PASSWORD = Change, SET_ONLY_THIS = Change,
+            SET_RATIO_UPDATES = Change, ExcludeUnchangedSettings = Change, SetFullObject = Change, SET_RESTORE_WITH_USER_DATA = Change
         }
 
         #endregion

@@ -3,15 +3,9 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using System.Threading;
-using Com.HP.LEDM;
-using Com.HP.LEDM.Attributes;
-using Com.HP.LEDM.Parser;
-using Com.HP.LEDM.Exception;
-using Com.HP.LEDM.Tool;
 using Com.HP.HPXML.DD.LEDMObjects.IOMgmt;
 using Com.HP.HPXML.DD;
 using Com.HP.HPXML.DD.DDWifi;
-using Com.HP.LEDM.Schemas.Imaging.CON.LEDM.iomgmtcap._2009._07._21;
 using Com.HP.App.HPTools.LogTools;
 
 namespace Com.HP.HPXML.DD.LEDMObjects

@@ -5,7 +5,7 @@ using System.Reflection;
 
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD.LEDMObjects.Eventing;
-using Com.HP.HPXML.DD.LEDMObjects.InternalPrint;
+using static Com.HP.HPXML.DD.LEDMObjects.InternalPrint;
 using Com.HP.HPXML.Mapper;
 using HPServiceCommunicator;
 using Com.HP.App.HPTools.LogTools;

@@ -1,0 +1,294 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using Com.HP.HPXML.DD;
+
+namespace Com.HP.HPXML.DD.LEDMObjects
+{
+    /// <summary>
+    /// The PrintConfigDyn document.
+    /// </summary>
+    public class hpLedmPrintConfigDyn : LowEndDataModel
+    {
+        public hpLedmPrintConfigDyn()
+        {
+        }
+
+        public hpLedmPrintConfigDyn(hpLedmDiscoveryTree discoveryTree)
+            : base(discoveryTree)
+        {
+        }
+
+        public hpLedmPrintConfigDyn(byte[] xml, hpLedmDiscoveryTree discoveryTree)
+            : base(xml, discoveryTree)
+        {
+        }
+
+        public hpLedmPrintConfigDyn(string xml, hpLedmDiscoveryTree discoveryTree)
+            : base(xml, discoveryTree)
+        {
+        }
+
+        public string BitsPerPixel { get; set; }
+
+        [XmlIgnore]
+        public bool ColorResolutionSettingSupported
+        {
+            get { return ColorResolutionSetting != null; }
+        }
+
+        private int _defaultPrintCopies;
+
+        public int DefaultPrintCopies
+        {
+            get { return _defaultPrintCopies; }
+            set { _defaultPrintCopies = value; DefaultPrintCopiesSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool DefaultPrintCopiesSpecified;
+
+        [XmlIgnore]
+        public bool JamRecoverySupported
+        {
+            get { return JamRecoverySpecified; }
+        }
+
+        private int _pCL5DefaultLinesPerPage;
+
+        public int PCL5DefaultLinesPerPage
+        {
+            get { return _pCL5DefaultLinesPerPage; }
+            set { _pCL5DefaultLinesPerPage = value; PCL5DefaultLinesPerPageSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PCL5DefaultLinesPerPageSpecified;
+
+        public string PCL5DefaultPCLFontHeight { get; set; }
+
+        private int _pCL5DefaultPCLFontNumber;
+
+        public int PCL5DefaultPCLFontNumber
+        {
+            get { return _pCL5DefaultPCLFontNumber; }
+            set { _pCL5DefaultPCLFontNumber = value; PCL5DefaultPCLFontNumberSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PCL5DefaultPCLFontNumberSpecified;
+
+        public string PCL5DefaultPCLFontSource { get; set; }
+
+        private float _pCL5DefaultPCLFontWidth;
+
+        public float PCL5DefaultPCLFontWidth
+        {
+            get { return _pCL5DefaultPCLFontWidth; }
+            set { _pCL5DefaultPCLFontWidth = value; PCL5DefaultPCLFontWidthSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PCL5DefaultPCLFontWidthSpecified;
+
+        public string PCL5DefaultPDLInterpreterSymbolSet { get; set; }
+
+        private bool _printOptionAutoContinueEnabled;
+
+        public bool PrintOptionAutoContinueEnabled
+        {
+            get { return _printOptionAutoContinueEnabled; }
+            set { _printOptionAutoContinueEnabled = value; PrintOptionAutoContinueEnabledSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PrintOptionAutoContinueEnabledSpecified;
+
+        private bool _printOptionEconomodeEnabled;
+
+        public bool PrintOptionEconomodeEnabled
+        {
+            get { return _printOptionEconomodeEnabled; }
+            set { _printOptionEconomodeEnabled = value; PrintOptionEconomodeEnabledSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PrintOptionEconomodeEnabledSpecified;
+
+        private bool _printOptionFastFirstPageOutEnabled;
+
+        public bool PrintOptionFastFirstPageOutEnabled
+        {
+            get { return _printOptionFastFirstPageOutEnabled; }
+            set { _printOptionFastFirstPageOutEnabled = value; PrintOptionFastFirstPageOutEnabledSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PrintOptionFastFirstPageOutEnabledSpecified;
+
+        private bool _printOptionPclLineTerminationEnabled;
+
+        public bool PrintOptionPclLineTerminationEnabled
+        {
+            get { return _printOptionPclLineTerminationEnabled; }
+            set { _printOptionPclLineTerminationEnabled = value; PrintOptionPclLineTerminationEnabledSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PrintOptionPclLineTerminationEnabledSpecified;
+
+        private bool _printOptionWideA4Enabled;
+
+        public bool PrintOptionWideA4Enabled
+        {
+            get { return _printOptionWideA4Enabled; }
+            set { _printOptionWideA4Enabled = value; PrintOptionWideA4EnabledSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PrintOptionWideA4EnabledSpecified;
+
+        private bool _printPostscriptErrorsEnabled;
+
+        public bool PrintPostscriptErrorsEnabled
+        {
+            get { return _printPostscriptErrorsEnabled; }
+            set { _printPostscriptErrorsEnabled = value; PrintPostscriptErrorsEnabledSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool PrintPostscriptErrorsEnabledSpecified;
+
+        [XmlIgnore]
+        public bool RETSettingSupported
+        {
+            get { return RETSettingSpecified; }
+        }
+
+        [XmlIgnore]
+        public bool ResolutionSettingSupported
+        {
+            get { return ResolutionSetting != null; }
+        }
+
+        public const string TagName = "hpLedmPrintConfigDyn";
+
+        private DefaultCourier _defaultCourier;
+
+        public DefaultCourier DefaultCourier
+        {
+            get { return _defaultCourier; }
+            set { _defaultCourier = value; DefaultCourierSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool DefaultCourierSpecified;
+
+        private DefaultPDLInterpreterOrientation _defaultPDLInterpreterOrientation;
+
+        public DefaultPDLInterpreterOrientation DefaultPDLInterpreterOrientation
+        {
+            get { return _defaultPDLInterpreterOrientation; }
+            set { _defaultPDLInterpreterOrientation = value; DefaultPDLInterpreterOrientationSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool DefaultPDLInterpreterOrientationSpecified;
+
+        private JamRecovery _jamRecovery;
+
+        public JamRecovery JamRecovery
+        {
+            get { return _jamRecovery; }
+            set { _jamRecovery = value; JamRecoverySpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool JamRecoverySpecified;
+
+        private RETValues _rETSetting;
+
+        public RETValues RETSetting
+        {
+            get { return _rETSetting; }
+            set { _rETSetting = value; RETSettingSpecified = true; }
+        }
+
+        [XmlIgnore]
+        public bool RETSettingSpecified;
+
+        public string ResolutionSetting { get; set; }
+
+        public string ColorResolutionSetting { get; set; }
+
+        [XmlElement("PrintDensitySetting")]
+        public PrintConfig.PrintDensitySetting[] PrintDensitySettings { get; set; }
+
+        /// <summary>
+        /// Sets one density value, replacing the one of the same colour and type.
+        /// </summary>
+        [XmlIgnore]
+        public PrintConfig.PrintDensitySetting PrintDensitySetting
+        {
+            set
+            {
+                ArrayList settings = new ArrayList();
+                foreach (PrintConfig.PrintDensitySetting setting in PrintDensitySettings ?? new PrintConfig.PrintDensitySetting[0])
+                {
+                    if (setting.PrintDensityColor != value.PrintDensityColor || setting.PrintDensityType != value.PrintDensityType)
+                    {
+                        settings.Add(setting);
+                    }
+                }
+                settings.Add(value);
+                PrintDensitySettings = (PrintConfig.PrintDensitySetting[])settings.ToArray(typeof(PrintConfig.PrintDensitySetting));
+            }
+        }
+    }
+}
+
+namespace Com.HP.HPXML.DD.LEDMObjects
+{
+    /// <summary>
+    /// The types of the print configuration document.
+    /// </summary>
+    public static class PrintConfig
+    {
+        /// <summary>
+        /// One density value: a colour, what it adjusts, and how much.
+        /// </summary>
+        public class PrintDensitySetting
+        {
+            private PrintDensityColor _printDensityColor;
+            private PrintDensityType _printDensityType;
+            private PrintDensityValue _printDensityValue;
+
+            public PrintDensityColor PrintDensityColor
+            {
+                get { return _printDensityColor; }
+                set { _printDensityColor = value; PrintDensityColorSpecified = true; }
+            }
+
+            [XmlIgnore]
+            public bool PrintDensityColorSpecified { get; set; }
+
+            public PrintDensityType PrintDensityType
+            {
+                get { return _printDensityType; }
+                set { _printDensityType = value; PrintDensityTypeSpecified = true; }
+            }
+
+            [XmlIgnore]
+            public bool PrintDensityTypeSpecified { get; set; }
+
+            public PrintDensityValue PrintDensityValue
+            {
+                get { return _printDensityValue; }
+                set { _printDensityValue = value; PrintDensityValueSpecified = true; }
+            }
+
+            [XmlIgnore]
+            public bool PrintDensityValueSpecified { get; set; }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using Com.HP.HPXML.DD;
+
+namespace Com.HP.HPXML.DD.LEDMObjects
+{
+    /// <summary>
+    /// The SecurityDyn document.
+    /// </summary>
+    public class hpLedmSecurityDyn : LowEndDataModel
+    {
+        public hpLedmSecurityDyn()
+        {
+        }
+
+        public hpLedmSecurityDyn(hpLedmDiscoveryTree discoveryTree)
+            : base(discoveryTree)
+        {
+        }
+
+        public hpLedmSecurityDyn(byte[] xml, hpLedmDiscoveryTree discoveryTree)
+            : base(xml, discoveryTree)
+        {
+        }
+
+        public hpLedmSecurityDyn(string xml, hpLedmDiscoveryTree discoveryTree)
+            : base(xml, discoveryTree)
+        {
+        }
+
+        public string Password { get; set; }
+
+
+    }
+}
