@@ -11,6 +11,7 @@ using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.HPTools.LogTools;
 using Com.HP.App.HPTools.Registry;
+using Com.HP.HPXML.DD.LEDMObjects;
 using HPServiceCommunicator;
 
 namespace Com.HP.App.HPToolkit.HPDevice
@@ -20,7 +21,8 @@ namespace Com.HP.App.HPToolkit.HPDevice
     /// of DeviceSimulator.xml when that file is in the working directory), keyed by port name. It
     /// enumerates again at the polling rate of the preferences (WMIEnumPollRateDefault seconds, or
     /// WMIEnumPollRateUIOpen while a window is open), raising the addition and removal events, and
-    /// the connection-state event when a printer stops or starts answering.
+    /// the connection-state event when a printer stops or starts answering. Each LEDM printer
+    /// (product property dataModelName "LEDM") holds its LedmXmlObjectManager as "XmlObjectManager".
     /// </summary>
     public class EnumerateClientDeviceList : IStartupModule
     {
@@ -180,6 +182,11 @@ namespace Com.HP.App.HPToolkit.HPDevice
             }
             BeldaFenServiceWrapper.Instance().Register(device.DevGuid, hpDevice);
             _connected[device.PortName] = Answers(device);
+            if ((string)device["dataModelName"] == "LEDM")
+            {
+                // Reads and writes the printer's LEDM documents; follows DeviceConnectionStateEvent.
+                device["XmlObjectManager"] = new LedmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
+            }
             _deviceList[device.PortName] = device;
             DebugOutput.WriteLine("EnumerateClientDeviceList: added {0} ({1}, {2}, model {3}, address {4}, guid {5}, {6})", 1, device.PortName, device.FriendlyName,
                 device.ModelName, device["model"], device.DefaultIpAddress, device.DevGuid, IsDeviceConnected(device.PortName) ? "connected" : "disconnected");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using Com.HP.App.HPTools.LogTools;
 
 namespace Com.HP.App.Device.Communication
@@ -137,11 +138,67 @@ namespace Com.HP.App.Device.Communication
         }
 
         /// <summary>
-        /// A PUT replaces the "file" the same way a POST stores it.
+        /// A PUT of a document with the root element of the stored one changes the stored
+        /// document as a printer takes new settings (see Merge); any other PUT replaces the
+        /// "file" the same way a POST stores it.
         /// </summary>
         public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpPutRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
         {
-            return HttpPostRequest(request);
+            string fileName = request.Url.Substring(1);
+            XmlDocument stored = new XmlDocument { PreserveWhitespace = true };
+            XmlDocument body = new XmlDocument();
+            try
+            {
+                stored.Load(fileName);
+                body.LoadXml(request.Body);
+            }
+            catch (Exception)
+            {
+                return HttpPostRequest(request);
+            }
+            if (stored.DocumentElement.LocalName != body.DocumentElement.LocalName
+                || stored.DocumentElement.NamespaceURI != body.DocumentElement.NamespaceURI)
+            {
+                return HttpPostRequest(request);
+            }
+            Merge(stored.DocumentElement, body.DocumentElement);
+            stored.Save(fileName);
+            return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:0" }, new byte[0]);
+        }
+
+        /// <summary>
+        /// Puts each child element of the body into the stored element: an element without
+        /// children replaces the text of the stored one of its name; an element with children is
+        /// merged into the stored one of its name, or, where the stored element or the body has
+        /// several of that name (e.g. one per cartridge), into the one whose first child element
+        /// has the same text (e.g. the cartridge's colour). An element the stored document lacks
+        /// is added.
+        /// </summary>
+        private static void Merge(XmlElement stored, XmlElement body)
+        {
+            foreach (XmlElement change in body.ChildNodes.OfType<XmlElement>())
+            {
+                List<XmlElement> same = stored.ChildNodes.OfType<XmlElement>()
+                    .Where(e => e.LocalName == change.LocalName && e.NamespaceURI == change.NamespaceURI).ToList();
+                XmlElement key = change.ChildNodes.OfType<XmlElement>().FirstOrDefault();
+                XmlElement target = same.FirstOrDefault();
+                if (key != null && (same.Count > 1 || body.ChildNodes.OfType<XmlElement>().Count(e => e.LocalName == change.LocalName) > 1))
+                {
+                    target = same.FirstOrDefault(e => e.ChildNodes.OfType<XmlElement>().Any(c => c.LocalName == key.LocalName && c.InnerText == key.InnerText));
+                }
+                if (target == null)
+                {
+                    stored.AppendChild(stored.OwnerDocument.ImportNode(change, true));
+                }
+                else if (key == null)
+                {
+                    target.InnerText = change.InnerText;
+                }
+                else
+                {
+                    Merge(target, change);
+                }
+            }
         }
 
         /// <summary>
