@@ -186,6 +186,7 @@ namespace Com.HP.App.HPToolkit.HPDevice
             {
                 // Reads and writes the printer's LEDM documents; follows DeviceConnectionStateEvent.
                 device["XmlObjectManager"] = new LedmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
+                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its LedmXmlObjectManager", 1, device.PortName);
             }
             _deviceList[device.PortName] = device;
             DebugOutput.WriteLine("EnumerateClientDeviceList: added {0} ({1}, {2}, model {3}, address {4}, guid {5}, {6})", 1, device.PortName, device.FriendlyName,

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The EventCapabilities document.
+    /// The events the printer can report to a subscriber (EventCapabilities).
     /// </summary>
     public class hpLedmEventCapabilities : LowEndDataModel
     {

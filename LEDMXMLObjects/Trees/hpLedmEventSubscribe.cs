@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The EventSubscribe document.
+    /// A subscription to the printer's events, POSTed (or PUT) to its subscription list (EventSubscribe).
     /// </summary>
     public class hpLedmEventSubscribe : LowEndDataModel
     {

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxActivityLogCap document.
+    /// The fax activity log capabilities (FaxActivityLogCap).
     /// </summary>
     public class hpLedmFaxActivityLogCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxActivityLogDyn document.
+    /// The fax activity log: the faxes sent and received (FaxActivityLogDyn).
     /// </summary>
     public class hpLedmFaxActivityLogDyn : LowEndDataModel
     {

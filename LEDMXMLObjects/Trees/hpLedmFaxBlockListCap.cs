@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxBlockListCap document.
+    /// The junk-fax block list capabilities (FaxBlockListCap).
     /// </summary>
     public class hpLedmFaxBlockListCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxBlockListDyn document.
+    /// The junk-fax block list: the numbers whose faxes are refused (FaxBlockListDyn).
     /// </summary>
     public class hpLedmFaxBlockListDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxConfigCap document.
+    /// The fax capabilities: the values each fax setting takes (FaxConfigCap).
     /// </summary>
     public class hpLedmFaxConfigCap : LowEndDataModel
     {

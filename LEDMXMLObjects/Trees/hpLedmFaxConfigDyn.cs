@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxConfigDyn document.
+    /// The fax settings (FaxConfigDyn).
     /// </summary>
     public class hpLedmFaxConfigDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxPhoneBookCap document.
+    /// The fax phone book capabilities (FaxPhoneBookCap).
     /// </summary>
     public class hpLedmFaxPhoneBookCap : LowEndDataModel
     {

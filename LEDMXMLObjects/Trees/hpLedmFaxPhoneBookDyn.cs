@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxPhoneBookDyn document.
+    /// The fax phone book (FaxPhoneBookDyn).
     /// </summary>
     public class hpLedmFaxPhoneBookDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The FaxUploadDyn document.
+    /// The fax upload: received faxes sent on to a computer (FaxUploadDyn).
     /// </summary>
     public class hpLedmFaxUploadDyn : LowEndDataModel
     {

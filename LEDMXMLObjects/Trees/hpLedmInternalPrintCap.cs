@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The InternalPrintCap document.
+    /// The pages the printer prints from its own data, and where such a print is asked for (InternalPrintCap).
     /// </summary>
     public class hpLedmInternalPrintCap : LowEndDataModel
     {

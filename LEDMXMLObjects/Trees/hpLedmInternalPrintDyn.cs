@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The InternalPrintDyn document.
+    /// A request to print an internal page, POSTed to the InternalPrintCap JobUrl (InternalPrintDyn).
     /// </summary>
     public class hpLedmInternalPrintDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The IoConfigCap document.
+    /// The network (I/O) capabilities (IoConfigCap).
     /// </summary>
     public class hpLedmIoConfigCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The IoConfigDyn document.
+    /// The network (I/O) settings and counters (IoConfigDyn).
     /// </summary>
     public class hpLedmIoConfigDyn : LowEndDataModel
     {

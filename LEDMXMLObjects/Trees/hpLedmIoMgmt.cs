@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The IoMgmt document.
+    /// The manifest of the I/O management interface: where its documents are (IoMgmt).
     /// </summary>
     public class hpLedmIoMgmt : LowEndDataModel
     {

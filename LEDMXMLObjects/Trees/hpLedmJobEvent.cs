@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The JobEvent document.
+    /// The printer's jobs (JobEvent).
     /// </summary>
     public class hpLedmJobEvent : LowEndDataModel
     {

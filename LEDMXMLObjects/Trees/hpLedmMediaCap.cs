@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The MediaCap document.
+    /// The media capabilities: print modes per media type (MediaCap).
     /// </summary>
     public class hpLedmMediaCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The MediaDyn document.
+    /// The media settings: default paper, print modes per media type (MediaDyn).
     /// </summary>
     public class hpLedmMediaDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The MediaHandlingCap document.
+    /// The paper handling capabilities: what each tray takes (MediaHandlingCap).
     /// </summary>
     public class hpLedmMediaHandlingCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The MediaHandlingDyn document.
+    /// The paper handling settings: the paper of each tray (MediaHandlingDyn).
     /// </summary>
     public class hpLedmMediaHandlingDyn : LowEndDataModel
     {

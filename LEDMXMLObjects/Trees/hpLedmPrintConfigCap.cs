@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The PrintConfigCap document.
+    /// The print configuration capabilities (PrintConfigCap).
     /// </summary>
     public class hpLedmPrintConfigCap : LowEndDataModel
     {

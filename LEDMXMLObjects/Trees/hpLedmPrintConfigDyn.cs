@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The PrintConfigDyn document.
+    /// The print configuration: printing defaults, PCL, densities, quality (PrintConfigDyn).
     /// </summary>
     public class hpLedmPrintConfigDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The ProductConfigCap document.
+    /// The product configuration capabilities: text lengths and what the printer does (ProductConfigCap).
     /// </summary>
     public class hpLedmProductConfigCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The ProductConfigDyn document.
+    /// The product configuration: identity, device information and general settings (ProductConfigDyn).
     /// </summary>
     public class hpLedmProductConfigDyn : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The ProductLogsCap document.
+    /// The log capabilities (ProductLogsCap).
     /// </summary>
     public class hpLedmProductLogsCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The ProductLogsDyn document.
+    /// The logs: error log, event log, colour usage log (ProductLogsDyn).
     /// </summary>
     public class hpLedmProductLogsDyn : LowEndDataModel
     {

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The ProductUsageCap document.
+    /// The usage counter capabilities (ProductUsageCap).
     /// </summary>
     public class hpLedmProductUsageCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The ProductUsageDyn document.
+    /// The usage counters: pages by kind and the use of each cartridge (ProductUsageDyn).
     /// </summary>
     public class hpLedmProductUsageDyn : LowEndDataModel
     {

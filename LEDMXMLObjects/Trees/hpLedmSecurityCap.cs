@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The SecurityCap document.
+    /// The security capabilities: password length and encodings (SecurityCap).
     /// </summary>
     public class hpLedmSecurityCap : LowEndDataModel
     {

@@ -6,7 +6,7 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
     /// <summary>
-    /// The SecurityDyn document.
+    /// The security settings: the printer's password (SecurityDyn).
     /// </summary>
     public class hpLedmSecurityDyn : LowEndDataModel
     {
