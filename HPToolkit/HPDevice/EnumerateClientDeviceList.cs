@@ -188,6 +188,11 @@ namespace Com.HP.App.HPToolkit.HPDevice
                 device["XmlObjectManager"] = new LedmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
                 DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its LedmXmlObjectManager", 1, device.PortName);
             }
+            else if ((string)device["dataModelName"] == "PLSXML")
+            {
+                device["XmlObjectManager"] = new Com.HP.HPXML.PLSXML.PlsdmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
+                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its PlsdmXmlObjectManager", 1, device.PortName);
+            }
             _deviceList[device.PortName] = device;
             DebugOutput.WriteLine("EnumerateClientDeviceList: added {0} ({1}, {2}, model {3}, address {4}, guid {5}, {6})", 1, device.PortName, device.FriendlyName,
                 device.ModelName, device["model"], device.DefaultIpAddress, device.DevGuid, IsDeviceConnected(device.PortName) ? "connected" : "disconnected");

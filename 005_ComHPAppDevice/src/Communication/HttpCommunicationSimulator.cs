@@ -116,6 +116,9 @@ namespace Com.HP.App.Device.Communication
 
         /// <summary>
         /// Stores the request body as the "file" the URL names, as a device stores a tree it is sent.
+        /// A post to a form page (a URL ending in .html, e.g. /hp/device/set_config.html) also
+        /// applies its key=value pairs to the documents beside it, as a printer takes settings
+        /// from a form (see ApplyForm).
         /// </summary>
         public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpPostRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
         {
@@ -128,6 +131,10 @@ namespace Com.HP.App.Device.Communication
                     Directory.CreateDirectory(directory);
                 }
                 File.WriteAllText(fileName, request.Body ?? string.Empty);
+                if (fileName.EndsWith(".html"))
+                {
+                    ApplyForm(directory, request.Body ?? string.Empty);
+                }
             }
             catch (Exception exception)
             {
@@ -135,6 +142,45 @@ namespace Com.HP.App.Device.Communication
                 return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 500 Server Error" });
             }
             return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:0" }, new byte[0]);
+        }
+
+        /// <summary>
+        /// Sets each key=value pair (URL-encoded, joined by '&amp;') into the .xml documents of the
+        /// folder: a key names the element whose name, after the names of the elements that hold
+        /// it below the root, it is (PlainMediaTypeFusing is PrintModes/PlainMediaType/Fusing). Keys
+        /// no document has are left alone.
+        /// </summary>
+        private static void ApplyForm(string directory, string body)
+        {
+            Dictionary<string, string> pairs = new Dictionary<string, string>();
+            foreach (string pair in body.Split('&').Where(p => p.Contains("=")))
+            {
+                string[] keyValue = pair.Split(new[] { '=' }, 2);
+                pairs[keyValue[0]] = Uri.UnescapeDataString(keyValue[1].Replace('+', ' '));
+            }
+            foreach (string file in Directory.GetFiles(directory.Length > 0 ? directory : ".", "*.xml"))
+            {
+                XmlDocument document = new XmlDocument { PreserveWhitespace = true };
+                document.Load(file);
+                bool changed = false;
+                foreach (XmlElement element in document.DocumentElement.SelectNodes(".//*").OfType<XmlElement>().Where(e => !e.ChildNodes.OfType<XmlElement>().Any()))
+                {
+                    string key = element.LocalName;
+                    for (XmlNode parent = element.ParentNode; parent != document.DocumentElement; parent = parent.ParentNode)
+                    {
+                        key = parent.LocalName + key;
+                    }
+                    if (pairs.ContainsKey(key))
+                    {
+                        element.InnerText = pairs[key];
+                        changed = true;
+                    }
+                }
+                if (changed)
+                {
+                    document.Save(file);
+                }
+            }
         }
 
         /// <summary>
