@@ -31,5 +31,22 @@ namespace Com.HP.App.HPTools
                 InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
             directory.SetAccessControl(security);
         }
+
+        /// <summary>
+        /// Creates the file if it does not exist and gives every user full access to it: an
+        /// access rule for Everyone on Windows, mode 0666 elsewhere.
+        /// </summary>
+        public static void SetEveryoneFullAccessFileSecurity(string path)
+        {
+            File.Open(path, FileMode.OpenOrCreate, FileAccess.Write).Close();
+            if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
+            {
+                chmod(Path.GetFullPath(path), Convert.ToUInt32("666", 8));
+                return;
+            }
+            FileSecurity security = File.GetAccessControl(path);
+            security.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, AccessControlType.Allow));
+            File.SetAccessControl(path, security);
+        }
     }
 }

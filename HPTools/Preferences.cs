@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Xml;
+using System.Xml.Serialization;
+using Com.HP.App.HPTools.Storage;
 
 namespace Com.HP.App.HPTools
 {
@@ -68,6 +70,17 @@ namespace Com.HP.App.HPTools
                 Directory.CreateDirectory(Path.GetDirectoryName(_userFile));
                 doc.Save(_userFile);
             }
+        }
+
+        /// <summary>
+        /// The DfA section (element DfA) of the defaults file; null when it has none.
+        /// </summary>
+        public static ManifestDfA GetDfASection()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine((string)GetValue("RootDirectory"), "defaults/preferences.xml"));
+            XmlNode section = doc.DocumentElement.SelectSingleNode("DfA");
+            return section == null ? null : (ManifestDfA)new XmlSerializer(typeof(ManifestDfA)).Deserialize(new XmlNodeReader(section));
         }
 
         private static void Read(string file)

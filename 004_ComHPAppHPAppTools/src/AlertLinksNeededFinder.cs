@@ -3,8 +3,7 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Collections;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.HPXML.Mapper.MapperDevice;
-using Com.HP.HPXML.Mapper.UiElementMapper;
+using static Com.HP.HPXML.Mapper.UiElementMapper;
 using Com.HP.App.HPTools.HPDebug;
 
 namespace Com.HP.App.HPAppTools

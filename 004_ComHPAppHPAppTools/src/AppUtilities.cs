@@ -24,10 +24,6 @@ namespace Com.HP.App.HPAppTools
 	using Com.HP.HPXML.PLSXML;
     using Com.HP.App.HPToolkit;
 	using System.Collections.Specialized;
-	using Com.HP.LEDM;
-	using Com.HP.LEDMXML;
-	using Com.HP.PLSDM;
-	using Com.HP.PLSDMXML;
 	using System.Xml.Serialization;
 
 	public class AppUtilities

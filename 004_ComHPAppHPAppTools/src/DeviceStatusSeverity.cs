@@ -1,13 +1,7 @@
 using System;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPCommands;
-using Com.HP.App.HPCommands.Mapper;
 using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
-using Com.HP.LEDM.Codes;
-using Com.HP.LEDM.XmlObject;
-using PLSDM.Codes;
-using Com.HP.LEDM.Mapper;
 
 namespace Com.HP.App.HPAppTools
 {

@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
-using Com.HP.App.HPTools.HPLog;
 using Com.HP.App.HPTools.Storage;
 using System.Net;
 

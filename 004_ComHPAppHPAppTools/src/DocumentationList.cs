@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 
 using Com.HP.App.HPTools;
-using Com.HP.App.HPTools.Exceptions;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.HPToolkit.HPDevice;
 
@@ -21,7 +20,7 @@ namespace Com.HP.App.HPAppTools
 		private string		    _documentFile;
         private Type            _dynXmlType;
         private Documentation   _docContent;
-        private Device          _theDevice;
+        private Com.HP.App.HPToolkit.HPDevice.Device          _theDevice;
         private String          _productPath;
 
 
@@ -40,7 +39,7 @@ namespace Com.HP.App.HPAppTools
         }
 
 
-        public DocumentationList (Device device) 
+        public DocumentationList (Com.HP.App.HPToolkit.HPDevice.Device device) 
 		{
             _theDevice = device;
 			// This also sets _productPath, which later file-name lookups use as their base
@@ -643,7 +642,7 @@ namespace Com.HP.App.HPAppTools
 		/// then for "&lt;product&gt;_docList.xml" in each inherited product in list order. The
 		/// first file found wins.
 		/// </summary>
-		private string GetXmlFileName (Device device) 
+		private string GetXmlFileName (Com.HP.App.HPToolkit.HPDevice.Device device) 
 		{
 			string productPath = (string) device["ProductPath"];
 			string modelString = (string) device["model"];
@@ -684,7 +683,7 @@ namespace Com.HP.App.HPAppTools
 		/// <param name="device">containing product information</param>
 		/// <param name="docTarget">a file pattern that is typically found in model specific directory</param>
 		/// <returns>path to doc target in products directory or null if not found</returns>
-		public static string GetDocumentFileName(Device device, string docTarget)
+		public static string GetDocumentFileName(Com.HP.App.HPToolkit.HPDevice.Device device, string docTarget)
 		{
 			string productPath = (string) device["ProductPath"];
 

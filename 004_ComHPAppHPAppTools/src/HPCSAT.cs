@@ -8,7 +8,6 @@ using System.Collections;
 
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.EWS;
 
 
 using Com.HP.App.HPTools;
@@ -35,7 +34,7 @@ namespace Com.HP.App.HPAppTools
 
 	public class DeviceStringMap : NameValueCollection
 	{
-		public DeviceStringMap(HPDevice.Device device)
+		public DeviceStringMap(Com.HP.App.HPToolkit.HPDevice.Device device)
 		{
 			ArrayList deviceList = device.InheritanceList;
 			if (deviceList != null)

@@ -1,5 +1,6 @@
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.HPToolkit.HPDevice;
 using System;
 using System.Collections;

@@ -63,7 +63,7 @@ namespace Com.HP.App.HPAppTools
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(PowerCycleDialog));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PowerCycleDialog));
             this.mainPanel = new System.Windows.Forms.Panel();
             this.pnlContent = new System.Windows.Forms.Panel();
             this.pctrWait = new System.Windows.Forms.PictureBox();
@@ -194,7 +194,7 @@ namespace Com.HP.App.HPAppTools
 		#region General Methods
         private void initializeDialog()
         {
-            Com.HP.App.HPToolkit.ViewProcessor.ViewProcessor viewProcessor = (Com.HP.App.HPToolkit.ViewProcessor.ViewProcessor)_currentDevice["ViewProcessor"];
+            Com.HP.App.HPAppTools.ViewProcessor viewProcessor = (Com.HP.App.HPAppTools.ViewProcessor)_currentDevice["ViewProcessor"];
 		    Com.HP.App.HPToolkit.StringFactory stringFactory = viewProcessor.StringFactory;
 
             this.Text = stringFactory.GetString("res_pwr_cyc_title");

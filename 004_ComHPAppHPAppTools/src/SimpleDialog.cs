@@ -5,11 +5,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPToolkit;
-using Com.HP.INXToolkit.LEDMMapperObjects;
-using Com.HP.INXToolkit.LEDMXMLObjects;
-using Com.HP.INXToolkit.DMBaseObjects;
-using Com.HP.INXToolkit.PLSDMMapperObjects;
-using Com.HP.INXToolkit.PLSDMXMLObjects;
 using Com.HP.App.AppConstants;
 
 namespace Com.HP.App.HPAppTools

@@ -5,7 +5,7 @@ using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
-using Com.HP.HPXML.Mapper.UiElementMapper;
+using static Com.HP.HPXML.Mapper.UiElementMapper;
 using System;
 using System.IO;
 using System.Text;

@@ -4,8 +4,7 @@ using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.HPXML.Mapper;
-using Com.HP.HPXML.Mapper.UiElementMapper;
-using Com.HP.HPXML.Mapper.MapperDevice;
+using static Com.HP.HPXML.Mapper.UiElementMapper;
 
 namespace Com.HP.App.HPAppTools
 {

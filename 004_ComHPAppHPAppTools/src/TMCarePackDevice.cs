@@ -7,8 +7,6 @@ using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.HPXML;
 using Com.HP.HPXML.PLSXML;
-using Com.HP.HPXML.PLSDM.PLSMapperObjects;
-using Com.HP.HPXML.LEDMM;
 
 using System.IO;
 using Com.HP.HPXML.DD.LEDMObjects;

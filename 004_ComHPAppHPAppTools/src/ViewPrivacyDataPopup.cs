@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Com.HP.App.HPToolkit;
-using Com.HP.App.HPToolkit.EWS;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.WUM;
 using Com.HP.App.HPTools;
-using Com.HP.App.HPToolkit.Controls;
 
 namespace Com.HP.App.HPAppTools
 {

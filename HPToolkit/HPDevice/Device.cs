@@ -48,5 +48,13 @@ namespace Com.HP.App.HPToolkit.HPDevice
         {
             return _properties.ContainsKey(key);
         }
+
+        /// <summary>
+        /// The models whose files serve this printer, most specific first: its own model.
+        /// </summary>
+        public ArrayList InheritanceList
+        {
+            get { return new ArrayList(new object[] { this["model"] }); }
+        }
     }
 }

@@ -193,6 +193,7 @@ namespace Com.HP.App.HPToolkit.HPDevice
                 device["XmlObjectManager"] = new Com.HP.HPXML.PLSXML.PlsdmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
                 DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its PlsdmXmlObjectManager", 1, device.PortName);
             }
+            device["ViewProcessor"] = new Com.HP.App.HPAppTools.GuidoViewProcessor(device);
             _deviceList[device.PortName] = device;
             DebugOutput.WriteLine("EnumerateClientDeviceList: added {0} ({1}, {2}, model {3}, address {4}, guid {5}, {6})", 1, device.PortName, device.FriendlyName,
                 device.ModelName, device["model"], device.DefaultIpAddress, device.DevGuid, IsDeviceConnected(device.PortName) ? "connected" : "disconnected");

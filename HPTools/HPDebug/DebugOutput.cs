@@ -21,6 +21,15 @@ namespace Com.HP.App.HPTools.HPDebug
             Trace = 1
         }
 
+        /// <summary>
+        /// Trace levels by number.
+        /// </summary>
+        public enum HTEditDebugLevels
+        {
+            Level1 = 1,
+            Level2 = 2
+        }
+
         private static readonly object _lock = new object();
         private static TextWriter _writer;
         private static int _level;
@@ -61,6 +70,11 @@ namespace Com.HP.App.HPTools.HPDebug
         public static void WriteLine(string format, DebugLevel level, params object[] args)
         {
             WriteLine(format, (int)level, args);
+        }
+
+        public static void WriteLine(string format, DebugPriority priority, params object[] args)
+        {
+            WriteLine(format, (int)priority, args);
         }
 
         public static void WriteLine(string message, Category category)

@@ -139,6 +139,8 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 
         public string PowerSaveTimeout { get; set; }
 
+        public string ProductNumber { get; set; }
+
         private bool _restrictColorEnabled;
 
         public bool RestrictColorEnabled
