@@ -7,4 +7,5 @@ dotnet build Printers.slnx -nologo -v q >/dev/null
 (cd bin && mkbundle --simple -o printerapp.new PrinterApp.exe -L /usr/lib/mono/4.5 -L . \
     --machine-config /etc/mono/4.5/machine.config --config /etc/mono/config >/dev/null && mv -f printerapp.new printerapp)
 cd stubs/printer
+PATH="$(cd ../browser && pwd):$PATH"
 MONO_IOMAP=all exec ../../bin/printerapp "$@"

@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools;
@@ -63,6 +64,7 @@ namespace Com.HP.App.Startup
             Directory.CreateDirectory((string)Preferences.GetValue("LogDirectory"));
             DebugOutput.Start(Path.Combine((string)Preferences.GetValue("LogDirectory"), "trace.log"), int.Parse((string)Preferences.GetValue("DebugLevel")));
             DebugOutput.WriteLine("InitStartup: starting in {0}", 1, Environment.CurrentDirectory);
+            new ErrorLog((string)Preferences.GetValue("AppName"), "The program has met an error.", "The error is kept in the program's error log.", "Version", "System");
 
             _invoker = new Control();
             _invoker.CreateControl();
@@ -91,7 +93,10 @@ namespace Com.HP.App.Startup
         private void CreateModules()
         {
             Add("Enumeration", null, false, new EnumerateClientDeviceList());
+            Add("MasterPollingSwitch", "/polling:", false, new DevicePollingMasterSwitchManager());
             Add("FUS", null, false, new FUSManager());
+            Add("TMCarePack", "/tmcp:", false, new TMCarePack());
+            Add("ApplicationDataRetriever", null, false, new ApplicationDataRetriever());
         }
 
         public void Add(string key, string prefix, bool onDemand, IStartupModule instance)

@@ -49,11 +49,11 @@ namespace Com.HP.App.HPToolkit
         }
 
         /// <summary>
-        /// The string of a key, or the key itself when the file has none.
+        /// The string of a key, or the key itself when the file has none; null for no key.
         /// </summary>
         public string GetString(string key)
         {
-            string value = (string)_strings[key];
+            string value = key == null ? null : (string)_strings[key];
             return value ?? key;
         }
 

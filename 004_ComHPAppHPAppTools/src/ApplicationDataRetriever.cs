@@ -151,16 +151,17 @@ namespace Com.HP.App.HPAppTools
 
 				DebugOutput.WriteLine ("ApplicationDataRetriever.ActivateChannel() about to register channel", (Int32)HPTools.HPTools_Tracing.HPTools_Tracing_HPApp);
 
-				ChannelServices.RegisterChannel (channel, true);
+				// Security is asked for except under Mono, whose IPC channel (a Unix socket) cannot give it.
+				ChannelServices.RegisterChannel (channel, Type.GetType ("Mono.Runtime") == null);
 
 				DebugOutput.WriteLine ("ApplicationDataRetriever.ActivateChannel() about to execute RegisterWellKnownServiceType()", (Int32)HPTools.HPTools_Tracing.HPTools_Tracing_HPApp);
 
 				// tell the object to use this channel to receive requests from client(s)
-				// tell object source to be in SingleCall mode -> a new object answers each request
+				// tell object source to be in Singleton mode -> one object answers a client's property sets and its request
 				RemotingConfiguration.RegisterWellKnownServiceType (
 					typeof (ExternalApplicationData),
 					objectURI,
-					WellKnownObjectMode.SingleCall);
+					WellKnownObjectMode.Singleton);
 
 				retVal = true;
 			}

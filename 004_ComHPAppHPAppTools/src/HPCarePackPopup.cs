@@ -423,7 +423,7 @@ namespace Com.HP.App.HPAppTools
             if (_privacyMsgAccepted == false)
             {
                 StringBuilder hpVsImageFile = new StringBuilder((string)Preferences.GetValue("RootDirectory"));
-                hpVsImageFile.Append("\\resources\\images\\hp_tm_img.png");
+                hpVsImageFile.Append(Path.DirectorySeparatorChar + Path.Combine("resources", "images", "hp_tm_img.png"));
                 Image vsImage = Image.FromFile(hpVsImageFile.ToString());
                 Size imageSize = picOfferImage.Size;
                 Rectangle imageRectangle = new Rectangle(7, 10, imageSize.Width, imageSize.Height);

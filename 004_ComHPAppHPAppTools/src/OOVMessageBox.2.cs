@@ -9,7 +9,8 @@ namespace Com.HP.App.HPAppTools
     {
         Ok,
         OkCancel,
-        YesNo
+        YesNo,
+        OK = Ok
     }
 
     public enum OOVMessageBoxImageType
@@ -19,6 +20,11 @@ namespace Com.HP.App.HPAppTools
         Error,
         NotAllowed,
         Question,
-        Information
+        Information,
+        Alert = Warning,
+        Confirmation = Question,
+        Failure = Error,
+        Informational = Information,
+        Instruction = Information
     }
 }

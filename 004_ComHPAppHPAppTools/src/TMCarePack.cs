@@ -469,7 +469,7 @@ namespace Com.HP.App.HPAppTools
 				errCode = IDfAConstants.DEV_ERR_OFFERS_NOT_ENABLED;
 			}
 			
-			DebugOutput.WriteLine("TMCarePack.ModifyRunningOptions(), error code = {1}", 3, errCode);
+			DebugOutput.WriteLine("TMCarePack.ModifyRunningOptions(), error code = {0}", 3, errCode);
 
 			StringBuilder errorMsg = null;
 			// A usage box is shown only for a bad address or a bad category. Other codes are
