@@ -5,12 +5,14 @@ cd "$(dirname "$0")/.."
 dotnet build Printers.slnx -nologo -v q
 RUNNER="$(ls ${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
 set +e
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
+out=$(mktemp)
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Tests.dll -noshadow -parallel none | tee "$out"
 status=$?
-line=$(grep -E "Total: [0-9]+" /tmp/xunit.out | tail -1)
+line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
 errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
 skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+rm -f "$out"
 exit $status
