@@ -7,7 +7,6 @@ RUNNER="$(ls ${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3
 set +e
 out=$(mktemp)
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Tests.dll -noshadow -parallel none | tee "$out"
-status=$?
 line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
@@ -15,4 +14,4 @@ errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
 skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
 rm -f "$out"
-exit $status
+[ -n "$line" ] && [ "$((failed + errors))" -eq 0 ]
