@@ -35,13 +35,14 @@ namespace Com.HP.App.HPTools.HPDebug
         private static int _level;
 
         /// <summary>
-        /// Starts tracing messages up to the given level into the given file.
+        /// Starts tracing messages up to the given level into the given file (again: the file is
+        /// shared with the earlier writer).
         /// </summary>
         public static void Start(string path, int level)
         {
             lock (_lock)
             {
-                _writer = TextWriter.Synchronized(new StreamWriter(path, true) { AutoFlush = true });
+                _writer = TextWriter.Synchronized(new StreamWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)) { AutoFlush = true });
                 _level = level;
             }
         }

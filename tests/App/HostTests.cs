@@ -32,21 +32,27 @@ namespace Tests.App
                 FakeModule ui = new FakeModule();
                 host.Add("FrameworkUI", "/ui:", true, ui);
                 int port = int.Parse((string)Preferences.GetValue("InstancePort"));
-                Thread program = new Thread(() => host.Run(new string[0]));
-                program.SetApartmentState(ApartmentState.STA);
-                program.Start();
-
-                DateTime until = DateTime.Now.AddSeconds(20);
-                while (ui.Initialized == 0 && DateTime.Now < until)
+                int devices = 0;
+                bool[] forwarded = new bool[2];
+                // The program runs on this thread (Mono's Windows Forms serve one thread of a
+                // process); a second launch's arguments come from another.
+                Thread launch = new Thread(() =>
                 {
-                    Thread.Sleep(100);
-                }
-                Assert.Equal(2, ((EnumerateClientDeviceList)host.Modules["Enumeration"]).DeviceList.Count);
+                    DateTime until = DateTime.Now.AddSeconds(20);
+                    while (ui.Initialized == 0 && DateTime.Now < until)
+                    {
+                        Thread.Sleep(100);
+                    }
+                    devices = ((EnumerateClientDeviceList)host.Modules["Enumeration"]).DeviceList.Count;
+                    forwarded[0] = InitStartup.ForwardToRunningInstance(port, new[] { "/ui:", "device=USB001", "pageName=Status" });
+                    forwarded[1] = InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" });
+                });
+                launch.Start();
+                host.Run(new string[0]);
+                launch.Join();
+                Assert.Equal(2, devices);
                 Assert.Equal(1, ui.Initialized);
-
-                Assert.True(InitStartup.ForwardToRunningInstance(port, new[] { "/ui:", "device=USB001", "pageName=Status" }));
-                Assert.True(InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" }));
-                Assert.True(program.Join(20000));
+                Assert.Equal(new[] { true, true }, forwarded);
                 Assert.Equal(new[] { "/ui: device=USB001 pageName=Status" }, ui.Options.ToArray());
                 Assert.True(ui.Disposed);
                 Assert.True(((IStartupModule)host.Modules["Enumeration"]).ModuleDisposed);
