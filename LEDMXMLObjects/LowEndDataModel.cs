@@ -90,6 +90,24 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         public bool Supported { get; protected set; }
 
         /// <summary>
+        /// The data object class right below LowEndDataModel that this object's class derives from
+        /// (its own class when it derives from LowEndDataModel itself).
+        /// </summary>
+        [XmlIgnore]
+        public Type BaseTreeType
+        {
+            get
+            {
+                Type type = GetType();
+                while (type.BaseType != typeof(LowEndDataModel))
+                {
+                    type = type.BaseType;
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
         /// Whether a write of this object takes EnabledApplications from what the printer holds.
         /// </summary>
         [XmlIgnore]

@@ -61,8 +61,8 @@ namespace BeldaFen
             }
             catch (Exception e)
             {
-                ErrorLog.WriteLine((int)IAssembly_Errors.BeldaFen_ErrorVer,
-                                    (int)IBeldaFen_ErrorConstants.Restore_Settings_Error,
+                ErrorLog.WriteLine(IAssembly_Errors.BeldaFen_ErrorVer,
+                                    IBeldaFen_ErrorConstants.Restore_Settings_Error,
                                     "Exception in DeviceSettingsRestorer.RestoreTrees(): " + e.Message);
                 returnVal = 1;
             }
@@ -146,8 +146,8 @@ namespace BeldaFen
             if (!typeof(ISetXmlElements).IsAssignableFrom(t))
             {
                 ErrorLog.WriteEvent(
-                    (int)IAssembly_Errors.BeldaFen_ErrorVer,
-                    (int)IBeldaFen_ErrorConstants.Implement_ISetXmlElements_Error,
+                    IAssembly_Errors.BeldaFen_ErrorVer,
+                    IBeldaFen_ErrorConstants.Implement_ISetXmlElements_Error,
                     "LoadObject, Object {0} does not implement ISetXmlElements interface", new object[] { className });
                 return null;
             }
@@ -167,16 +167,16 @@ namespace BeldaFen
                 else
                 {
                     ErrorLog.WriteEvent(
-                        (int)IAssembly_Errors.BeldaFen_ErrorVer,
-                        (int)IBeldaFen_ErrorConstants.Implement_ISetXmlElements_Error,
+                        IAssembly_Errors.BeldaFen_ErrorVer,
+                        IBeldaFen_ErrorConstants.Implement_ISetXmlElements_Error,
                         "LoadObject, Object {0} does not implement ISetXmlElements interface", new object[] { className });
                 }
             }
             catch (Exception e)
             {
                 ErrorLog.WriteEvent(
-                    (int)IAssembly_Errors.BeldaFen_ErrorVer,
-                    (int)IBeldaFen_ErrorConstants.Activate_Instance_Error,
+                    IAssembly_Errors.BeldaFen_ErrorVer,
+                    IBeldaFen_ErrorConstants.Activate_Instance_Error,
                     "LoadObject error: {0}", new object[] { e.Message });
             }
             return null;
@@ -197,15 +197,15 @@ namespace BeldaFen
                 AppUtilities.SetDynamicElements(_currentDevice,
                     keyValues,
                     -1,
-                    ref _lastError);
+                    out _lastError);
 
                 if (_lastError != null)
                 {
                     ErrorManager.ShowAndLogError(Int32.Parse(_lastError),
                         _currentDevice.ModelName);
                     ErrorLog.WriteEvent(
-                        (int)IAssembly_Errors.BeldaFen_ErrorVer,
-                        (int)IBeldaFen_ErrorConstants.Restore_Settings_Error,
+                        IAssembly_Errors.BeldaFen_ErrorVer,
+                        IBeldaFen_ErrorConstants.Restore_Settings_Error,
                         "Error Posting to device in SendKeyValues");
                 }
             }

@@ -10,10 +10,8 @@ using System.Reflection;
 using Com.HP.App.HPTools.HPDebug;			//DebugOutput
 using Com.HP.App.AppConstants;
 using Com.HP.App.HPAppTools;
-using Com.HP.App.HPDevice.PLSDM;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPToolkit;
-using Com.HP.App.HPToolkit.HPDevice.LEDM;
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD.LEDMObjects;
 

@@ -3,12 +3,6 @@ namespace BeldaFen
     using System;
     using System.Windows.Forms;
     using Com.HP.App.HPAppTools;
-    using Com.HP.App.HPLibrary;
-    using Com.HP.LEDM.OID;
-    using Com.HP.Toolkit.LOB;
-    using Com.HP.LEDM.MIB;
-    using Com.HP.LEDM.Parsers;
-    using Com.HP.LEDM;
 
     public partial class PrintModesControl : UserControl, IToolBarItems, IPrintablePage, IRefreshable, INeedsHelp, IPageSwitch, IDeviceError
     {

@@ -5,14 +5,8 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 
 using Com.HP.App.AppConstants;
-using PrintManager_AC = Com.HP.App.AppConstants.PrintManagerConstants;
 
 using Com.HP.App.HPToolkit;
-using Com.HP.Device.LEDMMapperObjects;
-using Com.HP.App.DM.DMBaseObjects;
-using Com.HP.App.DM.DMMapperObjects.MOMSCidXml;
-using Com.HP.App.DM.DMMapperObjects.MessageSubObjectsXML.SMListMOM;
-using AppUtil = Com.HP.App.Tools.AppUtilities;
 
 namespace BeldaFen
 {

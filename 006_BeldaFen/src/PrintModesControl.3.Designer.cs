@@ -1,9 +1,5 @@
-using Com.HP.LEDM.Parser;
 using System;
-using Com.HP.HPLC.Model.ExDataModel;
 using System.Windows.Forms;
-using Com.HP.DMPL.GeneratedObject;
-using Com.HP.DEF.MakeModel;
 using System.Drawing;
 using Com.HP.App.HPAppTools;
 

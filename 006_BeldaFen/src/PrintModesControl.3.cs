@@ -9,18 +9,9 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 
 using Com.HP.App.HPAppTools;
-using Com.HP.App.HPAppTools.Internal;
-using Com.HP.App.HPAppTools.HelpProviders;
-using Com.HP.LEDM.MapperObjects;
 using TMGDevelopment;
 
-using Com.HP.PLSDM.XMLObjects.Utils;
-using Com.HP.PLSDM.XMLObjects.StorageRetrieval;
-using Com.HP.PLSDM.XMLObjects.Device;
 
-using Com.HP.LEDM.XMLObjects.Imaging;
-using Com.HP.LEDM.XMLObjects.Quality;
-using Com.HP.DM.XMLObjects.Device;
 
 namespace BeldaFen
 {

@@ -3,12 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 using Com.HP.App.HPAppTools;
-using Com.HP.Foundation.Lib;
-using Com.TMG.Development;
-using DMXMLObjects.Constants;
-using DMXMLObjects.LEDM.Mfg.PCL;
-using DMXMLObjects.LEDM.Mfg.PostScript;
-using AppConstants;
 
 namespace BeldaFen
 {

@@ -5,20 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 using Com.HP.App.HPAppTools;
 using Com.HP.App.HPTools;
-using Hp.Mi.AppConstants;
-using Hp.Mi.Toolkit;
-using ModuleProcessLog.Logging;
-using PLSDMXMLObjects;
-using PLSDMXMLObjects.xmlFactory;
-using PLSDMXMLObjects.common;
-using LEDM;
-using LEDM.Validator;
-using LEDM.Mapper;
-using LEDM.Data;
-using MediaPrinters = LEDM.ObjectMapperUtility;
-using PMObject = LEDM.PrimaryObjects.PrintMode;
-using PMCollection = LEDM.PrimaryObjects.PrintModes;
-using Resource = Com.HP.App.HPAppTools.Strings;
 
 namespace BeldaFen {
 public partial class PrintModesControl : System.Windows.Forms.UserControl,

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using Com.HP.App.HPAppTools;
-using Com.HP.HPLEToolkit.Tools;
-using Com.HP.HPLEToolkit.DeviceConnection;
 
 namespace BeldaFen
 {
@@ -39,9 +37,9 @@ namespace BeldaFen
                 NameValueCollection tmpPmDict = new NameValueCollection();
                 tmpPmDict["RestoreExtendedPrintModes"] = "1";
 
-                // The -1 and the ref error are passed exactly as in the apply path below, so
+                // The -1 and the out error are passed exactly as in the apply path below, so
                 // failures are reported the same way.
-                AppUtilities.SetDynamicElements(_theDevice, tmpPmDict,uriStr, -1, ref _error);
+                AppUtilities.SetDynamicElements(_theDevice, tmpPmDict,uriStr, -1, out _error);
 
                 // Reloads the page from the device, so the controls and _printModes show the
                 // restored values and not the ones the user had picked.
@@ -1492,10 +1490,10 @@ namespace BeldaFen
 #endregion
 
                 // Set the dynamic elements that are static type settings
-                AppUtilities.SetDynamicElements(_theDevice, pmDict, uriStr, -1, ref _error);
+                AppUtilities.SetDynamicElements(_theDevice, pmDict, uriStr, -1, out _error);
 
                 // Set the dynamic elements that are dynamic mode settings
-                AppUtilities.SetDynamicXMLElements(_theDevice, _printModes, -1, ref _error);
+                AppUtilities.SetDynamicXMLElements(_theDevice, _printModes, -1, out _error);
             }
 
             // Reset the check box to false

@@ -4,12 +4,10 @@ using System.Resources;
 
 // Reference to HP Toolkit
 using Com.HP.App.HPToolkit;
-using Com.HP.App.HPToolkit.Printer;
-using Com.HP.App.HPToolkit.Interfaces;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.QueryHandlers;
 using Com.HP.App.HPAppTools;
 using Com.HP.App.HPTools;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 
 namespace BeldaFen
 {

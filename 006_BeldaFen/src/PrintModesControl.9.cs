@@ -4,7 +4,6 @@ using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools.HPDebug;
-using Com.HP.App.HPTools.Providers.PlatformProperties;
 using Com.HP.HPXML.PLSXML.StaticTree;
 using Com.HP.HPXML.Mapper;
 using Com.HP.HPXML;

@@ -4,15 +4,9 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Resources;
-using TMGDevelopment.Extras;
 using TMGDevelopment.Windows.Forms;
 
 using Com.HP.App.HPAppTools;
-using Com.HP.Imaging.ClientUtility.Connection.HttpClient;
-using Com.HP.HPLM.LEDMMapperObjects;
-using Com.HP.HPLM.LEDMMapper;
-using Com.HP.HPLM.LEDMInterface;
-using Com.HP.LEDMXML;
 using Com.HP.HPXML;
 
 namespace BeldaFen
@@ -570,7 +564,7 @@ namespace BeldaFen
             // The fetched object is cast to PrintModes. A result of the wrong type throws
             // InvalidCastException here, while a null result stays null in _printModes. Any error
             // text comes back through _error.
-            _printModes = (Com.HP.HPXML.PLSXML.PrintModes)Com.HP.App.HPAppTools.AppUtilities.GetDynamicObject(_theDevice, "PrintModes", -1, ref _error);
+            _printModes = (Com.HP.HPXML.PLSXML.PrintModes)Com.HP.App.HPAppTools.AppUtilities.GetDynamicObject(_theDevice, "PrintModes", -1, out _error);
         } // GetObjects()
         /// <summary>
         /// Constructor

@@ -11,7 +11,6 @@ using System.Text;
 #endregion
 
 #region HPToolkit usings
-using HP.SDK.Shared.HPToolkit;
 #endregion
 
 namespace BeldaFen

@@ -10,9 +10,7 @@ using Com.HP.App.HPTools.HPDebug;			//DebugOutput
 using Com.HP.App.AppConstants;
 using Com.HP.App.HPToolkit;					//StringFactory
 using Com.HP.App.HPAppTools;
-using Com.HP.App.HPDevice.PLSDM;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.HPDevice.LEDM;
 using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
 

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.HPDevice.Methods;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.HPXML;
@@ -219,7 +218,7 @@ namespace BeldaFen
 
                          // add the xml from the drd model to the end of the xml page
 
-                        XmlDocument addXml = Com.HP.App.HPAppTools.AppUtilities.GetDynamicXML(device, treeName, -1, ref tError);
+                        XmlDocument addXml = Com.HP.App.HPAppTools.AppUtilities.GetDynamicXML(device, treeName, -1, out tError);
 
                         // tError is shared across iterations. Once set, it is never cleared.
                         if (tError != null)

@@ -7,7 +7,11 @@ namespace BeldaFen
 	public enum SaveRestoreType : int
 	{
         Save,
-        Restore
+        SAVE = Save,
+        SaveConfiguration = Save,
+        Restore,
+        RESTORE = Restore,
+        RestoreConfiguration = Restore
 	}	
 	
 	public enum BooleanFormat : int

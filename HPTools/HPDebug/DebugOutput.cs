@@ -8,7 +8,10 @@ namespace Com.HP.App.HPTools.HPDebug
     /// </summary>
     public enum DebugLevel
     {
-        ShowInternalState = 3
+        ShowInternalState = 3,
+        Medium = 2,
+        Flow = 3,
+        Verbose_Debug = 4
     }
 
     /// <summary>
@@ -29,6 +32,18 @@ namespace Com.HP.App.HPTools.HPDebug
             Level1 = 1,
             Level2 = 2
         }
+
+        /// <summary>
+        /// Trace levels of errors.
+        /// </summary>
+        public enum HPDebugLevel
+        {
+            DBG_ERROR = 1
+        }
+
+        public const int ERROR_WARNING_LEVEL = 1;
+        public const int ALR_LEVEL = 2;
+        public const int FLOW_LEVEL = 3;
 
         private static readonly object _lock = new object();
         private static TextWriter _writer;
@@ -76,6 +91,11 @@ namespace Com.HP.App.HPTools.HPDebug
         public static void WriteLine(string format, DebugPriority priority, params object[] args)
         {
             WriteLine(format, (int)priority, args);
+        }
+
+        public static void WriteLine(string format, HPDebugLevel level, params object[] args)
+        {
+            WriteLine(format, (int)level, args);
         }
 
         public static void WriteLine(string message, Category category)
