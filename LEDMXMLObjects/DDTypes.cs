@@ -21,6 +21,36 @@ namespace Com.HP.HPXML.DD
     }
 
     /// <summary>
+    /// The two spellings of each tray: the printer names its trays tray1, tray2 and tray3; the
+    /// device configuration page names the same trays MainTray, Tray1 and Tray2.
+    /// </summary>
+    public static class InputBins
+    {
+        private static readonly string[][] _spellings = {
+            new[] { "tray1", "MainTray" }, new[] { "tray2", "Tray1" }, new[] { "tray3", "Tray2" } };
+
+        /// <summary>
+        /// Every name of a tray, the printer's first.
+        /// </summary>
+        public static string[] Spellings(string trayName)
+        {
+            foreach (string[] names in _spellings)
+            {
+                if (System.Array.IndexOf(names, trayName) >= 0)
+                {
+                    return names;
+                }
+            }
+            return new[] { trayName };
+        }
+
+        public static bool Same(string trayName, string otherName)
+        {
+            return System.Array.IndexOf(Spellings(trayName), otherName) >= 0;
+        }
+    }
+
+    /// <summary>
     /// Link speed and duplex of the network port: speed_duplex.
     /// </summary>
     public enum PortConfiguration

@@ -74,7 +74,9 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         }
 
         /// <summary>
-        /// Where the manifest of the named interface is; null when the printer has none.
+        /// Where the manifest of the named interface is; null when the printer has none, except
+        /// for the I/O management interface (hpLedmIoMgmt), whose absence throws
+        /// NoIoMgmtManifestException: the printer has no network adapters to manage.
         /// </summary>
         public string GetInterfaceManifestUri(string className, HPLogger logger)
         {
@@ -82,6 +84,10 @@ namespace Com.HP.HPXML.DD.LEDMObjects
             if (logger != null)
             {
                 logger.LogInfo("Manifest of " + className + ": " + (uri ?? "none"), LogMessageType.Verbose);
+            }
+            if (uri == null && className == typeof(hpLedmIoMgmt).Name)
+            {
+                throw new NoIoMgmtManifestException("The printer has no I/O management manifest");
             }
             return uri;
         }

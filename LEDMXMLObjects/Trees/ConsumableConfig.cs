@@ -6,9 +6,9 @@ using Com.HP.HPXML.DD;
 namespace Com.HP.HPXML.DD
 {
     /// <summary>
-    /// A cartridge's colour. The parts of the program name the four colours in three spellings
-    /// (Black, K, CodeK, ...); the data objects take any of them for the same cartridge, and a
-    /// document names the colours Black, Cyan, Magenta and Yellow.
+    /// A cartridge's colour, or the imaging drum. The parts of the program name the four colours
+    /// in three spellings (Black, K, CodeK, ...); the data objects take any of them for the same
+    /// cartridge, and a document names the colours Black, Cyan, Magenta and Yellow.
     /// </summary>
     public enum ConsumableLabelCodes
     {
@@ -23,7 +23,8 @@ namespace Com.HP.HPXML.DD
         CodeK,
         CodeC,
         CodeM,
-        CodeY
+        CodeY,
+        Drum
     }
 
     /// <summary>
@@ -87,11 +88,11 @@ namespace Com.HP.HPXML.DD
     public static class ConsumableLabels
     {
         /// <summary>
-        /// The document's name of a colour: Black, Cyan, Magenta or Yellow.
+        /// The document's name of a colour: Black, Cyan, Magenta or Yellow (Drum stays Drum).
         /// </summary>
         public static ConsumableLabelCodes Normalize(ConsumableLabelCodes label)
         {
-            return (ConsumableLabelCodes)((int)label % 4);
+            return label == ConsumableLabelCodes.Drum ? label : (ConsumableLabelCodes)((int)label % 4);
         }
     }
 }
@@ -297,11 +298,11 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         }
 
         /// <summary>
-        /// The cartridge that is an imaging drum; null when the printer has none.
+        /// The imaging drum; null when the printer has none.
         /// </summary>
         public ConsumableConfig.ConsumableInfo GetDrumConsumable()
         {
-            return null;
+            return GetConsumableInfo(ConsumableLabelCodes.Drum);
         }
 
         /// <summary>
@@ -314,12 +315,17 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         }
 
         /// <summary>
-        /// The level (percent) at which a cartridge counts as low.
+        /// The level (percent) at which a cartridge counts as low; NotSupportedException when the
+        /// printer has no such cartridge or no threshold of its own for it.
         /// </summary>
         public int ConsumableLowThreshold(ConsumableLabelCodes label)
         {
             ConsumableConfig.ConsumableInfo info = GetConsumableInfo(label);
-            return info == null ? 0 : info.ConsumableLowThreshold;
+            if (info == null || !info.ConsumableLowThresholdSpecified)
+            {
+                throw new NotSupportedException("No low threshold for the " + ConsumableLabels.Normalize(label) + " cartridge");
+            }
+            return info.ConsumableLowThreshold;
         }
 
         public void SetConsumableLowThreshold(ConsumableLabelCodes label, int threshold)

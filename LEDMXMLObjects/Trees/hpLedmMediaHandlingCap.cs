@@ -66,12 +66,15 @@ namespace Com.HP.HPXML.DD.LEDMObjects
             public string[] MediaType { get; set; }
         }
 
+        /// <summary>
+        /// The names of the printer's trays, each in every spelling (see InputBins).
+        /// </summary>
         public string[] GetInputTrayNames()
         {
             ArrayList names = new ArrayList();
             foreach (InputTrayCap tray in InputTrays ?? new InputTrayCap[0])
             {
-                names.Add(tray.InputBin);
+                names.AddRange(InputBins.Spellings(tray.InputBin));
             }
             return (string[])names.ToArray(typeof(string));
         }
@@ -83,7 +86,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         {
             foreach (InputTrayCap tray in InputTrays ?? new InputTrayCap[0])
             {
-                if (tray.InputBin == trayName)
+                if (InputBins.Same(tray.InputBin, trayName))
                 {
                     return tray;
                 }

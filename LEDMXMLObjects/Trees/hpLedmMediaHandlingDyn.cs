@@ -67,13 +67,14 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         public MediaHandling.InputTray[] InputTrays { get; set; }
 
         /// <summary>
-        /// A tray's paper; null when the printer has no such tray.
+        /// A tray's paper (the tray named in either spelling, see InputBins); null when the
+        /// printer has no such tray.
         /// </summary>
         public MediaHandling.InputTray GetInputTray(string trayName)
         {
             foreach (MediaHandling.InputTray tray in InputTrays ?? new MediaHandling.InputTray[0])
             {
-                if (tray.InputBin == trayName)
+                if (InputBins.Same(tray.InputBin, trayName))
                 {
                     return tray;
                 }

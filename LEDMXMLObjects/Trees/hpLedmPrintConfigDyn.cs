@@ -221,27 +221,66 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 
         public string ColorResolutionSetting { get; set; }
 
-        [XmlElement("PrintDensitySetting")]
-        public PrintConfig.PrintDensitySetting[] PrintDensitySettings { get; set; }
+        /// <summary>
+        /// The density values as the document gives them: one PrintDensity element per colour
+        /// (named by its first element), with a value per kind of density.
+        /// </summary>
+        [XmlElement("PrintDensity")]
+        public PrintConfig.ColorDensity[] ColorDensities { get; set; }
 
         /// <summary>
-        /// Sets one density value, replacing the one of the same colour and type.
+        /// The density values, one per colour and kind.
+        /// </summary>
+        [XmlIgnore]
+        public PrintConfig.PrintDensitySetting[] PrintDensitySettings
+        {
+            get
+            {
+                ArrayList settings = new ArrayList();
+                foreach (PrintConfig.ColorDensity color in ColorDensities ?? new PrintConfig.ColorDensity[0])
+                {
+                    foreach (PrintDensityType type in Enum.GetValues(typeof(PrintDensityType)))
+                    {
+                        string value = color.Get(type);
+                        if (value != null)
+                        {
+                            PrintConfig.PrintDensitySetting setting = new PrintConfig.PrintDensitySetting();
+                            setting.PrintDensityColor = color.PrintDensityColor;
+                            setting.PrintDensityType = type;
+                            setting.PrintDensityValue = (PrintDensityValue)Enum.Parse(typeof(PrintDensityValue), value);
+                            settings.Add(setting);
+                        }
+                    }
+                }
+                return (PrintConfig.PrintDensitySetting[])settings.ToArray(typeof(PrintConfig.PrintDensitySetting));
+            }
+        }
+
+        /// <summary>
+        /// Sets one density value, replacing the one of the same colour and kind.
         /// </summary>
         [XmlIgnore]
         public PrintConfig.PrintDensitySetting PrintDensitySetting
         {
             set
             {
-                ArrayList settings = new ArrayList();
-                foreach (PrintConfig.PrintDensitySetting setting in PrintDensitySettings ?? new PrintConfig.PrintDensitySetting[0])
+                PrintConfig.ColorDensity found = null;
+                foreach (PrintConfig.ColorDensity color in ColorDensities ?? new PrintConfig.ColorDensity[0])
                 {
-                    if (setting.PrintDensityColor != value.PrintDensityColor || setting.PrintDensityType != value.PrintDensityType)
+                    if (color.PrintDensityColor == value.PrintDensityColor)
                     {
-                        settings.Add(setting);
+                        found = color;
                     }
                 }
-                settings.Add(value);
-                PrintDensitySettings = (PrintConfig.PrintDensitySetting[])settings.ToArray(typeof(PrintConfig.PrintDensitySetting));
+                if (found == null)
+                {
+                    found = new PrintConfig.ColorDensity();
+                    found.PrintDensityColor = value.PrintDensityColor;
+                    ArrayList colors = new ArrayList(ColorDensities ?? new PrintConfig.ColorDensity[0]);
+                    colors.Add(found);
+                    ColorDensities = (PrintConfig.ColorDensity[])colors.ToArray(typeof(PrintConfig.ColorDensity));
+                }
+                found.Set(value.PrintDensityType, value.PrintDensityValue.ToString());
             }
         }
     }
@@ -254,6 +293,30 @@ namespace Com.HP.HPXML.DD.LEDMObjects
     /// </summary>
     public static class PrintConfig
     {
+        /// <summary>
+        /// The density values of one colour (NA: the black density of the print quality page),
+        /// one element per kind of density the printer has.
+        /// </summary>
+        public class ColorDensity
+        {
+            public PrintDensityColor PrintDensityColor { get; set; }
+            public string Illustration { get; set; }
+            public string highlight { get; set; }
+            public string midtone { get; set; }
+            public string shadow { get; set; }
+            public string contrast { get; set; }
+
+            public string Get(PrintDensityType type)
+            {
+                return (string)GetType().GetProperty(type.ToString()).GetValue(this, null);
+            }
+
+            public void Set(PrintDensityType type, string value)
+            {
+                GetType().GetProperty(type.ToString()).SetValue(this, value, null);
+            }
+        }
+
         /// <summary>
         /// One density value: a colour, what it adjusts, and how much.
         /// </summary>

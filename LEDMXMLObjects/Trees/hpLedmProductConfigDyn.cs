@@ -216,25 +216,27 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         public bool PowerOnCalibrationSpecified;
 
         /// <summary>
-        /// The two e-mail addresses alerts are sent to.
+        /// The two e-mail addresses alerts are sent to, each an element of its own.
         /// </summary>
-        [XmlElement("EmailAddress")]
-        public string[] EmailAddresses { get; set; }
+        public string EmailAddress1 { get; set; }
+
+        public string EmailAddress2 { get; set; }
 
         public string GetEmailAddress(int index)
         {
-            return EmailAddresses != null && index < EmailAddresses.Length ? EmailAddresses[index] : null;
+            return index == 0 ? EmailAddress1 : EmailAddress2;
         }
 
         public void SetEmailAddress(string address, int index)
         {
-            string[] addresses = new string[Math.Max(index + 1, EmailAddresses == null ? 0 : EmailAddresses.Length)];
-            if (EmailAddresses != null)
+            if (index == 0)
             {
-                EmailAddresses.CopyTo(addresses, 0);
+                EmailAddress1 = address;
             }
-            addresses[index] = address;
-            EmailAddresses = addresses;
+            else
+            {
+                EmailAddress2 = address;
+            }
         }
 
         /// <summary>
@@ -244,7 +246,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         public Dimm[] Dimms { get; set; }
 
         /// <summary>
-        /// A memory module: each side's capacity and kind.
+        /// A memory module: each side's capacity and kind (sides are counted from 1).
         /// </summary>
         public class Dimm
         {
@@ -259,17 +261,17 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 
             public string MaxCapacity(int side)
             {
-                return Sides[side].MaxCapacity;
+                return Sides[side - 1].MaxCapacity;
             }
 
             public string CapacityUnits(int side)
             {
-                return Sides[side].CapacityUnits;
+                return Sides[side - 1].CapacityUnits;
             }
 
             public string StorageType(int side)
             {
-                return Sides[side].StorageType;
+                return Sides[side - 1].StorageType;
             }
         }
 
@@ -281,11 +283,11 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         }
 
         /// <summary>
-        /// A memory module by its index.
+        /// A memory module by its number, counted from 1.
         /// </summary>
         public Dimm DimmInfo(int index)
         {
-            return Dimms[index];
+            return Dimms[index - 1];
         }
     }
 }

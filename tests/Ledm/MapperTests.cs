@@ -164,7 +164,7 @@ namespace Tests.Ledm
                 Assert.Equal(Com.HP.HPXML.DD.ConsumableStateAction.useAll, cyan.ConsumableStateAction);
                 Assert.Equal(Com.HP.HPXML.DD.MeasuredQuantityState.Low, cyan.MeasuredQuantityState);
                 Assert.Equal(Com.HP.HPXML.DD.ConsumableState.Authorized, consumables.GetConsumableInfo(Com.HP.HPXML.DD.ConsumableLabelCodes.Black).ConsumableLifeState.ConsumableState);
-                Assert.Equal(4, consumables.Consumables.Length);
+                Assert.Equal(5, consumables.Consumables.Length);
             }
         }
     }

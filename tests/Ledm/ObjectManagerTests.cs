@@ -28,10 +28,10 @@ namespace Tests.Ledm
                 Assert.NotNull(manager.GetDiscoveryTreeObject());
 
                 Hashtable objects, codes;
-                Assert.True(manager.GetMultipleTreeObjects(new ArrayList { "hpLedmProductStatusDyn", "hpLedmConsumableConfigCap", "hpLedmFaxActivityLogDyn" }, out objects, out codes));
+                Assert.True(manager.GetMultipleTreeObjects(new ArrayList { "hpLedmProductStatusDyn", "hpLedmConsumableConfigCap", "hpLedmInternalPrintDyn" }, out objects, out codes));
                 Assert.Equal(4, ((hpLedmProductStatusDyn)objects["hpLedmProductStatusDyn"]).AlertTable.Length);
                 Assert.Equal(200, codes["hpLedmConsumableConfigCap"]);
-                hpLedmFaxActivityLogDyn notOnThePrinter = (hpLedmFaxActivityLogDyn)objects["hpLedmFaxActivityLogDyn"];
+                hpLedmInternalPrintDyn notOnThePrinter = (hpLedmInternalPrintDyn)objects["hpLedmInternalPrintDyn"];
                 Assert.False(notOnThePrinter.Supported);
                 Assert.Null(manager.CurrentResponseCode);
 

@@ -586,13 +586,9 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// <returns>tree object</returns>
         public Object LedmManifestGetRequest(string uri, Type treeType)
         {
-            DeviceResponse objResponse = null;
-
-            //GET the tree data (exception may be thrown)
-            HttpGetRequest(uri, ref objResponse, -1);
-          
-            ////store off the response tags from the object
-            byte[] treeData = objResponse.ResponseBuffer;
+            // GET the tree data; the response code is recorded (202 while the printer is still
+            // working on the request), and a response without a body gives null.
+            byte[] treeData = GetTreeData(uri, -1);
 
             // Both null and empty responses return null rather than an object, so callers cannot
             // tell these apart from a missing tree.
@@ -621,13 +617,9 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// <returns>tree object</returns>
         public Object LedmManifestGetRequest(string uri, Type treeType, int timeOut)
         {
-            DeviceResponse objResponse = null;
-
-            //GET the tree data (exception may be thrown)
-            HttpGetRequest(uri, ref objResponse, timeOut);
-
-            ////store off the response tags from the object
-            byte[] treeData = objResponse.ResponseBuffer;
+            // GET the tree data; the response code is recorded (202 while the printer is still
+            // working on the request), and a response without a body gives null.
+            byte[] treeData = GetTreeData(uri, timeOut);
 
             // Both null and empty responses return null rather than an object.
             if (treeData != null)
