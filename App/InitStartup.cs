@@ -96,6 +96,9 @@ namespace Com.HP.App.Startup
             Add("MasterPollingSwitch", "/polling:", false, new DevicePollingMasterSwitchManager());
             Add("FUS", null, false, new FUSManager());
             Add("TMCarePack", "/tmcp:", false, new TMCarePack());
+            Add("Alerts", "/alerts:", false, new Com.HP.App.Alerts.InitAlerts());
+            Add("Notifications", "/notifications:", false, new Com.HP.App.Alerts.InitNotifications());
+            Add("TestHarnessInterface", "/testharness:", false, new Com.HP.App.Alerts.InitTestHarnessInterface());
             Add("ApplicationDataRetriever", null, false, new ApplicationDataRetriever());
         }
 

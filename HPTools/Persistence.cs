@@ -44,7 +44,7 @@ namespace Com.HP.App.HPTools
     /// Keeps objects between runs, each in its own file (binary serialization) under the user's
     /// application data: AppName/Persistence/&lt;port name&gt;/&lt;key&gt;.bin.
     /// </summary>
-    public static class PersistenceManager
+    public static partial class PersistenceManager
     {
         private static readonly object _lock = new object();
 

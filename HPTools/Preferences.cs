@@ -14,7 +14,7 @@ namespace Com.HP.App.HPTools
     /// elements; a value without a type is a string. A relative "...Directory" value is taken from
     /// the RootDirectory.
     /// </summary>
-    public static class Preferences
+    public static partial class Preferences
     {
         private static Hashtable _values = new Hashtable();
         private static string _userFile;

@@ -1,7 +1,7 @@
 namespace Com.HP.App.Alerts
 {
 	using System;
-	using Com.HP.HPXML.Mapper.UiElementMapper;
+	using static Com.HP.HPXML.Mapper.UiElementMapper;
 
 	/// <summary>
 	/// Description of AlertInfo.

@@ -5,6 +5,7 @@ using Com.HP.HPXML.Mapper;
 using Com.HP.HPXML;
 using Com.HP.HPXML.PLSXML.StaticTree;
 using Com.HP.App.HPToolkit.HPDevice;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 
 namespace Com.HP.App.Alerts
 {

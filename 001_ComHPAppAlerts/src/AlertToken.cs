@@ -4,8 +4,10 @@ namespace Com.HP.App.Alerts
 	using System.Collections;
 	using Com.HP.HPXML;
 	using Com.HP.App.HPTools.HPDebug;
+	using HPDebug = Com.HP.App.HPTools.HPDebug;
 	using Com.HP.App.HPAppTools;
-	using Com.HP.HPXML.Mapper.UiElementMapper;
+	using Com.HP.HPXML.Mapper;
+	using static Com.HP.HPXML.Mapper.UiElementMapper;
 
 	/// <summary>
 	/// This contains all of the data needed for an alert screen.

@@ -11,8 +11,7 @@ using System.Windows.Forms;
 using System.Web;
 using Microsoft.Win32;
 using Com.HP.App.HPTools.HPDebug;
-using Com.HP.App.HPTools.Log;
-using Com.HP.App.HPTools.Preferences;
+using static Com.HP.App.HPTools.Preferences;
 using Com.HP.HPXML.Mapper;
 
 namespace Com.HP.App.Alerts

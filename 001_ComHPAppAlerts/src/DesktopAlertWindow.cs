@@ -6,6 +6,7 @@ using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using System.Diagnostics;
 using Com.HP.App.HPToolkit.HPDevice;
+using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 
 namespace Com.HP.App.Alerts

@@ -6,6 +6,7 @@ namespace Com.HP.App.Alerts
 	using Com.HP.App.HPToolkit;
 	using Com.HP.App.HPTools;
 	using Com.HP.App.HPTools.HPDebug;
+	using HPDebug = Com.HP.App.HPTools.HPDebug;
 	using System.Collections;
 	using System.Web;
 

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using Com.HP.App.HPTools.HPDebug;
 
-using Com.HP.App.HPAppTools.HPCheckerSpot5;
 
 
 namespace Com.HP.App.Alerts

@@ -150,7 +150,9 @@ namespace Com.HP.App.Alerts
         {
             DebugOutput.WriteLine("InitAlerts:Shutdown >>", DebugOutput.TRACEINIT);
 
-            // Only records that shutdown happened; no module or state manager is released here.
+            // The state manager stops watching print jobs and removes the tray icon; the modules
+            // are not released here.
+            if (_masterStateManager != null) _masterStateManager.ShutDown();
             this.moduleDisposed = true;
 
             DebugOutput.WriteLine("InitAlerts:Shutdown <<", DebugOutput.TRACEINIT);

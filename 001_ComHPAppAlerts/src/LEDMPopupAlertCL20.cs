@@ -15,6 +15,7 @@ using Com.HP.App.HPToolkit.HPDevice;
 
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 
 namespace Com.HP.App.Alerts
 {

@@ -7,23 +7,12 @@ using System.Diagnostics;
 using System.Text;
 using System.IO;
 using System.Reflection;
-using Com.HP.HPXML.Mapper.UiElementMapper;
-using Com.HP.HPXML.Mapper.StatusInfoMapper;
-using Com.HP.HPXML.Mapper.Helpers.HtmlControls;
-using Com.HP.HPXML.Mapper.Helpers.WebClientSupport;
-using Com.HP.HPXML.Mapper.Helpers.Http;
-using Com.HP.HPXML.Mapper.Helpers;
+using static Com.HP.HPXML.Mapper.UiElementMapper;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
-using Com.HP.SDE.HPService.Events.AppSpecific;
-using Com.HP.SDE.HPService.Events;
-using Com.HP.SDE.HPService.Events.Helpers;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.HPSE;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPAppTools;
-using AppConstants;
-using DataModel;
 
 namespace Com.HP.App.Alerts
 {

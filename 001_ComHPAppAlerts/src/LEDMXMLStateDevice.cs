@@ -11,16 +11,13 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Com.HP.App.AppConstants;
-using Com.HP.App.AlertsXML;
 using Com.HP.App.HPAppTools;
-using Com.HP.App.HPServicesTools;
 using Com.HP.App.HPTools.HPDebug;
+using static Com.HP.App.HPTools.HPDebug.DebugOutput;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools;
-using Com.HP.App.PrintForm;
 
-using Com.HP.HPLEDMXML.AlertImages;
 
 using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
@@ -158,8 +155,8 @@ namespace Com.HP.App.Alerts
                     }
 
                     AlertTableData[] alertTable = alertMapper.AlertTable;
-                    SuppliesStatusData suppliesStatusPageData = alertMapper.SuppliesStatus;
-                    long[] statusCodes = alertMapper.StatusMessages;
+                    SuppliesStatusData[] suppliesStatusPageData = alertMapper.SuppliesStatus;
+                    UiElementMapper.UiStatusCategory[] statusCodes = alertMapper.StatusMessages;
 
                     if (null != alertTable)
                     {
@@ -1046,7 +1043,7 @@ namespace Com.HP.App.Alerts
                        // Look at the status - if the device is no longer printing,
                        //  mark it as such and stop the alerts timer
                        //  so we know when to start executing again...
-                       long[] statusCodes = alertMapper.StatusMessages;
+                       UiElementMapper.UiStatusCategory[] statusCodes = alertMapper.StatusMessages;
                        if (statusCodes != null)
                        {
                           // Only the last status code in the array decides the outcome, because

@@ -10,7 +10,7 @@ using Com.HP.App.HPAppTools;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.HPXML.Mapper.UiElementMapper;
+using static Com.HP.HPXML.Mapper.UiElementMapper;
 
 namespace Com.HP.App.Alerts
 {
@@ -500,7 +500,7 @@ namespace Com.HP.App.Alerts
 		private bool needReverseSSN(ClientDevice device, String consumablecode)
 		{
 			string rootDir = (string)Preferences.GetValue("RootDirectory");
-			string basemodel = (string)((Device)device)["BaseModelName"];
+			string basemodel = (string)((Com.HP.App.HPToolkit.HPDevice.Device)device)["BaseModelName"];
 			// Unlike getOCVVerificationType, an exception from this constructor is not caught
 			// here.
 			OcvVerificationTypeFinder finder = new OcvVerificationTypeFinder(rootDir, basemodel, device.ModelName);
@@ -526,7 +526,7 @@ namespace Com.HP.App.Alerts
 		{
 			DebugOutput.WriteLine("getOCVVerificationType >>", 3);
 			string rootDir = (string)Preferences.GetValue("RootDirectory");
-			string basemodel = (string)((Device)device)["BaseModelName"];
+			string basemodel = (string)((Com.HP.App.HPToolkit.HPDevice.Device)device)["BaseModelName"];
 			OcvVerificationTypeFinder finder =null;
 			try
 			{

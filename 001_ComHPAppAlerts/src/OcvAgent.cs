@@ -3,7 +3,7 @@ using Com.HP.App.HPAppTools;
 using System.Collections;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools.HPDebug;
-using Com.HP.App.HPTools.Preferences;
+using static Com.HP.App.HPTools.Preferences;
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD.LEDMObjects;
 using Com.HP.HPXML.Mapper;

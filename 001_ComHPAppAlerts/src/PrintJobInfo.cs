@@ -1,4 +1,3 @@
-using Com.HP.App.HPTools.HPToolkit;
 using System;
 using System.Management;
 

@@ -7,19 +7,16 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
-using Com.HP.HPXML.AlertTable;
 using Com.HP.HPXML.PLSXML;
 using Com.HP.HPXML;
-using Com.HP.HPXML.Mapper.UiElementMapper;
+using static Com.HP.HPXML.Mapper.UiElementMapper;
 using Com.HP.App.AppConstants;
 using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
-using Com.HP.App.HPTools.Tools;
-using Com.HP.App.HPServiceCommunicator;
-using Com.HP.App.HPTools.NotificationCenter;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 using System.Reflection;
 
 namespace Com.HP.App.Alerts
@@ -2039,8 +2036,8 @@ namespace Com.HP.App.Alerts
         {
             HPDebug.DebugOutput.WriteLine("StateDevice() GetDeviceImage >>", DebugOutput.MED_PRIORITY_MESSAGES);
 
-            string path = (string)((Device)_clientDevice)["ProductPath"];
-            string model = (string)((Device)_clientDevice)["BaseModelName"];
+            string path = (string)((Com.HP.App.HPToolkit.HPDevice.Device)_clientDevice)["ProductPath"];
+            string model = (string)((Com.HP.App.HPToolkit.HPDevice.Device)_clientDevice)["BaseModelName"];
 
             // The image path is ProductPath, then resources, then images, then the file name, each
             // joined with the platform separator.

@@ -1888,6 +1888,7 @@ namespace Com.HP.App.Alerts
 		//---------------------------------------------------------------
 		public void ShutDown()
 		{
+			_systray.Dispose();
 			if (this._printJobMonitor != null)
 			{
 				try

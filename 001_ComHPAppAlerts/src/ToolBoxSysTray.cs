@@ -88,7 +88,7 @@ namespace Com.HP.App.Alerts
 			_sysTrayIconMenu                = new ContextMenu();
 			// This collection is bound to _sysTrayIconMenu, so adding to or clearing it changes
 			// the menu that the tray icon shows.
-			_mainMenuCollection             = new Menu.MenuItemCollection( _sysTrayIconMenu );
+			_mainMenuCollection             = _sysTrayIconMenu.MenuItems;
 			_appExit                        = new MenuItem();
 			_openMainFormMenuItem           = new MenuItem();
 			_allDevicesOffMenuItem          = new MenuItem();

@@ -5,7 +5,7 @@ namespace Com.HP.App.Alerts
 	using Com.HP.App.HPTools;
 	using Com.HP.App.HPTools.HPDebug;
 	using System.Web;
-	using Com.HP.HPXML.Mapper.UiElementMapper;
+	using static Com.HP.HPXML.Mapper.UiElementMapper;
 
 	/// <summary>
 	/// Description of Utils.

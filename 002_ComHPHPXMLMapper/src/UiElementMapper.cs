@@ -89,7 +89,7 @@ namespace Com.HP.HPXML.Mapper
             strictWarning,
             error,
             info,
-            UI_ALERT_SEVERITY_ALERT_GONE, FATAL, Critical, EVENT, MAINTENANCE, ErrorOrWarning,
+            UI_ALERT_SEVERITY_ALERT_GONE, Critical, ErrorOrWarning, FATAL = strictWarning, EVENT = error, MAINTENANCE = info,
             UI_ALERT_SEVERITY_ERROR = error, UI_ALERT_SEVERITY_WARNING = warning, UI_ALERT_SEVERITY_INFO = info,
             ERROR = error, Error = error, WARNING = warning, Warning = warning, Informational = info,
             Notification = info, Undefined = notSet, UI_ALERT_SEVERITY_SEVERE = strictWarning
@@ -562,7 +562,7 @@ namespace Com.HP.HPXML.Mapper
             MissingOrDamagedSupply, OptionalResourceInstallProblem, OrderMarkerSupplyLow, OrderMarkerSupplyVeryLowPrompt,
             OrderSuppliesPrompt, OrderSuppliesStop, OtherPeripheral, Output, Personality, RequiredResource, ScannerError,
             SecurityViolation, Stacker, Stapler, UnexpectedConfigChange, UnexpectedExternalAccessoryDisconnect,
-            UnexpectedInternalError, oneGenuineCartridge, MARKER_SUPPLY_LOW = cartridgeLow,
+            UnexpectedInternalError, MARKER_SUPPLY_LOW = cartridgeLow, oneGenuineCartridge = CARTRIDGE_SKU_CONFIRM,
             MarkerSupplyLow = cartridgeLow, MarkerSupplyVeryLowPrompt = cartridgeVeryLow,
             TONER_CARTRIDGE_OUT = replaceCartridgeOut, MarkerSupplyVeryLowStop = replaceCartridgeOut,
             OPEN_DOOR = closeDoorOrCover, JAM = jamInPrinter, JamInPrinter = jamInPrinter, LOAD_TRAY = trayEmptyOrOpen,

@@ -64,7 +64,7 @@ namespace Tests.App
                 EnumerateClientDeviceList list = new EnumerateClientDeviceList();
                 list.Enumerate();
                 ClientDevice ledm = list["USB001"];
-                Assert.Equal(30, (int)ledm["AlertPollRate"]);
+                Assert.True((bool)ledm["isPopUpOn"]);
                 Assert.Equal("TintoriaCL20", ledm["model"]);
                 Assert.True(File.Exists(Path.Combine((string)ledm["ProductPath"], "TintoriaCL20.xml")));
                 Assert.False(ledm.IsNetworked);
