@@ -11,7 +11,8 @@ namespace Com.HP.App.HPTools.HPDebug
         ShowInternalState = 3,
         Medium = 2,
         Flow = 3,
-        Verbose_Debug = 4
+        Verbose_Debug = 4,
+        _EXTRAINFO = 4
     }
 
     /// <summary>
@@ -44,6 +45,15 @@ namespace Com.HP.App.HPTools.HPDebug
         public const int ERROR_WARNING_LEVEL = 1;
         public const int ALR_LEVEL = 2;
         public const int FLOW_LEVEL = 3;
+
+        /// <summary>
+        /// Trace levels of the alerts part.
+        /// </summary>
+        public const int TRACEINIT = 1;
+        public const int TRACE_HIGH = 2;
+        public const int TRACE_MODERATE = 3;
+        public const int MED_PRIORITY_MESSAGES = 3;
+        public const int LO_PRIORITY_MESSAGES = 4;
 
         private static readonly object _lock = new object();
         private static TextWriter _writer;
