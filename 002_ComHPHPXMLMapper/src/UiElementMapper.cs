@@ -29,9 +29,10 @@ namespace Com.HP.HPXML.Mapper
             verifiedNonHP,
             unableToVerified,
             limitExceed,
-            NOT_QUERIED, GenuinePriorHP, Counterfeit, AUTHENTICATED_GENUINE_HP_WITH_HP_CHIP,
-            AUTHENTICATED_GENUINE_HP_WITHOUT_HP_CHIP, AUTHENTICATED_NOT_GENUINE_HP, CHECK_TYPE_NOT_POSSIBLE,
-            UNABLE_TO_AUTHENTICATE_PROXYHCL, UNABLE_TO_AUTHENTICATE_TONER, Unknown = unknown,
+            NOT_QUERIED, CHECK_TYPE_NOT_POSSIBLE, GenuinePriorHP = firstTimeVerifiedGenuineHP, Counterfeit = verifiedNonHP,
+            AUTHENTICATED_GENUINE_HP_WITH_HP_CHIP = verifiedGenuineHP, AUTHENTICATED_GENUINE_HP_WITHOUT_HP_CHIP = firstTimeVerifiedGenuineHP,
+            AUTHENTICATED_NOT_GENUINE_HP = verifiedNonHP, UNABLE_TO_AUTHENTICATE_PROXYHCL = limitExceed,
+            UNABLE_TO_AUTHENTICATE_TONER = unableToVerified, Unknown = unknown,
             UI_OCV_AUTHENTICATION_STATUS_NONE = unknown, AlertOcvUnknown = unknown, GenuineHP = verifiedGenuineHP,
             UnableAuth = unableToVerified
         }
@@ -143,7 +144,7 @@ namespace Com.HP.HPXML.Mapper
             NOTAUTHORIZED, OUTOFAUTHORIZED, INVALIDFORPRINTCARTRIDGETYPE, ADVISORYONLY, OKFAILINGEOLOUTOFREGIONEXHAUSTED,
             NOTAUTHORIZEDFAILINGEOLOUTOFREGIONEXHAUSTED, INVALIDFORPRINTCARTRIDGETYPEFAILINGOUTOFREGIONEXHAUSTED,
             BADSEAL, LOW, LifeOver, OEMPrecOptAndInkUsed, unauthorized, unauthorized_offline, unauthorized_supplies,
-            unsupported_trusted, Consumables, HP_IDENTIFIED, OTHER, AUTHORIZED = ok,
+            unsupported_trusted, OTHER, AUTHORIZED = ok, Consumables = ok, HP_IDENTIFIED = ok,
             UI_CONSUMABLES_AUTHORIZATION_STATE_OKAY = ok, UiConsumablesGenuineAndAuthorized = ok, Trusted = ok,
             BadDataFromMem = defectiveMemory, memoryError = defectiveMemory, MissingMem = missingMemory, Used = used,
             installCartridge = missing, wrongPosition = misinstalled, incompatible = unsupported,

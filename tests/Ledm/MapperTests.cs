@@ -61,7 +61,7 @@ namespace Tests.Ledm
                 Assert.Equal(3, status.StatusMessages.Length);
 
                 SuppliesStatusData black = ((LedmDeviceStatusPageUiElementMapper)status).getConsumableData(UiElementMapperEnums.UiConsumableLabelCodes.BLACK);
-                Assert.Equal("TC20K0101", black.serialNumber);
+                Assert.Equal("1234567", black.serialNumber);
                 Assert.Equal("TC20K-01", black.partNumber);
                 Assert.Equal(UiElementMapperEnums.UiConsumablesAuthorizationState.AUTHORIZED, black.state);
                 Assert.Equal(UiElementMapperEnums.UiConsumablesBrandOptions.HP, black.brandOption);

@@ -184,7 +184,7 @@ namespace Tests.Ledm
                 Assert.Equal(new object[] { 10, 50, "20.0012", 4180 }, new object[] { events.NumberEntriesInUse, events.MaximumNumberOfEntries, events.EventLogEntryList[5].Code, events.EventLogEntryList[5].PageCount });
                 OrwellDataElementMapper orwell = Map<OrwellDataElementMapper>(printer, "OrwellDataElementMapper");
                 Assert.Equal(new[] { 2, 1, 1, 1, 0 }, new[] { orwell.NumPaperJamEvt, orwell.NumMemOutEvt, orwell.NumFaxErrorsEvt, orwell.NumELMissingEvt, orwell.NumELErrorEvt });
-                Assert.Equal(new[] { "72", "TC20C0102", "12", "1400" }, new[] { orwell.DrumRemaining, orwell.C_SerNum, orwell.C_Remaining, orwell.C_AvgCoverage });
+                Assert.Equal(new[] { "72", "12345678", "12", "1400" }, new[] { orwell.DrumRemaining, orwell.C_SerNum, orwell.C_Remaining, orwell.C_AvgCoverage });
                 SupportedFeaturesElementMapper features = Map<SupportedFeaturesElementMapper>(printer, "SupportedFeaturesElementMapper");
                 Assert.True(features.IsFaxSupported && features.IsReceiveFaxToPcSupported && !features.IsScanSupported);
                 PrintInfoPagesPageElementMapper pages = Map<PrintInfoPagesPageElementMapper>(printer, "PrintInfoPagesPageElementMapper");
