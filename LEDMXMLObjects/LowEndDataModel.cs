@@ -70,7 +70,9 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         protected LowEndDataModel(string xml, hpLedmDiscoveryTree discoveryTree)
         {
             DiscoveryTree = discoveryTree;
-            using (TextReader reader = new StringReader(xml))
+            // Text decoded from a written buffer may keep the byte-order mark and the buffer's
+            // unused zero bytes (006 StoreLEDMSettingsToHost).
+            using (TextReader reader = new StringReader(xml.Trim('\uFEFF', '\0')))
             {
                 CopyFrom(Serializer(GetType()).Deserialize(reader));
             }

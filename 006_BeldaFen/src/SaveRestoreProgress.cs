@@ -41,6 +41,9 @@ namespace BeldaFen
 		public SaveRestoreProgress()
 		{
 			InitializeComponent();
+			// The worker closes the dialog through its handle, made here so that a worker that ends
+			// before the dialog is shown still finds it.
+			CreateHandle();
 
 			closeWindow = new CloseWindowCallback( CloseWindow );
 			setError = new SetErrorCallback( SetError );

@@ -45,6 +45,9 @@ namespace BeldaFen
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// The workers below close the dialog through its handle, made here so that a worker that
+			// ends before the dialog is shown still finds it.
+			CreateHandle();
 		}
 
 		/// <summary>
@@ -154,7 +157,7 @@ namespace BeldaFen
 			// _error is filled through the out parameter. The form closes once the call returns,
 			// whether or not the read succeeded.
 			_dynObj = AppUtilities.GetDynamicObject( _theDevice, _pageName, -1, out _error );
-			Close();
+			Invoke(new MethodInvoker(Close));
 		}
 
 		/// <summary>
@@ -163,7 +166,7 @@ namespace BeldaFen
 		private void SetObject()
 		{
 			AppUtilities.SetDynamicXMLElements( _theDevice, _dynObj, -1, out _error );
-			Close();
+			Invoke(new MethodInvoker(Close));
 		}
 
 		/// <summary>
@@ -172,7 +175,7 @@ namespace BeldaFen
 		private void ReadXMLDocument()
 		{
 			_dynXml = AppUtilities.GetDynamicXML( _theDevice, _pageName, -1, out _error );
-			Close();
+			Invoke(new MethodInvoker(Close));
 		}
 
 		/// <summary>
@@ -181,7 +184,7 @@ namespace BeldaFen
 		private void SetXMLDocument()
 		{
 			AppUtilities.SetDynamicXMLElements( _theDevice, _dynObj, -1, out _error );
-			Close();
+			Invoke(new MethodInvoker(Close));
 		}
 
 		/// <summary>
@@ -191,7 +194,7 @@ namespace BeldaFen
 		{
 			// _data is the elements string from the constructor and is passed through unchanged.
 			AppUtilities.SetDynamicElements( _theDevice, _data, -1, out _error );
-			Close();
+			Invoke(new MethodInvoker(Close));
 		}
 
 		/// <summary>

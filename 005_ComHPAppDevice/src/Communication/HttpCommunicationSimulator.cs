@@ -122,6 +122,10 @@ namespace Com.HP.App.Device.Communication
         /// </summary>
         public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpPostRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
         {
+            if (!Authorized(request))
+            {
+                return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 401 Unauthorized", "Content-Length:0" }, new byte[0]);
+            }
             string fileName = request.Url.Substring(1);
             try
             {
@@ -190,6 +194,10 @@ namespace Com.HP.App.Device.Communication
         /// </summary>
         public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpPutRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
         {
+            if (!Authorized(request))
+            {
+                return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 401 Unauthorized", "Content-Length:0" }, new byte[0]);
+            }
             string fileName = request.Url.Substring(1);
             XmlDocument stored = new XmlDocument { PreserveWhitespace = true };
             XmlDocument body = new XmlDocument();
@@ -252,6 +260,10 @@ namespace Com.HP.App.Device.Communication
         /// </summary>
         public override Com.HP.App.Device.HPHTTPProxy.HttpResponse HttpDeleteRequest(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
         {
+            if (!Authorized(request))
+            {
+                return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 401 Unauthorized", "Content-Length:0" }, new byte[0]);
+            }
             string fileName = request.Url.Substring(1);
             if (!File.Exists(fileName))
             {
@@ -259,6 +271,29 @@ namespace Com.HP.App.Device.Communication
             }
             File.Delete(fileName);
             return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:0" }, new byte[0]);
+        }
+
+        /// <summary>
+        /// A printer whose SecurityDyn.xml (beside the document written) holds a password (the
+        /// base64 of its UTF-8 bytes) takes a write only with that password: Basic authorization
+        /// with an empty user name. With no password set every write is taken.
+        /// </summary>
+        private static bool Authorized(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
+        {
+            string security = Path.Combine(Path.GetDirectoryName(request.Url.Substring(1)), "SecurityDyn.xml");
+            if (!File.Exists(security))
+            {
+                return true;
+            }
+            XmlDocument document = new XmlDocument();
+            document.Load(security);
+            XmlNode password = document.DocumentElement.SelectSingleNode("*[local-name()='Password']");
+            if (password == null || password.InnerText.Trim().Length == 0)
+            {
+                return true;
+            }
+            string digest = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(":" + System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(password.InnerText.Trim()))));
+            return request.Request.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains("Authorization:Basic " + digest);
         }
 
         #endregion
