@@ -38,7 +38,10 @@ namespace Com.HP.App.HPTools
         /// </summary>
         public static void SetEveryoneFullAccessFileSecurity(string path)
         {
-            File.Open(path, FileMode.OpenOrCreate, FileAccess.Write).Close();
+            if (!File.Exists(path))
+            {
+                File.Create(path).Close();
+            }
             if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
             {
                 chmod(Path.GetFullPath(path), Convert.ToUInt32("666", 8));
