@@ -576,8 +576,7 @@ namespace BeldaFen
             // The device is stored before anything else so that later calls in this constructor,
             // and GetObjects, can read it.
             _theDevice = device;
-            // The error is cleared here because GetObjects passes _error by ref. Any text left in
-            // it would otherwise sit beside the result of the new fetch.
+            // The error is cleared here; GetObjects sets it again from the fetch.
             _error = null;
             // The cast throws if the "ViewProcessor" entry holds another type. A null entry casts
             // to null and then fails on the next statement, when StringFactory is read.

@@ -7,10 +7,8 @@ using BeldaFen;
 using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPTools;
 using Com.HP.HPXML;
 using Com.HP.HPXML.PLSXML;
-using Com.HP.HPXML.PLSXML.StaticTree;
 using Tests.Tools;
 using TMGDevelopment.Windows.Forms;
 using Xunit;
@@ -91,6 +89,8 @@ namespace Tests.Pages
                 Assert.Equal(new[] { 2, 1, 1 }, new int[] { stored.LightMediaType.Fusing, stored.BackgroundToner, stored.Tray1Optimize });
                 Assert.False(apply.Enabled);
                 Assert.True(page.SwitchToNextPage());
+                Field<ComboBox>(page, "comboBox_Registration").SelectedIndex = 0;
+                Assert.True(apply.Enabled);
 
                 Field<CheckBox>(page, "checkBox_Restore_Modes").Checked = true;
                 apply.PerformClick();
@@ -110,7 +110,10 @@ namespace Tests.Pages
                 Assert.Same(Field<Panel>(page, "mainPanel"), print.BodyContainer);
                 Assert.Equal("Print Modes", Field<Label>(print.HeaderContainer, "lblTitle").Text);
 
+                // Help opens the printer's help document at its print-modes topic (Mono's help for a
+                // topic number does nothing).
                 Assert.True(page.SupportsHelp);
+                Assert.Equal("5", new DocumentationList(p.Pls).GetTopicLink("PrintModes"));
                 page.DisplayHelp();
             }
         }

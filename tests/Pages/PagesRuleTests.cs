@@ -11,8 +11,6 @@ using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
 using HPServiceCommunicator;
-using Com.HP.App.HPTools;
-using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
 using Com.HP.HPXML.PLSXML;
 using Tests.Tools;
