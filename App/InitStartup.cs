@@ -100,6 +100,7 @@ namespace Com.HP.App.Startup
             Add("Notifications", "/notifications:", false, new Com.HP.App.Alerts.InitNotifications());
             Add("TestHarnessInterface", "/testharness:", false, new Com.HP.App.Alerts.InitTestHarnessInterface());
             Add("ApplicationDataRetriever", null, false, new ApplicationDataRetriever());
+            Add("FrameworkUI", "/ui:", true, new Com.HP.FrameworkUI.InitFrameworkUI());
         }
 
         public void Add(string key, string prefix, bool onDemand, IStartupModule instance)

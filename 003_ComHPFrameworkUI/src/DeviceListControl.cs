@@ -9,7 +9,6 @@ using System.Globalization;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPTools;
-using Com.HP.App.HPTools.SNMP;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.HPAppTools;
 using Com.HP.HPXML;
@@ -197,9 +196,7 @@ namespace Com.HP.FrameworkUI
 
 			if(node != null)
 			{
-				// Same rule as above: device nodes live under the root node, so removing from the
-				// top-level collection has no effect on them.
-				deviceListTreeView.Nodes.Remove(node);
+				node.Remove();
 			}
 
 		}
@@ -776,16 +773,15 @@ namespace Com.HP.FrameworkUI
 
       if (child != null)
       {
-        // When the view is rebuilt, the old device node is removed and the new navigation items
-        // are added under the root. The icon is then set on the removed node, not on the new one.
+        // When the view is rebuilt, the old device node is replaced by the new navigation items,
+        // which then take the icon.
         if (viewProcessor.InitializeView(xmlObjMgr.Device.ModelName))
         {
-          // Device nodes are children of the root, not of Nodes, so this Remove on the top-level
-          // collection finds no match and leaves the old node in place.
-          deviceListTreeView.Nodes.Remove(child);
+          child.Remove();
 
           TreeNode rootNode = deviceListTreeView.Nodes[0];
-          rootNode.Nodes.Add(viewProcessor.NavigationItems);
+          child = viewProcessor.NavigationItems;
+          rootNode.Nodes.Add(child);
 
         }
         child.ImageIndex = imageIndex;

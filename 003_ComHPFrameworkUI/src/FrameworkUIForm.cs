@@ -12,6 +12,7 @@ using Com.HP.App.HPAppTools;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.AppConstants;
+using Com.HP.App.Alerts;
 
 namespace Com.HP.FrameworkUI
 {
@@ -631,6 +632,7 @@ namespace Com.HP.FrameworkUI
             this.Name = "FrameworkUIForm";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Load += new System.EventHandler(this.FrameworkUIForm_Load);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.btnHelp_Click);
             ((System.ComponentModel.ISupportInitialize)(this.picHPLogoHeader)).EndInit();
             this.pnlLeft.ResumeLayout(false);
             this.pnlMainDeviceDescHeader.ResumeLayout(false);

@@ -11,6 +11,7 @@ using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPTools;
 using Com.HP.App.AppConstants;
+using Com.HP.App.Alerts;
 
 namespace Com.HP.FrameworkUI
 {
@@ -152,6 +153,12 @@ namespace Com.HP.FrameworkUI
                     // images.
                     components.Dispose();
                 }
+                // Rows taken out of the panel are not disposed with it; left alive, they would
+                // paint later with image lists already released.
+                pnlHPInstantSupport.Dispose();
+                pnlProductSupport.Dispose();
+                pnlHPOnlineOffers.Dispose();
+                pnlRegisterProduct.Dispose();
             }
             base.Dispose( disposing );
         }
@@ -633,9 +640,9 @@ namespace Com.HP.FrameworkUI
             if (_currentDevice != null)
             {
                 // The registration URL is read from the device's own entry under
-                // DefaultRegisterURLKey. The fixed default is used only when no device is
-                // selected.
-                registerProductURL = (string)_currentDevice[Com.HP.App.AppConstants.IOtherLinksConstants.DefaultRegisterURLKey];
+                // DefaultRegisterURLKey. The fixed default is used when the device has none or no
+                // device is selected.
+                registerProductURL = (string)_currentDevice[Com.HP.App.AppConstants.IOtherLinksConstants.DefaultRegisterURLKey] ?? Com.HP.App.AppConstants.IOtherLinksConstants.DefaultRegisterURL;
             }
             else
             {

@@ -10,12 +10,9 @@ using System.Security.Principal;
 
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.HPCommToolCore;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.AppConstants;
-using Com.HP.App.HPToolkit.HPDevice.Query;
-using Com.HP.App.HPToolkit.DeviceMap;
 
 using Com.HP.App.HPAppTools;
 

@@ -9,12 +9,9 @@ using System.Runtime.InteropServices;
 
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
-using Com.HP.App.HPToolkit.HPDevice.Query;
-using Com.HP.App.HPToolkit.HPCommToolCore;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPTools.HPDebug;
 using Com.HP.App.AppConstants;
-using Com.HP.App.HPToolkit.DeviceMap;
 using Com.HP.App.HPAppTools;
 using Com.HP.HPXML;
 using Com.HP.HPXML.DD.LEDMObjects;

@@ -113,6 +113,16 @@ namespace Com.HP.App.HPTools.HPDebug
             WriteLine(message, (int)category);
         }
 
+        public static void WriteLine(string message, DebugCategory category)
+        {
+            WriteLine(message, (int)category);
+        }
+
+        public static void Write(string message, DebugCategory category)
+        {
+            WriteLine(message, (int)category);
+        }
+
         /// <summary>
         /// Writes the bytes as UTF-8 text (a document received from a printer).
         /// </summary>

@@ -1,0 +1,558 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Drawing;
+using System.Windows.Forms;
+using BeldaFen;
+using Com.HP.App.HPAppTools;
+using Com.HP.App.HPToolkit.HPDevice;
+using Com.HP.App.HPTools;
+using Com.HP.App.Startup;
+using Com.HP.FrameworkUI;
+using Tests.App;
+using Tests.Tools;
+using Xunit;
+using static Tests.Tools.ToolsPrinters;
+
+namespace Tests.Window
+{
+    /// <summary>
+    /// One test per job of part 003 (F1-F10), the main window made as the host makes it, over the
+    /// simulated printers; then the rules those jobs rest on.
+    /// </summary>
+    public class WindowTests
+    {
+        /// <summary>
+        /// The main window of the printers, opened by its start-up module.
+        /// </summary>
+        private sealed class Window : IDisposable
+        {
+            public readonly ToolsPrinters P = new ToolsPrinters();
+            public readonly InitFrameworkUI Ui = new InitFrameworkUI();
+            public FrameworkUIForm Form;
+            public TreeView Tree;
+
+            static Window()
+            {
+                // The browser stand-in records what the program opens.
+                Environment.SetEnvironmentVariable("PATH", Path.Combine(Bin, "..", "stubs", "browser") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            }
+
+            public Window(bool onlyLedm = false)
+            {
+                if (onlyLedm)
+                {
+                    SetPrinters(false);
+                }
+                Environment.SetEnvironmentVariable("XDG_OPEN_LOG", Opened);
+                TMCarePack offers = new TMCarePack();
+                offers.InitializeModule(P.Modules);
+                P.Modules["TMCarePack"] = offers;
+                Ui.InitializeModule(P.Modules);
+                Form = Ui.FrameworkUI;
+                Tree = Field<TreeView>(Field<DeviceListControl>(Form, "_deviceListControl"), "deviceListTreeView");
+                Application.DoEvents();
+            }
+
+            public string Opened { get { return Path.Combine(P.Folder.Path, "opened.log"); } }
+
+            /// <summary>
+            /// Lists the PLS printer in DeviceSimulator.xml or not, and enumerates again off this
+            /// thread, as the enumeration's timer does.
+            /// </summary>
+            public void SetPrinters(bool withPls)
+            {
+                string file = Path.Combine(P.Folder.Path, "DeviceSimulator.xml");
+                string xml = File.ReadAllText(Path.Combine(Bin, "..", "stubs", "printer", "DeviceSimulator.xml"));
+                File.WriteAllText(file, withPls ? xml : Regex.Replace(xml, "<Device friendlyName=\"Tintoria 3600 Laser\".*?</Device>", "", RegexOptions.Singleline));
+                Enumerate();
+            }
+
+            public void Enumerate()
+            {
+                Thread enumeration = new Thread(P.List.Enumerate);
+                enumeration.Start();
+                Assert.True(Pump(() => !enumeration.IsAlive));
+            }
+
+            /// <summary>
+            /// The tree node at a path of texts below "All printers", e.g. "Tintoria 3600 Laser/Print Modes".
+            /// </summary>
+            public TreeNode Node(string path)
+            {
+                TreeNode node = Tree.Nodes[0];
+                foreach (string text in path.Split('/'))
+                {
+                    node = node == null ? null : node.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == text);
+                }
+                return node;
+            }
+
+            public UserControl Select(string path)
+            {
+                Tree.SelectedNode = path == null ? Tree.Nodes[0] : Node(path);
+                Application.DoEvents();
+                return Form.CurrentUserControl;
+            }
+
+            public T Control<T>(string name)
+            {
+                return Field<T>(Form, name);
+            }
+
+            public void Dispose()
+            {
+                Ui.ShutDown();
+                P.Dispose();
+            }
+        }
+
+        private static string[] Texts(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void MainWindowShowsHeaderTreeOfPrintersAndPagesToolbarAndStatusBar()
+        {
+            using (Window w = new Window())
+            {
+                Assert.True(w.Form.Visible);
+                Assert.Equal("Printer Assistant", w.Control<Label>("lblHPToolboxFX").Text);
+                Assert.Equal(new[] { "All printers" }, Texts(w.Tree.Nodes));
+                Assert.Equal(new[] { "Tintoria CL20 Color MFP", "Tintoria 3600 Laser" }, Texts(w.Tree.Nodes[0].Nodes).OrderByDescending(t => t));
+                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password" }, Texts(w.Node("Tintoria CL20 Color MFP").Nodes));
+                Assert.Equal(new[] { "Print Modes" }, Texts(w.Node("Tintoria 3600 Laser").Nodes));
+                Assert.Equal(new[] { "Print", "Refresh" }, new[] { w.Control<ToolBarButton>("tlbr_btnPrint").Text, w.Control<ToolBarButton>("tlbr_btnRefresh").Text });
+                Assert.True(w.Control<StatusBar>("statusBar").Visible);
+            }
+            // With one printer its default page opens.
+            using (Window w = new Window(true))
+            {
+                Assert.IsType<CL20DeviceStatusControl>(w.Form.CurrentUserControl);
+                Assert.Equal("Device Status", w.Tree.SelectedNode.Text);
+            }
+        }
+
+        [Fact]
+        public void UiArgumentsSelectThePageOfAPrinterAndBringTheWindowForward()
+        {
+            using (Window w = new Window())
+            {
+                w.Ui.ModifyRunningOptions(new[] { "/ui:", "device=IP_127.0.0.1", "pageName=PrintModes" });
+                Application.DoEvents();
+                Assert.IsType<PrintModesControl>(w.Form.CurrentUserControl);
+                Assert.Equal("Print Modes", w.Tree.SelectedNode.Text);
+                Assert.True(InitFrameworkUI.BringWndToForeground(w.Form.Handle));
+            }
+        }
+
+        [Fact]
+        public void TreeFollowsPrintersAddedRemovedAndNotAnswering()
+        {
+            using (Window w = new Window())
+            {
+                w.SetPrinters(false);
+                Assert.Null(w.Node("Tintoria 3600 Laser"));
+                w.SetPrinters(true);
+                Assert.Equal(2, w.Node("Tintoria 3600 Laser").ImageIndex);
+
+                string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
+                File.Move(tree, tree + ".away");
+                w.Enumerate();
+                Assert.Equal(17, w.Node("Tintoria CL20 Color MFP").ImageIndex);
+                File.Move(tree + ".away", tree);
+                w.Enumerate();
+                Assert.Equal(2, w.Node("Tintoria CL20 Color MFP").ImageIndex);
+                Assert.Equal(2, w.Tree.Nodes[0].Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void SelectingAPageShowsItBehindThePasswordGateAndDeviceErrorsGoToTheErrorManager()
+        {
+            using (Window w = new Window())
+            {
+                Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Error Log"));
+                Assert.Equal("Error Log", w.Control<Label>("lblPageTitle").Text);
+                Assert.Equal("Tintoria CL20 Color MFP", w.Control<Label>("lblContentTitle").Text);
+
+                // A printer with a password asks for it; cancelled, the page stays as it was.
+                Preferences.SetElement("DevicePasswordUSB001", "secret");
+                string asked = null;
+                WhenShown<PasswordForm>(f => { asked = f.Text; f.DialogResult = DialogResult.Cancel; });
+                Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Password"));
+                Assert.Equal("Tintoria CL20 Color MFP", asked);
+                Preferences.SetElement("SWPasswordUSB001", "secret");
+                Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Password"));
+                Preferences.SetElement("DevicePasswordUSB001", "");
+                Preferences.SetElement("SWPasswordUSB001", "");
+
+                // A printer that stops answering: its page's error is shown, and its icon turns.
+                string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
+                File.Delete(tree);
+                w.Enumerate();
+                string shown = null;
+                WhenShown<OOVMessageBox>(f => { shown = AllText(f); f.Close(); });
+                Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Error Log"));
+                Assert.Contains("The printer cannot be reached.", shown);
+                Assert.Equal(17, w.Node("Tintoria CL20 Color MFP").ImageIndex);
+            }
+        }
+
+        private static string AllText(Control control)
+        {
+            return control.Text + " " + string.Join(" ", control.Controls.Cast<Control>().Select(AllText));
+        }
+
+        private class HelpPage : UserControl, INeedsHelp
+        {
+            public int Asked;
+            public bool SupportsHelp { get { return true; } }
+            public void DisplayHelp() { Asked++; }
+        }
+
+        [Fact]
+        public void ToolbarPrintAndRefreshReachThePageAndHelpGoesToIt()
+        {
+            using (Window w = new Window())
+            {
+                ToolBar toolbar = w.Control<ToolBar>("tlbarDevice");
+                ToolBarButton print = w.Control<ToolBarButton>("tlbr_btnPrint");
+                ToolBarButton refresh = w.Control<ToolBarButton>("tlbr_btnRefresh");
+                ErrorLogControl log = (ErrorLogControl)w.Select("Tintoria CL20 Color MFP/Error Log");
+                Assert.True(print.Enabled && refresh.Enabled);
+
+                string logs = Path.Combine(w.P.Folder.Path, "DevMgmt", "ProductLogsDyn.xml");
+                File.WriteAllText(logs, File.ReadAllText(logs).Replace("jam in tray 2", "jam in tray 3"));
+                Click(toolbar, refresh);
+                Assert.Contains("jam in tray 3", AllText(log));
+
+                bool printing = false;
+                WhenShown<Form>(f => { printing = true; f.Close(); });
+                Click(toolbar, print);
+                Assert.True(printing);
+
+                HelpPage help = new HelpPage();
+                typeof(FrameworkUIForm).GetField("_currentDeviceControl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w.Form, help);
+                typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { new HelpEventArgs(Point.Empty) });
+                Assert.Equal(1, help.Asked);
+            }
+        }
+
+        private static void Click(ToolBar toolbar, ToolBarButton button)
+        {
+            typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(toolbar, new object[] { new ToolBarButtonClickEventArgs(button) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AllPrintersPageListsEachPrinterWithItsStatus()
+        {
+            using (Window w = new Window())
+            {
+                string tree = Path.Combine(w.P.Folder.Path, "hp", "device", "product_information.xml");
+                File.Move(tree, tree + ".away");
+                w.Enumerate();
+                w.Select("Tintoria CL20 Color MFP/Error Log");
+                AllPrinterSummary summary = (AllPrinterSummary)w.Select(null);
+                ListView list = (ListView)summary.Controls[0];
+                Assert.Equal("Tintoria 3600 Laser, Tintoria 3600 Laser, IP_127.0.0.1, Not answering, 17; Tintoria CL20 Color MFP, Tintoria CL20 Color MFP, USB001, Connected, 2",
+                    string.Join("; ", list.Items.Cast<ListViewItem>().Select(i => string.Join(", ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)) + ", " + i.ImageIndex)));
+                Assert.False(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
+
+                // Double-clicking a printer opens its default page.
+                list.Items[1].Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                Assert.IsType<CL20DeviceStatusControl>(w.Form.CurrentUserControl);
+            }
+        }
+
+        [Fact]
+        public void LogoOpensTheAboutBoxWithTheKnownPrinters()
+        {
+            using (Window w = new Window())
+            {
+                string[] listed = null;
+                WhenShown<AboutDialog>(d =>
+                {
+                    listed = d.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToArray();
+                    d.Close();
+                });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Control<PictureBox>("picHPLogo"), new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "Tintoria 3600 Laser (Tintoria 3600 Laser, IP_127.0.0.1)", "Tintoria CL20 Color MFP (Tintoria CL20 Color MFP, USB001)" }, listed);
+            }
+        }
+
+        [Fact]
+        public void KeyCombinationsThenAPrinterOpenTheHiddenServiceForms()
+        {
+            using (Window w = new Window())
+            {
+                string title = null;
+                bool pageShown = false;
+                WhenShown<PrintModesHiddenForm>(f => { title = f.Text; pageShown = f.Controls.OfType<PrintModesControl>().Any(); f.Close(); });
+                Press(w, Keys.ShiftKey | Keys.Control | Keys.Alt | Keys.Shift);
+                w.Select("Tintoria 3600 Laser");
+                Assert.Equal("Print Modes - Tintoria 3600 Laser", title);
+                Assert.True(pageShown);
+
+                WhenShown<ErrorLogHiddenForm>(f => { title = f.Text; pageShown = AllText(f).Contains("jam in tray 2"); f.Close(); });
+                Press(w, Keys.E | Keys.Control | Keys.Alt);
+                w.Select("Tintoria CL20 Color MFP");
+                Assert.Equal("Error Log - Tintoria CL20 Color MFP", title);
+                Assert.True(pageShown);
+                WhenShown<ErrorLogHiddenForm>(f => { title = AllText(f); f.Close(); });
+                Press(w, Keys.E | Keys.Control | Keys.Alt);
+                w.Select("Tintoria 3600 Laser");
+                Assert.Contains("The hidden error log is not available for this printer.", title);
+            }
+        }
+
+        private static void Press(Window w, Keys keys)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Tree, new object[] { new KeyEventArgs(keys) });
+        }
+
+        /// <summary>
+        /// Mono 6.8's Process.Start of an address or a document (ExternalWebForm.Show with the
+        /// standard browser) fails with "Cannot find the specified file" before it starts xdg-open,
+        /// so the browser stand-in is never reached.
+        /// </summary>
+        private const string NoBrowser = "Mono's Process.Start(url) does not start xdg-open";
+
+        [Fact(Skip = NoBrowser)]
+        public void SuppliesButtonAndSupportLinksOpenTheirPagesInTheBrowser()
+        {
+            using (Window w = new Window())
+            {
+                w.Select("Tintoria CL20 Color MFP/Error Log");
+                w.Control<OOVGrayBGButton>("btnSuppliesOrdering").PerformClick();
+                OtherLinksControl links = w.Control<OtherLinksControl>("_otherLinksControl");
+                Follow(links, "lnkProductSupport");
+                Follow(links, "lnkRegisterProduct");
+                string[] opened = File.ReadAllLines(w.Opened);
+                Assert.EndsWith(".html", opened[0]);
+                Assert.StartsWith("http://apps.example/apps/Nav", opened[1]);
+                Assert.Equal("https://register.vendor.example/", opened[2]);
+            }
+        }
+
+        [Fact]
+        public void SuppliesButtonAndOtherLinksShowForThePrinterAndOffersOpenTheOffersPopup()
+        {
+            using (Window w = new Window())
+            {
+                Assert.False(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
+                w.Select("Tintoria CL20 Color MFP/Error Log");
+                Assert.True(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
+                Assert.Equal(new[] { "pnlHPOnlineOffers", "pnlProductSupport", "pnlRegisterProduct" }, Rows(w));
+                Assert.StartsWith("http://apps.example/apps/Nav", Field<string>(w.Control<OtherLinksControl>("_otherLinksControl"), "_generalSupportHubUrl"));
+
+                HPCarePackPopup offers = null;
+                WhenShown<HPCarePackPopup>(f => offers = f);
+                Follow(w.Control<OtherLinksControl>("_otherLinksControl"), "lnkOnlineHPOffers");
+                Assert.True(Pump(() => offers != null));
+                Assert.Equal("Online offers", Field<Label>(offers, "lblTitle").Text);
+            }
+        }
+
+        private static string[] Rows(Window w)
+        {
+            Panel rows = Field<Panel>(w.Control<OtherLinksControl>("_otherLinksControl"), "pnlOtherLinks");
+            return rows.Controls.Cast<Control>().Select(c => c.Name).OrderBy(n => n).ToArray();
+        }
+
+        private static void Follow(OtherLinksControl links, string name)
+        {
+            LinkLabel link = Field<LinkLabel>(links, name);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
+        [Fact]
+        public void RunningOptionsNeedBothDeviceAndPageAndTakeTheLastOfEach()
+        {
+            using (Window w = new Window())
+            {
+                UserControl summary = w.Form.CurrentUserControl;
+                w.Ui.ModifyRunningOptions(new[] { "/ui:", "device=USB001" });
+                w.Ui.ModifyRunningOptions(new[] { "/ui:", "pageName=ErrorLog" });
+                w.Ui.ModifyRunningOptions(new[] { "/ui:", "device=USB009", "pageName=ErrorLog" });
+                Assert.Same(summary, w.Form.CurrentUserControl);
+                w.Ui.ModifyRunningOptions(new[] { "/ui:", "pageName=Password", "device=IP_127.0.0.1", "device=USB001=x", "pageName=ErrorLog" });
+                Assert.IsType<ErrorLogControl>(w.Form.CurrentUserControl);
+                Assert.Equal("Tintoria CL20 Color MFP", w.Tree.SelectedNode.Parent.Text);
+            }
+        }
+
+        private class PrintOnly : UserControl, IPrintablePage
+        {
+            public void PrintPage() { }
+        }
+
+        private class RefreshOnly : UserControl, IRefreshable
+        {
+            public void RefreshSettings() { }
+        }
+
+        [Fact]
+        public void PasswordGateAndToolbarFollowThePage()
+        {
+            using (Window w = new Window())
+            {
+                ViewProcessor view = (ViewProcessor)w.P.Ledm["ViewProcessor"];
+                Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("ErrorLog")));
+                Preferences.SetElement("DevicePasswordUSB001", "secret");
+                Preferences.SetElement("SWPasswordUSB001", "secret");
+                Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("Password")));
+                Preferences.SetElement("SWPasswordUSB001", "");
+                WhenShown<PasswordForm>(f => f.DialogResult = DialogResult.OK);
+                Assert.False(w.Form.IsPasswordValid("USB001", view.GetPage("Password")));
+                Preferences.SetElement("DevicePasswordUSB001", "");
+
+                ToolBarButton print = w.Control<ToolBarButton>("tlbr_btnPrint");
+                ToolBarButton refresh = w.Control<ToolBarButton>("tlbr_btnRefresh");
+                MethodInfo toolbar = typeof(FrameworkUIForm).GetMethod("HandleToolBarItems", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (UserControl page in new UserControl[] { new PrintOnly(), new RefreshOnly(), new UserControl() })
+                {
+                    toolbar.Invoke(w.Form, new object[] { page });
+                    Assert.Equal(new[] { page is IPrintablePage, page is IRefreshable }, new[] { print.Enabled, refresh.Enabled });
+                }
+            }
+        }
+
+        [Fact]
+        public void LinksAndSuppliesButtonFollowPolicyValues()
+        {
+            using (Window w = new Window())
+            {
+                OtherLinksControl links = w.Control<OtherLinksControl>("_otherLinksControl");
+                DfAPolicyManager policy = new DfAPolicyManager(w.P.Ledm);
+                policy.SetDfAPolicyRegStringValue("GeneralSupportHubURL", "http://hub.example/");
+                policy.SetDfAPolicyRegStringValue("GeneralSupportHubURLText", "Ask the hub");
+                policy.SetDfAPolicyRegStringValue("eSupportURL", "http://support.example/");
+                policy.SetDfAPolicyRegStringValue("eSupportURLText", "Support");
+                policy.SetDfAPolicyRegStringValue("ShopForSuppliesURLPath", "shop/here");
+                links.setCurrentDevice(w.P.Ledm);
+                Assert.Equal("Ask the hub", Field<LinkLabel>(links, "lnkProductSupport").Text);
+                w.Select("Tintoria CL20 Color MFP/Error Log");
+                Assert.Equal("shop/here", Field<string>(w.Form, "_sfsURLPathValue"));
+
+                // Support off, offers off: only registration is left; the other printer hides that.
+                policy.SetDfAPolicyRegDWORDVal("eSupportNotification", 0);
+                policy.SetDfACarePackRegDWORDVal("entNotification", 0);
+                links.setCurrentDevice(w.P.Ledm);
+                Assert.Equal(new[] { "pnlRegisterProduct" }, Rows(w));
+                policy.SetDfAPolicyRegDWORDVal("eSupportNotification", 1);
+                links.setCurrentDevice(w.P.Pls);
+                Assert.Equal(new[] { "pnlProductSupport" }, Rows(w));
+                links.setCurrentDevice(null);
+                Assert.Equal(new[] { "pnlRegisterProduct" }, Rows(w));
+
+                policy.SetDfAPolicyRegDWORDVal("ShopForSuppliesNotification", 2);
+                w.Select("Tintoria CL20 Color MFP/Device Status");
+                Assert.False(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
+            }
+        }
+
+        /// <summary>
+        /// Runs the program on this thread as its start does; the action runs on another thread,
+        /// as a second launch would, and ends the program with /shutdown.
+        /// </summary>
+        private static void RunProgram(string[] args, Action<InitStartup, int> launch)
+        {
+            using (PrinterFolder folder = new PrinterFolder())
+            {
+                ClearRegistry();
+                InitStartup host = new InitStartup();
+                int port = int.Parse((string)Preferences.GetValue("InstancePort"));
+                Exception failed = null;
+                Thread second = new Thread(() =>
+                {
+                    try
+                    {
+                        launch(host, port);
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                    }
+                    InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" });
+                });
+                second.Start();
+                host.Run(args);
+                second.Join();
+                ClearRegistry();
+                if (failed != null)
+                {
+                    throw new Exception("launch failed", failed);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The main window of the running program, once it has its page; null if none comes.
+        /// </summary>
+        private static FrameworkUIForm RunningWindow(InitStartup host)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (DateTime.Now < until)
+            {
+                InitFrameworkUI ui = host.Modules["FrameworkUI"] as InitFrameworkUI;
+                if (ui != null && ui.FrameworkUI != null && ui.FrameworkUI.IsHandleCreated && !ui.FrameworkUI.ModuleDisposed && ui.FrameworkUI.CurrentUserControl != null)
+                {
+                    return ui.FrameworkUI;
+                }
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        private static T OnWindow<T>(FrameworkUIForm form, Func<T> read)
+        {
+            return (T)form.Invoke(read);
+        }
+
+        [Fact]
+        public void StartShowsTheTrayIconAndOpensTheMainWindow()
+        {
+            string[] seen = null;
+            RunProgram(new string[0], (host, port) =>
+            {
+                FrameworkUIForm form = RunningWindow(host);
+                seen = OnWindow(form, () => new[] { form.Visible.ToString(), form.Text, string.Join(", ", form.Controls.Find("deviceListTreeView", true).Cast<TreeView>().Single().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t)),
+                    Field<NotifyIcon>(Field<object>(((Com.HP.App.Alerts.InitAlerts)host.Modules["Alerts"]).GetMasterManager, "_systray"), "_sysTrayIcon").Visible.ToString() });
+            });
+            Assert.Equal(new[] { "True", "Printer Assistant", "Tintoria 3600 Laser, Tintoria CL20 Color MFP", "True" }, seen);
+        }
+
+        [Fact]
+        public void SecondLaunchesSelectAPageReopenTheWindowAndShutTheProgramDown()
+        {
+            object[] seen = null;
+            RunProgram(new[] { "/alerts:DevAddr=USB001", "AlertsOnOff=On" }, (host, port) =>
+            {
+                Thread.Sleep(3000);
+                InitFrameworkUI ui = (InitFrameworkUI)host.Modules["FrameworkUI"];
+                bool openedAtStart = ui.FrameworkUI != null;
+                InitStartup.ForwardToRunningInstance(port, new[] { "/ui:", "device=USB001", "pageName=ErrorLog" });
+                FrameworkUIForm form = RunningWindow(host);
+                bool log = false;
+                for (DateTime until = DateTime.Now.AddSeconds(10); !log && DateTime.Now < until; Thread.Sleep(100))
+                {
+                    log = OnWindow(form, () => form.CurrentUserControl is ErrorLogControl);
+                }
+                OnWindow(form, () => { form.Close(); return 0; });
+                InitStartup.ForwardToRunningInstance(port, new string[0]);
+                FrameworkUIForm reopened = RunningWindow(host);
+                seen = new object[] { openedAtStart, log, form.ModuleDisposed, reopened != null && reopened != form };
+            });
+            Assert.Equal(new object[] { false, true, true, true }, seen);
+        }
+    }
+}
