@@ -21,6 +21,25 @@ namespace Tests.Alerts
     public class AlertsRuleTests
     {
         [Fact]
+        public void ConnectionAndEnumerationEventsReachTheStateManager()
+        {
+            using (AlertsPrinter a = new AlertsPrinter())
+            {
+                string tree = a.Doc("DiscoveryTree.xml");
+                File.Move(tree, tree + ".away");
+                a.P.List.Enumerate();
+                Assert.True(Pump(() => !a.Ledm.IsDeviceConnected));
+                File.Move(tree + ".away", tree);
+                a.P.List.Enumerate();
+                Assert.True(Pump(() => a.Ledm.IsDeviceConnected));
+                string printers = Path.Combine(a.P.Folder.Path, "DeviceSimulator.xml");
+                File.WriteAllText(printers, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(printers), "<Device friendlyName=\"Tintoria CL20.*?</Device>", "", System.Text.RegularExpressions.RegexOptions.Singleline));
+                a.P.List.Enumerate();
+                Assert.True(Pump(() => a.Manager.GetStateDevice("USB001") == null));
+            }
+        }
+
+        [Fact]
         public void IgnoreCodesComeFromTheBlocksNamingTheModelAndWithoutThemNoAlertIsMade()
         {
             string root = Path.Combine(Path.GetTempPath(), "ignore-" + Guid.NewGuid().ToString("N"));
