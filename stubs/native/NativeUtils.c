@@ -2,8 +2,8 @@
  * Stand-in for "NativeUtils.dll", the native helper whose BringWndToForeground(HWND) 003
  * InitFrameworkUI calls to bring the main window to the front when a second launch selects a
  * page. Under Mono a form's handle is an X11 window: this raises the top-level window that holds
- * it and gives it the input focus, through libX11 loaded at run time. Returns 0 when there is no
- * display or no such window.
+ * it and gives that window the input focus, through libX11 loaded at run time. Returns 0 when
+ * there is no display or no such window.
  */
 #include <dlfcn.h>
 #include <stdlib.h>
@@ -44,7 +44,7 @@ int BringWndToForeground(void *hWnd)
     }
     if (found) {
         raiseWindow(display, window);
-        setInputFocus(display, (Window)hWnd, 2 /* RevertToParent */, 0 /* CurrentTime */);
+        setInputFocus(display, window, 2 /* RevertToParent */, 0 /* CurrentTime */);
     }
     closeDisplay(display);
     return found;

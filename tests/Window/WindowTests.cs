@@ -302,6 +302,11 @@ namespace Tests.Window
                 Assert.Equal("Print Modes - Tintoria 3600 Laser", title);
                 Assert.True(pageShown);
 
+                WhenShown<PrintModesHiddenForm>(f => { title = AllText(f); f.Close(); });
+                Press(w, Keys.P | Keys.Control | Keys.Alt | Keys.Shift);
+                w.Select("Tintoria CL20 Color MFP");
+                Assert.Contains("The hidden print modes are not available for this printer.", title);
+
                 WhenShown<ErrorLogHiddenForm>(f => { title = f.Text; pageShown = AllText(f).Contains("jam in tray 2"); f.Close(); });
                 Press(w, Keys.E | Keys.Control | Keys.Alt);
                 w.Select("Tintoria CL20 Color MFP");
