@@ -8,6 +8,7 @@ using System.Xml.XPath;
 using Com.HP.HPXML;
 using Com.HP.App.HPToolkit;
 using Com.HP.App.HPToolkit.HPDevice;
+using UTF8Encoder = Com.HP.App.Device.HPHTTPProxy.UTF8Encoder;
 using Com.HP.App.HPAppTools;
 using System.Collections.Specialized;
 using Com.HP.App.AppConstants;

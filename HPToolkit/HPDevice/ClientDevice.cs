@@ -45,14 +45,6 @@ namespace Com.HP.App.HPToolkit.HPDevice
             }
         }
 
-        /// <summary>
-        /// The 005 device that carries this printer's requests.
-        /// </summary>
-        public IHPDevice HPDevice
-        {
-            get { return _hpDevice; }
-        }
-
         public string PortName
         {
             get { return _hpDevice.PortName; }
