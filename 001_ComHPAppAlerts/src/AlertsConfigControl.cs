@@ -614,7 +614,8 @@ namespace Com.HP.App.Alerts
 			{
 				// The topic link must be a decimal integer, or Int32.Parse throws.
 				int helpTopicID = Int32.Parse(helpTopicLink);
-				System.Windows.Forms.Help.ShowHelp(this, helpFileName, HelpNavigator.TopicId, helpTopicID);
+				// The topic goes as text: Mono's ShowHelp with a HelpNavigator shows nothing.
+				System.Windows.Forms.Help.ShowHelp(this, helpFileName, helpTopicID.ToString());
 			}
 		}
 

@@ -549,7 +549,8 @@ namespace Com.HP.App.Alerts
             {
                 // The topic link must be an integer string, or int.Parse throws a FormatException.
                 int helptopic = int.Parse(helpTopic);
-                Help.ShowHelp(this, helpfile, HelpNavigator.TopicId, helptopic);
+                // The topic goes as text: Mono's ShowHelp with a HelpNavigator shows nothing.
+                Help.ShowHelp(this, helpfile, helptopic.ToString());
             }
         }
         #endregion

@@ -455,9 +455,9 @@ public class LEDMPopupAlertCL20 : LEDMPopupAlert
 
         try
         {
-            // Starting a URL opens it in the user's default browser through the shell; a failure
-            // is logged and not shown to the user.
-            Process.Start(pageUri.AbsoluteUri);
+            // The desktop's opener (xdg-open; Mono's shell starts none for an address) opens the URL
+            // in the user's default browser; a failure is logged and not shown to the user.
+            Process.Start("xdg-open", "\"" + pageUri.AbsoluteUri + "\"");
         }
         catch (System.Exception ex)
         {
@@ -601,7 +601,8 @@ public class LEDMPopupAlertCL20 : LEDMPopupAlert
 			// The topic link must be a decimal integer; anything else makes Int32.Parse throw
 			// FormatException here.
 			int topicIndex = System.Int32.Parse(docTopic);
-			Help.ShowHelp(this, docFileName, HelpNavigator.TopicId, topicIndex);
+			// The topic goes as text: Mono's ShowHelp with a HelpNavigator shows nothing.
+			Help.ShowHelp(this, docFileName, topicIndex.ToString());
 		}
 		else if ( (docFileName != null) && (docTopic == null) )
 		{

@@ -813,9 +813,9 @@ namespace Com.HP.App.Alerts
 
             try
             {
-                // The page is opened by the shell's default handler for the string. Any failure is
-                // caught and logged, so a bad URL never reaches the caller.
-                Process.Start(pageURL);
+                // The page is opened by the desktop's opener (xdg-open; Mono's shell starts none for
+                // an address). Any failure is caught and logged, so a bad URL never reaches the caller.
+                Process.Start("xdg-open", "\"" + pageURL + "\"");
             }
             catch (Exception e)
             {

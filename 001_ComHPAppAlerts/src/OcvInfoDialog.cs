@@ -86,7 +86,7 @@ namespace Com.HP.App.Alerts
             }
             try
             {
-                System.Diagnostics.Process.Start(pageURL);
+                System.Diagnostics.Process.Start("xdg-open", "\"" + pageURL + "\"");
             }
             catch (Exception e)
             {

@@ -91,8 +91,9 @@ namespace Com.HP.App.HPAppTools
 		{
 			if (_useStandardBrowser)
 			{
-				// Hands the URL to the shell, which opens it with the default handler.
-				Process.Start(_targetURL);
+				// Hands the URL to the desktop's opener (xdg-open; Mono's shell starts none for an
+				// address or a document), which opens it with the default handler.
+				Process.Start("xdg-open", "\"" + _targetURL + "\"");
 				return;
 			}
 			else

@@ -343,7 +343,7 @@ namespace Com.HP.App.HPAppTools
 		{
 			try
 			{
-				Process.Start("http://www.vendor.example");
+				Process.Start("xdg-open", "http://www.vendor.example");
 			}
 			catch (Exception ex)
 			{
@@ -360,7 +360,7 @@ namespace Com.HP.App.HPAppTools
 		{
 			try 
 			{
-				Process.Start("http://welcome.vendor.example/country/us/en/privacy.html");
+				Process.Start("xdg-open", "http://welcome.vendor.example/country/us/en/privacy.html");
 			}
 			catch ( Exception ex )
 			{
@@ -892,7 +892,7 @@ namespace Com.HP.App.HPAppTools
                     && Uri.TryCreate(info.Link, UriKind.Absolute, out webUri)
                     && (webUri.Scheme == Uri.UriSchemeHttp || webUri.Scheme == Uri.UriSchemeHttps))
                 {
-                    Process.Start(webUri.AbsoluteUri);
+                    Process.Start("xdg-open", "\"" + webUri.AbsoluteUri + "\"");
                     // The act-on time is written only after Process.Start has returned without an
                     // exception.
                     FillInActedUponTime(info.OfferID);

@@ -169,7 +169,7 @@ namespace Com.HP.App.HPAppTools
 		{
 			try 
 			{
-				Process.Start("http://www.vendor.example");
+				Process.Start("xdg-open", "http://www.vendor.example");
 			}
 			catch(Exception ex) 
 			{

@@ -125,7 +125,8 @@ namespace BeldaFen
             if ((helpFile != null) && (topic != null))
             {
                 int nTopic = Int32.Parse(topic);
-                System.Windows.Forms.Help.ShowHelp(this, helpFile, (HelpNavigator)15, nTopic);
+                // The topic goes as text: Mono's ShowHelp with a HelpNavigator shows nothing.
+                System.Windows.Forms.Help.ShowHelp(this, helpFile, nTopic.ToString());
             }
         }
 

@@ -120,7 +120,8 @@ namespace BeldaFen
 			if(helpFile != null && topicLink != null)
 			{
 				int i = int.Parse(topicLink); 
-				Help.ShowHelp(this, helpFile, HelpNavigator.Topic, i);
+				// The topic goes as text: Mono's ShowHelp with a HelpNavigator shows nothing.
+				Help.ShowHelp(this, helpFile, i.ToString());
 			}
 		}
 		

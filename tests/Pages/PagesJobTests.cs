@@ -110,11 +110,13 @@ namespace Tests.Pages
                 Assert.Same(Field<Panel>(page, "mainPanel"), print.BodyContainer);
                 Assert.Equal("Print Modes", Field<Label>(print.HeaderContainer, "lblTitle").Text);
 
-                // Help opens the printer's help document at its print-modes topic (Mono's help for a
-                // topic number does nothing).
+                // Help opens the printer's help document at its print-modes topic.
                 Assert.True(page.SupportsHelp);
-                Assert.Equal("5", new DocumentationList(p.Pls).GetTopicLink("PrintModes"));
+                string help = Path.Combine(p.Folder.Path, "help.log");
+                Environment.SetEnvironmentVariable("HELP_VIEWER_LOG", help);
                 page.DisplayHelp();
+                Assert.True(Pump(() => File.Exists(help)));
+                Assert.EndsWith("::/5", File.ReadAllText(help).Trim());
             }
         }
 

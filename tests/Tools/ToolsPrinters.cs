@@ -22,6 +22,12 @@ namespace Tests.Tools
         public readonly EnumerateClientDeviceList List = new EnumerateClientDeviceList();
         public readonly Hashtable Modules = new Hashtable();
 
+        static ToolsPrinters()
+        {
+            // The browser and help viewer stand-ins record what the program opens.
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Bin, "..", "stubs", "browser") + ":" + Path.Combine(Bin, "..", "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
         public ToolsPrinters()
         {
             ClearRegistry();

@@ -36,12 +36,6 @@ namespace Tests.Window
             public FrameworkUIForm Form;
             public TreeView Tree;
 
-            static Window()
-            {
-                // The browser stand-in records what the program opens.
-                Environment.SetEnvironmentVariable("PATH", Path.Combine(Bin, "..", "stubs", "browser") + ":" + Environment.GetEnvironmentVariable("PATH"));
-            }
-
             public Window(bool onlyLedm = false)
             {
                 if (onlyLedm)
@@ -329,9 +323,7 @@ namespace Tests.Window
         /// standard browser) fails with "Cannot find the specified file" before it starts xdg-open,
         /// so the browser stand-in is never reached.
         /// </summary>
-        private const string NoBrowser = "Mono's Process.Start(url) does not start xdg-open";
-
-        [Fact(Skip = NoBrowser)]
+        [Fact]
         public void SuppliesButtonAndSupportLinksOpenTheirPagesInTheBrowser()
         {
             using (Window w = new Window())
@@ -341,10 +333,11 @@ namespace Tests.Window
                 OtherLinksControl links = w.Control<OtherLinksControl>("_otherLinksControl");
                 Follow(links, "lnkProductSupport");
                 Follow(links, "lnkRegisterProduct");
+                Assert.True(Pump(() => File.Exists(w.Opened) && File.ReadAllLines(w.Opened).Length == 3));
                 string[] opened = File.ReadAllLines(w.Opened);
-                Assert.EndsWith(".html", opened[0]);
-                Assert.StartsWith("http://apps.example/apps/Nav", opened[1]);
-                Assert.Equal("https://register.vendor.example/", opened[2]);
+                Assert.Contains(opened, o => o.EndsWith(".html"));
+                Assert.Contains(opened, o => o.StartsWith("http://apps.example/apps/Nav"));
+                Assert.Contains("https://register.vendor.example/", opened);
             }
         }
 
