@@ -633,6 +633,9 @@ namespace Com.HP.FrameworkUI
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Load += new System.EventHandler(this.FrameworkUIForm_Load);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.btnHelp_Click);
+            // Mono raises HelpRequested on the focused control only, not on its form: F1 is taken here too.
+            this.KeyPreview = true;
+            this.KeyDown += delegate(object sender, System.Windows.Forms.KeyEventArgs e) { if (e.KeyCode == System.Windows.Forms.Keys.F1) this.btnHelp_Click(sender, e); };
             ((System.ComponentModel.ISupportInitialize)(this.picHPLogoHeader)).EndInit();
             this.pnlLeft.ResumeLayout(false);
             this.pnlMainDeviceDescHeader.ResumeLayout(false);

@@ -92,8 +92,9 @@ namespace Com.HP.App.HPAppTools
 			if (_useStandardBrowser)
 			{
 				// Hands the URL to the desktop's opener (xdg-open; Mono's shell starts none for an
-				// address or a document), which opens it with the default handler.
-				Process.Start("xdg-open", "\"" + _targetURL + "\"");
+				// address or a document), which opens it with the default handler; a written page's
+				// path gets the separators that the opener reads.
+				Process.Start("xdg-open", "\"" + _targetURL.Replace('\\', '/') + "\"");
 				return;
 			}
 			else

@@ -952,6 +952,8 @@ namespace Com.HP.App.HPAppTools
                     handleAlertCase_errorCode();
                     break;
 
+                // closeDoorOrCover is the door alert of LEDM printers (an alias would rename others under Mono).
+                case UiProductStatusAlertID.closeDoorOrCover:
                 case UiProductStatusAlertID.InputTray:
                     handleAlertCase_doorOpen();
                     break;

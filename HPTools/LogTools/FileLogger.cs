@@ -9,7 +9,7 @@ namespace Com.HP.App.HPTools.LogTools
     public class FileLogger : ILogger
     {
         private readonly string _path;
-        private readonly object _lock = new object();
+        private static readonly object _lock = new object();
 
         public FileLogger(string path)
         {

@@ -204,7 +204,12 @@ namespace Tests.Alerts
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
+                // With a password set the printer answers 401, and the password asked for is sent.
+                File.WriteAllText(a.Doc("SecurityDyn.xml"), File.ReadAllText(a.Doc("SecurityDyn.xml")).Replace("</SecurityDyn>", "<Password>b2xk</Password></SecurityDyn>"));
+                bool asked = false;
+                WhenShown<Com.HP.App.Alerts.PasswordForm>(f => { asked = true; Field<TextBox>(f, "passwordTextBox").Text = "old"; Field<Com.HP.App.HPAppTools.OOVButton>(f, "OKButton").PerformClick(); });
                 SuppliesOrderingWebForm form = new SuppliesOrderingWebForm(a.Device, null);
+                Assert.True(asked);
                 string page = (string)typeof(Com.HP.App.Alerts.PrivacyPageWebForm).GetMethod("generateHTMLFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
                 string html = File.ReadAllText(page);
                 Assert.Contains("<title>Order supplies</title>", html);

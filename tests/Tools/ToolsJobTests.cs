@@ -100,6 +100,8 @@ namespace Tests.Tools
                     new[] { alert.AlertMessages[0], alert.SystrayMessage, alert.HelpLinkCode, alert.DynamicPicture });
                 Assert.Equal("The cartridge is low. Order a new one; this one still prints.", alert.DetailConditionBody);
                 Assert.True(alert.OrderSuppliesLink && alert.SuppliesOffersLink && !alert.FraudLink);
+                AlertTableData door = status.AlertTable.Single(a => a.productStatusAlertID == UiElementMapper.UiProductStatusAlertID.closeDoorOrCover);
+                Assert.Equal("A door is open or blocked.", new StatusAndAlertsProcessor(alerts, p.Ledm, door, status.StatusMessages).AlertMessages[0]);
 
                 SuppliesStatusArrayProcessor supplies = new SuppliesStatusArrayProcessor(p.Ledm, status.SuppliesStatus);
                 Assert.Equal(new[] { "OK", "Low", "1850", "200" },

@@ -335,7 +335,7 @@ namespace Tests.Window
                 Follow(links, "lnkRegisterProduct");
                 Assert.True(Pump(() => File.Exists(w.Opened) && File.ReadAllLines(w.Opened).Length == 3));
                 string[] opened = File.ReadAllLines(w.Opened);
-                Assert.Contains(opened, o => o.EndsWith(".html"));
+                Assert.Contains(opened, o => o.EndsWith(".html") && File.Exists(o));
                 Assert.Contains(opened, o => o.StartsWith("http://apps.example/apps/Nav"));
                 Assert.Contains("https://register.vendor.example/", opened);
             }

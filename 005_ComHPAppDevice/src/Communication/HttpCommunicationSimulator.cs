@@ -40,6 +40,13 @@ namespace Com.HP.App.Device.Communication
             // Strip off the leading '/'
             string fileName = request.Url.Substring(1);
 
+            // The supplies-ordering document (the owner's ordering details) is read, like a write,
+            // only with the printer's password.
+            if (Path.GetFileName(fileName) == "ShopForSupplies.xml" && !Authorized(request))
+            {
+                return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 401 Unauthorized", "Content-Length:0" }, new byte[0]);
+            }
+
             // See if the "file" exists 
             if (File.Exists(fileName))
             {
@@ -276,7 +283,7 @@ namespace Com.HP.App.Device.Communication
         /// <summary>
         /// A printer whose SecurityDyn.xml (beside the document written) holds a password (the
         /// base64 of its UTF-8 bytes) takes a write only with that password: Basic authorization
-        /// with an empty user name. With no password set every write is taken.
+        /// with an empty user name. With no password set every write (and guarded read) is taken.
         /// </summary>
         private static bool Authorized(Com.HP.App.Device.HPHTTPProxy.HttpRequest request)
         {
