@@ -235,6 +235,9 @@ namespace Tests.Window
                 typeof(FrameworkUIForm).GetField("_currentDeviceControl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w.Form, help);
                 typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { new HelpEventArgs(Point.Empty) });
                 Assert.Equal(1, help.Asked);
+                // F1 in any control of the window (Mono raises HelpRequested on that control only).
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { new KeyEventArgs(Keys.F1) });
+                Assert.Equal(2, help.Asked);
             }
         }
 
