@@ -41,6 +41,7 @@ namespace Com.HP.App.Startup
         private readonly Hashtable _modules = new Hashtable();
         private Control _invoker;
         private TcpListener _listener;
+        private bool _running;
 
         [STAThread]
         public static int Main(string[] args)
@@ -81,7 +82,9 @@ namespace Com.HP.App.Startup
                 }
             }
             Route(args);
+            _running = true;
             Application.Run();
+            _running = false;
             _listener.Stop();
             return 0;
         }
@@ -169,6 +172,9 @@ namespace Com.HP.App.Startup
                 }
             }
             Application.ExitThread();
+            // Mono's loop of a dialog open at this time takes the quit for itself: the program's
+            // own loop, while it runs, is asked again once the dialog has gone.
+            _invoker.BeginInvoke(new MethodInvoker(delegate { if (_running) Application.ExitThread(); }));
         }
 
         /// <summary>

@@ -19,7 +19,15 @@ namespace Tests.App
             public void InitializeModule(Hashtable modules) { Initialized++; Disposed = false; }
             public void ShutDown() { Disposed = true; }
             public bool ModuleDisposed { get { return Disposed; } }
-            public void ModifyRunningOptions(string[] args) { Options.Add(string.Join(" ", args)); }
+            public bool Dialog;
+            public void ModifyRunningOptions(string[] args)
+            {
+                Options.Add(string.Join(" ", args));
+                if (Dialog)
+                {
+                    new System.Windows.Forms.Form().ShowDialog();
+                }
+            }
             public bool StartIfStopped { get { return Restart; } }
         }
 
@@ -29,7 +37,8 @@ namespace Tests.App
             using (PrinterFolder folder = new PrinterFolder())
             {
                 InitStartup host = new InitStartup();
-                FakeModule ui = new FakeModule();
+                // The page asked for shows a dialog, still open when "/shutdown" comes.
+                FakeModule ui = new FakeModule { Dialog = true };
                 host.Add("FrameworkUI", "/ui:", true, ui);
                 int port = int.Parse((string)Preferences.GetValue("InstancePort"));
                 int devices = 0;
