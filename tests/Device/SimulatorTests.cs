@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Xml;
 using Com.HP.App.Device.Communication;
 using Com.HP.App.Device.HPHTTPProxy;
 using Xunit;
@@ -41,6 +43,23 @@ namespace Tests.Device
                 Assert.Equal("404", sim.HttpDeleteRequest(new HttpRequest("/DevMgmt/Missing.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
                 Assert.Equal("200", sim.HttpDeleteRequest(new HttpRequest("/DevMgmt/ProductStatusDyn.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
                 Assert.False(File.Exists("DevMgmt/ProductStatusDyn.xml"));
+            }
+        }
+
+        [Fact]
+        public void PutMergesRepeatedElementsByPosition()
+        {
+            using (new DeviceFolder())
+            {
+                HttpRequest put = new HttpRequest("/FaxMgmt/FaxPhoneBookDyn.xml", HttpRequest.MethodFilter.Put)
+                {
+                    Body = "<FaxPhoneBookDyn xmlns=\"http://www.devices.example/schemas/ledm/2010/01/01\"><FaxPhoneBookEntry><IDNumber>5</IDNumber>"
+                        + "<GroupEntry>3</GroupEntry><GroupEntry>2</GroupEntry><GroupEntry>1</GroupEntry></FaxPhoneBookEntry></FaxPhoneBookDyn>"
+                };
+                Assert.Equal("200", new HttpCommunicationSimulator().HttpPutRequest(put).ResponseCode);
+                XmlDocument stored = new XmlDocument();
+                stored.Load("FaxMgmt/FaxPhoneBookDyn.xml");
+                Assert.Equal(new[] { "3", "2", "1" }, stored.SelectNodes("//*[local-name()='GroupEntry']").Cast<XmlNode>().Select(n => n.InnerText));
             }
         }
     }

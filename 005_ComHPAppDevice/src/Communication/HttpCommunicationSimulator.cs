@@ -9,7 +9,8 @@ namespace Com.HP.App.Device.Communication
 {
     /// <summary>
     /// Simulated HTTP communication with a printer, which answers GET requests
-    /// with the contents of local files.
+    /// with the contents of local files, stores what is POSTed or PUT (a PUT of the same
+    /// document is merged into it), deletes, and asks writes for the printer's password.
     /// </summary>
     public class HttpCommunicationSimulator : IHttpCommunication
     {
@@ -229,7 +230,8 @@ namespace Com.HP.App.Device.Communication
 
         /// <summary>
         /// Puts each child element of the body into the stored element: an element without
-        /// children replaces the text of the stored one of its name; an element with children is
+        /// children replaces the text of the stored one of its name in the same position among
+        /// those of its name (e.g. the entries of a group); an element with children is
         /// merged into the stored one of its name, or, where the stored element or the body has
         /// several of that name (e.g. one per cartridge), into the one whose first child element
         /// has the same text (e.g. the cartridge's colour). An element the stored document lacks
@@ -242,7 +244,8 @@ namespace Com.HP.App.Device.Communication
                 List<XmlElement> same = stored.ChildNodes.OfType<XmlElement>()
                     .Where(e => e.LocalName == change.LocalName && e.NamespaceURI == change.NamespaceURI).ToList();
                 XmlElement key = change.ChildNodes.OfType<XmlElement>().FirstOrDefault();
-                XmlElement target = same.FirstOrDefault();
+                XmlElement target = key != null ? same.FirstOrDefault() : same.ElementAtOrDefault(body.ChildNodes.OfType<XmlElement>()
+                    .TakeWhile(e => e != change).Count(e => e.LocalName == change.LocalName && e.NamespaceURI == change.NamespaceURI));
                 if (key != null && (same.Count > 1 || body.ChildNodes.OfType<XmlElement>().Count(e => e.LocalName == change.LocalName) > 1))
                 {
                     target = same.FirstOrDefault(e => e.ChildNodes.OfType<XmlElement>().Any(c => c.LocalName == key.LocalName && c.InnerText == key.InnerText));
