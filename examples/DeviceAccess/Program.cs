@@ -1,9 +1,11 @@
 // Example of 005 (device access). Run from stubs/printer/ (cd stubs/printer && mono ../../bin/DeviceAccess.exe):
 // finds the simulated printers of DeviceSimulator.xml, identifies the network printer stand-in on
-// 127.0.0.1 and fetches one document through each transport (simulator, TCP, USB stand-in).
+// 127.0.0.1, fetches one document through each transport (simulator, TCP, USB stand-in) and finds
+// the IP address of a MAC address of this machine's ARP table.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using Com.HP.App.Device;
@@ -69,6 +71,12 @@ namespace DeviceAccess
             {
                 server.Stop();
             }
+
+            // MAC-to-IP discovery (the hpzjcd01 stand-in answers from this machine's ARP table).
+            string[] arp = File.ReadAllLines("/proc/net/arp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).FirstOrDefault(c => c.Length > 3 && (Convert.ToInt32(c[2], 16) & 2) != 0);
+            HttpWebCommunication discovery = new HttpWebCommunication(logger, new DeviceDiscovery(new RBacabodMarshaller(), logger), new HttpProxy(logger)) { MacAddress = arp == null ? null : arp[3] };
+            Console.WriteLine();
+            Console.WriteLine(arp == null ? "DiscoverDevice: this machine's ARP table has no entry" : string.Format("DiscoverDevice({0}): {1}, Address {2}", arp[3], discovery.DiscoverDevice(), discovery.Address));
             Console.WriteLine();
             Console.WriteLine("Log: {0}", logFile);
         }

@@ -1,8 +1,8 @@
 // Example of parts 002 and 007 (LEDM mapping). Run from stubs/printer/
 // (cd stubs/printer && MONO_IOMAP=all mono ../../bin/LedmMapping.exe): on a copy of the current
 // folder, looks up every mapper of UiElementMapperClasses.xml on the simulated LEDM printer
-// (USB001) and prints its values, performs one write on each settable mapper and prints the value
-// read back, then does the same with the printer's Wi-Fi interface (LedmIoMgmtInterface).
+// (USB001) and prints its values, performs one write on each settable mapper (and one through a
+// mapper looked up by its type) and prints the value read back, then does the same with the printer's Wi-Fi interface (LedmIoMgmtInterface).
 using System;
 using System.Collections;
 using System.IO;
@@ -60,7 +60,11 @@ namespace LedmMapping
 
             Console.WriteLine("== Writes (settable mapper; value read back by a new mapper)");
             Write<DeviceInfoPageElementMapper>("DeviceInfoPageMapper", m => { m.ContactPerson = "Alex Reed"; m.WriteSettings(XmlObjectManager.SetType.Put); }, m => m.ContactPerson);
-            Write<PasswordPageElementMapper>("PasswordPageElementMapper", m => { m.Password = "s3cret"; m.WriteSettings(XmlObjectManager.SetType.Put); },
+            DeviceInfoPageElementMapper byType = (DeviceInfoPageElementMapper)_manager.GetNewSettableUiElementMapper(typeof(LedmDeviceInfoPageUiElementMapper));
+            byType.AssetNumber = "A-2001";
+            byType.WriteSettings(XmlObjectManager.SetType.Put);
+            Console.WriteLine("   by type {0}: {1}", typeof(LedmDeviceInfoPageUiElementMapper).Name, Text(((DeviceInfoPageElementMapper)_manager.GetUiElementMapper(typeof(LedmDeviceInfoPageUiElementMapper))).AssetNumber));
+            Write<PasswordPageElementMapper>("PasswordPageElementMapper", m => { m.Password = "s3cret"; m.WriteSettings(XmlObjectManager.SetType.Put); _manager.Password = "s3cret"; },
                 m => ((hpLedmSecurityDyn)_manager.GetTreeObject(typeof(hpLedmSecurityDyn))).Password);
             Write<OCVPageElementMapper>("OCVPageElementMapper", m => m.CyanCartridgeInsertAcknowledge(),
                 m => ((hpLedmConsumableConfigDyn)_manager.GetTreeObject(typeof(hpLedmConsumableConfigDyn))).GetConsumableInfo(Com.HP.HPXML.DD.ConsumableLabelCodes.Cyan).ConsumableLifeState.ConsumableState);
@@ -182,7 +186,8 @@ namespace LedmMapping
             if (!value.GetType().IsPrimitive && !value.GetType().IsEnum && value.GetType().Namespace.StartsWith("Com.HP.HPXML"))
             {
                 return "{" + string.Join(", ", value.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.Name.EndsWith("Specified"))
-                    .Select(p => p.Name + ": " + Value(value, p))) + "}";
+                    .Select(p => p.Name + ": " + Value(value, p)).Concat(value.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
+                    .Where(f => !f.Name.EndsWith("Specified")).Select(f => f.Name + ": " + Text(f.GetValue(value))))) + "}";
             }
             return value.ToString();
         }
