@@ -8,9 +8,8 @@ using Com.HP.App.HPTools;
 namespace Com.HP.App.HPToolkit
 {
     /// <summary>
-    /// Strings of a ".properties" file (key=value lines, '#' comments) in the language of a
-    /// culture: name_ll-CC.properties, else name_ll.properties, else name.properties. A relative
-    /// file is taken from the program's folder (the RootDirectory preference).
+    /// Strings of a ".properties" file (key=value lines, '#' comments), for the language of a
+    /// culture. A relative file is taken from the program's folder (the RootDirectory preference).
     /// </summary>
     public class StringFactory
     {
@@ -20,19 +19,10 @@ namespace Com.HP.App.HPToolkit
         public StringFactory(string propertiesFile, string cultureName)
         {
             string file = Path.Combine((string)Preferences.GetValue("RootDirectory"), propertiesFile);
-            string stem = Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file));
             _culture = CultureInfo.GetCultureInfo(cultureName ?? string.Empty);
-            foreach (string candidate in new string[] { stem + "_" + _culture.Name + ".properties", stem + "_" + _culture.TwoLetterISOLanguageName + ".properties", file })
+            if (File.Exists(file))
             {
-                if (File.Exists(candidate))
-                {
-                    if (candidate != file)
-                    {
-                        Read(file);
-                    }
-                    Read(candidate);
-                    break;
-                }
+                Read(file);
             }
         }
 

@@ -220,7 +220,6 @@ namespace BeldaFen
 
                         XmlDocument addXml = Com.HP.App.HPAppTools.AppUtilities.GetDynamicXML(device, treeName, -1, out tError);
 
-                        // tError is shared across iterations. Once set, it is never cleared.
                         if (tError != null)
                         {
                             DebugOutput.WriteLine("   GetDynamicXML returned error = " + tError + " white attempting to retrieve tree = " + tree.name.ToString(), DEBUG_LEVEL_INFORMATION);

@@ -91,14 +91,6 @@ namespace Com.HP.App.HPToolkit.HPDevice
             get { return 80; }
         }
 
-        /// <summary>
-        /// The models whose files serve this printer, most specific first.
-        /// </summary>
-        public ArrayList InheritanceList
-        {
-            get { return new ArrayList(new object[] { this["model"] }); }
-        }
-
         public string DevGuid { get; private set; }
 
         public ConnectionOverride OverrideConnection

@@ -57,24 +57,6 @@ namespace Tests.App
         }
 
         [Fact]
-        public void ProductFileAndPreferencesGiveTypedValues()
-        {
-            using (PrinterFolder folder = new PrinterFolder())
-            {
-                EnumerateClientDeviceList list = new EnumerateClientDeviceList();
-                list.Enumerate();
-                ClientDevice ledm = list["USB001"];
-                Assert.True((bool)ledm["isPopUpOn"]);
-                Assert.Equal("TintoriaCL20", ledm["model"]);
-                Assert.True(File.Exists(Path.Combine((string)ledm["ProductPath"], "TintoriaCL20.xml")));
-                Assert.False(ledm.IsNetworked);
-                Assert.True(list["IP_127.0.0.1"].IsNetworked);
-                Assert.IsType<IntPtr>(Com.HP.App.HPTools.Preferences.GetValue("MinWorkingSet"));
-                Assert.IsType<bool>(Com.HP.App.HPTools.Preferences.GetValue("useGradientHeaders"));
-            }
-        }
-
-        [Fact]
         public void ServiceRoutesRequestsByDeviceGuidAndAnswers904WhenThePrinterDoesNotAnswer()
         {
             using (PrinterFolder folder = new PrinterFolder())

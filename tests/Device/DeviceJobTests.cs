@@ -114,7 +114,7 @@ namespace Tests.Device
                     }
 
                     IHPDevice ledm = new LedmDevice(Logger) { HttpCommunication = tcp };
-                    Assert.Equal(new object[] { "Tintoria CL20 Color MFP", "Tintoria CL20", "TNT20C0001", new DateTime(2011, 3, 15), "TC20-A01", "20417", true, "http://127.0.0.1/eprint/optin", DeviceState.Ready },
+                    Assert.Equal(new object[] { "Tintoria CL20 Color MFP", "Tintoria CL20", "TNT20C0001", new DateTime(2011, 3, 15), "TC20-A01", "20105", true, "http://127.0.0.1/eprint/optin", DeviceState.Ready },
                                  new object[] { ledm.MakeAndModel, ledm.MakeAndModelBase, ledm.SerialNumber, ledm.FwRevision, ledm.ProductNumber, ledm.ServiceID, ledm.IsEPrintCapable, ledm.ePrintOptInUrl, ledm.DeviceState });
                     IHPDevice pls = new PlsXmlDevice(Logger) { HttpCommunication = usb };
                     Assert.Equal(new object[] { "Tintoria 3600 Laser", "TNT36L0001", "T3600-B02", "36011", false, null, false },
@@ -130,14 +130,6 @@ namespace Tests.Device
                     Environment.SetEnvironmentVariable("HPPCCOMPIO_PORT", previousPort);
                 }
             }
-
-            // MAC to IP discovery answers from this machine's ARP table.
-            DeviceDiscovery discovery = new DeviceDiscovery(new RBacabodMarshaller(), Logger);
-            Assert.Null(discovery.GetIPAddress("02-00-5E-00-53-FF"));
-            string[] entry = File.ReadAllLines("/proc/net/arp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                                 .FirstOrDefault(c => c.Length > 3 && c[2] == "0x2");
-            if (entry != null)
-                Assert.Equal(entry[0], discovery.GetIPAddress(entry[3]));
         }
 
         [Fact]

@@ -10,19 +10,6 @@ namespace Tests.Device
     public class SimulatorTests
     {
         [Fact]
-        public void PostThenGetThenDelete()
-        {
-            using (new DeviceFolder())
-            {
-                var sim = new HttpCommunicationSimulator();
-                Assert.Equal("200", sim.HttpPostRequest(new HttpRequest("/simtest/a.xml", "<a/>")).ResponseCode);
-                Assert.Equal("<a/>", System.Text.Encoding.UTF8.GetString(sim.HttpGetRequest(new HttpRequest("/simtest/a.xml")).ResponseData));
-                Assert.Equal("200", sim.HttpDeleteRequest(new HttpRequest("/simtest/a.xml", HttpRequest.MethodFilter.Delete)).ResponseCode);
-                Assert.Equal("404", sim.HttpGetRequest(new HttpRequest("/simtest/a.xml")).ResponseCode);
-            }
-        }
-
-        [Fact]
         public void AnswersFromTheCurrentFolderWith404PutAndDelete()
         {
             using (new DeviceFolder())

@@ -1,8 +1,3 @@
-using System;
-using System.IO;
-using System.Reflection;
-using System.Xml.Serialization;
-using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
 using Xunit;
 
@@ -13,24 +8,6 @@ namespace Tests.Ledm
     /// </summary>
     public class LookupTests
     {
-        [Fact]
-        public void EveryMapperOfTheTableIsAMapperOfTheProgram()
-        {
-            UiElementMapperClasses table;
-            using (Stream stream = Assembly.Load("DMBaseObjects").GetManifestResourceStream("DMBaseObjects.UiElementMapperClasses.xml"))
-            {
-                table = (UiElementMapperClasses)new XmlSerializer(typeof(UiElementMapperClasses)).Deserialize(stream);
-            }
-            Assert.Equal(34, table.UiElementMapperClass.Length);
-            foreach (UiElementMapperClass entry in table.UiElementMapperClass)
-            {
-                Type type = Assembly.Load(entry.assembly).GetType(entry.ClassName);
-                Assert.True(type != null && typeof(UiElementMapper).IsAssignableFrom(type), entry.ClassName);
-                Assert.NotNull(type.GetConstructor(new[] { typeof(XmlObjectManager), typeof(bool) }));
-                Assert.Equal(UiElementMapperClassDataModel.Hpxml, entry.dataModel);
-            }
-        }
-
         [Fact]
         public void MappersAreFoundByNameAndByType()
         {

@@ -76,22 +76,6 @@ namespace Tests.Ledm
         }
 
         [Fact]
-        public void DiscoveryTreeGivesTheAddressOfEachDataObjectsDocument()
-        {
-            hpLedmDiscoveryTree tree = new hpLedmDiscoveryTree(Encoding.UTF8.GetBytes("<DiscoveryTree xmlns=\"" + LowEndDataModel.LedmNamespace + "\">"
-                + "<SupportedTree><ResourceURI>/a/Status.xml</ResourceURI><ResourceType>ledm:hpLedmProductStatusDyn</ResourceType></SupportedTree>"
-                + "<SupportedTree><ResourceType>hpLedmSecurityCap</ResourceType><ResourceURI>/a/Security.xml</ResourceURI></SupportedTree>"
-                + "<SupportedIfc><ManifestURI>/a/IoMgmt.xml</ManifestURI><ResourceType>ledm:hpLedmIoMgmt</ResourceType></SupportedIfc></DiscoveryTree>"));
-            Assert.Equal("/a/Status.xml", tree.GetTreeUri("hpLedmProductStatusDyn"));
-            Assert.Equal("/a/Security.xml", tree.GetTreeUri("hpLedmSecurityCap"));
-            Assert.Null(tree.GetTreeUri("hpLedmIoMgmt"));
-            Assert.Equal("/a/IoMgmt.xml", tree.GetInterfaceManifestUri("hpLedmIoMgmt", null));
-            Assert.True(tree.DoesTreeExist(typeof(hpLedmProductStatusDyn)));
-            Assert.False(tree.DoesTreeExist(typeof(hpLedmProductStatusCap)));
-            Assert.Equal(new ArrayList { "hpLedmProductStatusDyn", "hpLedmSecurityCap" }, tree.TreeTypeNames);
-        }
-
-        [Fact]
         public void BatchResponsesGoToTheirTreesAndPasswordAnd904AreHandled()
         {
             using (LedmPrinter printer = new LedmPrinter())

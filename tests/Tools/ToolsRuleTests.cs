@@ -112,6 +112,7 @@ namespace Tests.Tools
                 Assert.Equal("2026-12-12", pls.GetDfACarePackDeviceRegStringValue("entWarrantyNotificationDate"));
                 Assert.Equal(DateTime.Today.ToString("yyyy-M-d"), pls.GetDfACarePackDeviceRegStringValue("InstallationDate"));
                 // An id that is no date (20417: day 417) counts from today.
+                File.WriteAllText("DevMgmt/ProductConfigDyn.xml", File.ReadAllText("DevMgmt/ProductConfigDyn.xml").Replace("20105", "20417"));
                 new TMCarePackDevice(p.Ledm).ProcessDevice();
                 DateTime notice = DateTime.Today.AddYears(1).AddDays(-30);
                 Assert.Equal(notice.Year + "-" + notice.Month + "-" + notice.Day, new DfAPolicyManager(p.Ledm).GetDfACarePackDeviceRegStringValue("entWarrantyNotificationDate"));

@@ -221,7 +221,7 @@ namespace Com.HP.App.Device.Devices
         }
 
         /// <summary>
-        /// Null unless the printer is ePrint capable.
+        /// Null unless the printer can print what is e-mailed to it.
         /// </summary>
         public string ePrintOptInUrl
         {
