@@ -600,7 +600,8 @@ namespace Com.HP.App.Alerts
 			HPXmlDocument formDataXmlDoc = null;
 
 			XmlObjectManager xmlObjMgr = (XmlObjectManager) _currentDevice["XmlObjectManager"];
-			LedmXmlObjectManager ledmXmlObjMgr = (LedmXmlObjectManager) xmlObjMgr;
+			// Null for a printer of another data model: the read below then fails into "canceled".
+			LedmXmlObjectManager ledmXmlObjMgr = xmlObjMgr as LedmXmlObjectManager;
 			Com.HP.HPXML.DD.LEDMObjects.hpLedmShopForSupplies hpLedmObj = null;
 
 			try

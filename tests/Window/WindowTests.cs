@@ -355,6 +355,9 @@ namespace Tests.Window
                 Assert.Equal(new[] { "pnlHPOnlineOffers", "pnlProductSupport", "pnlRegisterProduct" }, Rows(w));
                 Assert.StartsWith("http://apps.example/apps/Nav", Field<string>(w.Control<OtherLinksControl>("_otherLinksControl"), "_generalSupportHubUrl"));
 
+                // The PLS printer has no supplies-ordering document: ordering for it ends quietly.
+                new Com.HP.App.Alerts.SuppliesOrderingControl(w.P.Pls, "post-embed/ordersupplies-na");
+
                 HPCarePackPopup offers = null;
                 WhenShown<HPCarePackPopup>(f => offers = f);
                 Follow(w.Control<OtherLinksControl>("_otherLinksControl"), "lnkOnlineHPOffers");
