@@ -15,7 +15,7 @@ namespace BeldaFen
     /// <summary>
     /// Password prompt for one device. With the legacy data model the typed text is checked against
     /// the stored "DevicePassword" preference for the device's port. Otherwise OK closes the dialog
-    /// without any check.
+    /// in any case, and PasswordValid tells whether the text matched.
     /// </summary>
     public class PasswordForm : BasePasswordForm
     {
@@ -61,7 +61,9 @@ namespace BeldaFen
             _legacyDataModel = WriteStrings( device, _resourceMgr);
 
             this._passwordValid = false;
-            if (_legacyDataModel && IsDevicePasswordEntered())
+            // IsDevicePasswordEntered runs for every model: it stores the printer's password as
+            // DevicePassword<port>, which DevicePassword and IsPasswordValid read.
+            if (IsDevicePasswordEntered() && _legacyDataModel)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -151,8 +153,7 @@ namespace BeldaFen
         }
 
         /// <summary>
-        /// Only OKButton_Click sets this to true, and only on the legacy path. It stays false when
-        /// OK is pressed with the newer data model.
+        /// Only OKButton_Click sets this to true, when the typed text matches the printer's password.
         /// </summary>
         public override bool PasswordValid
         {
@@ -338,6 +339,7 @@ namespace BeldaFen
             }
             else
             {
+                this._passwordValid = IsPasswordValid();
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

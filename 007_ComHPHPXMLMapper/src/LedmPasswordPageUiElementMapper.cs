@@ -73,8 +73,10 @@ namespace Com.HP.HPXML.Mapper
         {
             get
             {
-                // The password is write-only and the getter always returns null.
-                return null;
+                // The device keeps the password as base64 of its UTF-8 text (the setter below);
+                // null when it holds none.
+                return (_deviceSecurityDyn == null || _deviceSecurityDyn.Password == null) ? null
+                    : UTF8Encoding.UTF8.GetString(Convert.FromBase64String(_deviceSecurityDyn.Password));
             }
             set
             {

@@ -125,6 +125,8 @@ namespace Tests.Ledm
                 password.Password = "s3cret";
                 password.WriteSettings(XmlObjectManager.SetType.SetFullObject);
                 Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("s3cret")), LedmPrinter.Read("DevMgmt/SecurityDyn.xml", "Password"));
+                Assert.Null(read.Password);
+                Assert.Equal("s3cret", ((PasswordPageElementMapper)printer.Manager.GetUiElementMapper("PasswordPageElementMapper")).Password);
             }
         }
 

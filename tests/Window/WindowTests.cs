@@ -175,16 +175,15 @@ namespace Tests.Window
                 Assert.Equal("Error Log", w.Control<Label>("lblPageTitle").Text);
                 Assert.Equal("Tintoria CL20 Color MFP", w.Control<Label>("lblContentTitle").Text);
 
-                // A printer with a password asks for it; cancelled, the page stays as it was.
-                Preferences.SetElement("DevicePasswordUSB001", "secret");
+                // A printer with a password asks for it; a wrong one leaves the page as it was, the
+                // right one opens it.
+                SetPassword(w, "c2VjcmV0");
                 string asked = null;
-                WhenShown<PasswordForm>(f => { asked = f.Text; f.DialogResult = DialogResult.Cancel; });
+                WhenShown<PasswordForm>(f => { asked = f.Text; f.Password = "wrong"; Field<OOVButton>(f, "OKButton").PerformClick(); });
                 Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Password"));
                 Assert.Equal("Tintoria CL20 Color MFP", asked);
-                Preferences.SetElement("SWPasswordUSB001", "secret");
+                WhenShown<PasswordForm>(f => { f.Password = "secret"; Field<OOVButton>(f, "OKButton").PerformClick(); });
                 Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Password"));
-                Preferences.SetElement("DevicePasswordUSB001", "");
-                Preferences.SetElement("SWPasswordUSB001", "");
 
                 // A printer that stops answering: its page's error is shown, and its icon turns.
                 string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
@@ -196,6 +195,15 @@ namespace Tests.Window
                 Assert.Contains("The printer cannot be reached.", shown);
                 Assert.Equal(17, w.Node("Tintoria CL20 Color MFP").ImageIndex);
             }
+        }
+
+        /// <summary>
+        /// Gives the simulated LEDM printer a password (base64 of its text).
+        /// </summary>
+        private static void SetPassword(Window w, string base64)
+        {
+            string security = Path.Combine(w.P.Folder.Path, "DevMgmt", "SecurityDyn.xml");
+            File.WriteAllText(security, File.ReadAllText(security).Replace("</SecurityDyn>", "<Password>" + base64 + "</Password></SecurityDyn>"));
         }
 
         private static string AllText(Control control)
@@ -411,13 +419,12 @@ namespace Tests.Window
             {
                 ViewProcessor view = (ViewProcessor)w.P.Ledm["ViewProcessor"];
                 Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("ErrorLog")));
-                Preferences.SetElement("DevicePasswordUSB001", "secret");
+                SetPassword(w, "c2VjcmV0");
                 Preferences.SetElement("SWPasswordUSB001", "secret");
                 Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("Password")));
                 Preferences.SetElement("SWPasswordUSB001", "");
                 WhenShown<PasswordForm>(f => f.DialogResult = DialogResult.OK);
                 Assert.False(w.Form.IsPasswordValid("USB001", view.GetPage("Password")));
-                Preferences.SetElement("DevicePasswordUSB001", "");
 
                 ToolBarButton print = w.Control<ToolBarButton>("tlbr_btnPrint");
                 ToolBarButton refresh = w.Control<ToolBarButton>("tlbr_btnRefresh");
