@@ -615,6 +615,7 @@ namespace Com.HP.FrameworkUI
             resources.ApplyResources(this.lblHPToolboxFX, "lblHPToolboxFX");
             this.lblHPToolboxFX.ForeColor = System.Drawing.Color.White;
             this.lblHPToolboxFX.Name = "lblHPToolboxFX";
+            this.lblHPToolboxFX.DoubleClick += new System.EventHandler(this.toolboxFXLabel_DoubleClick);
             // 
             // FrameworkUIForm
             // 
@@ -1069,8 +1070,9 @@ namespace Com.HP.FrameworkUI
         }
 
         /// <summary>
-        /// Test hook that runs only when debug output is enabled. It fires the test errors and
-        /// opens the save, restore and power-cycle dialogs for the current device.
+        /// Test hook that runs only when debug output is enabled. It fires the test errors, saves
+        /// the current device's settings to a chosen file and restores them from one, and opens the
+        /// power-cycle dialog.
         /// </summary>
         private void toolboxFXLabel_DoubleClick(object sender, System.EventArgs e)
         {
@@ -1085,12 +1087,30 @@ namespace Com.HP.FrameworkUI
                 #region Show StatusD Dialogs
                 if(_currentDevice != null)
                 {
-                    BeldaFen.SaveRestoreProgress saveProgress = new BeldaFen.SaveRestoreProgress(_currentDevice, BeldaFen.SaveRestoreType.SaveConfiguration);
-                    // The restore dialog opens only after the modal save dialog is closed.
-                    saveProgress.ShowDialog();
+                    // The printer's settings are saved to a chosen file, then restored from one.
+                    StringFactory sf = new StringFactory(IHWEPConstants_Fields.GlobalStringsPropertiesFile, CultureInfo.CurrentUICulture.Name);
+                    SaveFileDialog saveFile = new SaveFileDialog();
+                    saveFile.Title = sf.GetString("res_save_settings_file");
+                    if (saveFile.ShowDialog() == DialogResult.OK)
+                    {
+                        using (System.IO.Stream stream = saveFile.OpenFile())
+                        {
+                            BeldaFen.SaveRestoreProgress saveProgress = new BeldaFen.SaveRestoreProgress(_currentDevice, stream, saveFile.FileName, BeldaFen.SaveRestoreType.SaveConfiguration);
+                            // The restore dialog opens only after the modal save dialog is closed.
+                            saveProgress.ShowDialog();
+                        }
+                    }
 
-                    BeldaFen.SaveRestoreProgress restoreProgress = new BeldaFen.SaveRestoreProgress(_currentDevice, BeldaFen.SaveRestoreType.RestoreConfiguration);
-                    restoreProgress.ShowDialog();
+                    OpenFileDialog restoreFile = new OpenFileDialog();
+                    restoreFile.Title = sf.GetString("res_restore_settings_file");
+                    if (restoreFile.ShowDialog() == DialogResult.OK)
+                    {
+                        using (System.IO.Stream stream = restoreFile.OpenFile())
+                        {
+                            BeldaFen.SaveRestoreProgress restoreProgress = new BeldaFen.SaveRestoreProgress(_currentDevice, stream, restoreFile.FileName, BeldaFen.SaveRestoreType.RestoreConfiguration);
+                            restoreProgress.ShowDialog();
+                        }
+                    }
                 }
                 else
                 {

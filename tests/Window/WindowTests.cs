@@ -294,6 +294,51 @@ namespace Tests.Window
             }
         }
 
+        /// <summary>
+        /// With tracing on, a double click on the title fires the test errors, then saves the
+        /// selected printer's settings to the file chosen and restores them from it.
+        /// </summary>
+        [Fact]
+        public void TitleDoubleClickSavesThePrintersSettingsToAChosenFileAndRestoresThem()
+        {
+            using (Window w = new Window())
+            {
+                if (!Com.HP.App.HPTools.HPDebug.DebugOutput.IsDebugEnabled())
+                {
+                    Com.HP.App.HPTools.HPDebug.DebugOutput.Start(Path.Combine(w.P.Folder.Path, "trace.log"), 1);
+                }
+                w.Select("Tintoria 3600 Laser/Print Modes");
+                string file = Path.Combine(w.P.Folder.Path, "settings.xml"), modes = Path.Combine(w.P.Folder.Path, "hp", "device", "print_modes.xml");
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                    {
+                        FileDialog chooser = f.GetType().GetField("owner", flags) == null ? null : Field<object>(f, "owner") as FileDialog;
+                        if (f is OOVMessageBox || f is PowerCycleDialog)
+                        {
+                            f.Close();
+                        }
+                        else if (chooser != null)
+                        {
+                            if (chooser is OpenFileDialog)
+                            {
+                                File.WriteAllText(modes, File.ReadAllText(modes).Replace("<ExtraCleaning>1<", "<ExtraCleaning>0<"));
+                            }
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(chooser)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(chooser)).PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+                typeof(Control).GetMethod("OnDoubleClick", flags).Invoke(w.Control<Label>("lblHPToolboxFX"), new object[] { EventArgs.Empty });
+                answer.Stop();
+                Assert.Contains("<Tree name=\"PrintModes\" conversion=\"key_value\"", File.ReadAllText(file));
+                Assert.Contains("<ExtraCleaning>1<", File.ReadAllText(modes));
+            }
+        }
+
         [Fact]
         public void KeyCombinationsThenAPrinterOpenTheHiddenServiceForms()
         {
