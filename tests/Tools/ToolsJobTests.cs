@@ -37,18 +37,6 @@ namespace Tests.Tools
             }
         }
 
-        /// <summary>
-        /// Answers a client's request for a printer's model (T6).
-        /// </summary>
-        public class ModelData : IApplicationData
-        {
-            public string GetApplicationData(ClientDevice device, out string error)
-            {
-                error = null;
-                return device.ModelName;
-            }
-        }
-
         [Fact]
         public void ViewFileGivesEachPrinterItsTreeAndPages()
         {
@@ -241,12 +229,11 @@ namespace Tests.Tools
             {
                 ApplicationDataRetriever retriever = new ApplicationDataRetriever();
                 retriever.InitializeModule(p.Modules);
-                p.Ledm["ModelData"] = "Tests.Tools.ToolsJobTests+ModelData, Tests";
 
                 ExternalApplicationData client = (ExternalApplicationData)Activator.GetObject(typeof(ExternalApplicationData), "ipc://KPipe/ExternalApplicationPipe");
                 Assert.True(RemotingServices.IsTransparentProxy(client));
                 client.DeviceReference = "USB001";
-                client.DataType = "ModelData";
+                client.DataType = "DeviceModel";
                 client.GetRequestedData();
                 Assert.Equal("Tintoria CL20 Color MFP", client.Data);
                 Assert.Null(client.LastError);
