@@ -16,8 +16,9 @@ namespace BeldaFen
         private void ProcessUIElements(Boolean refresh)
         {
             // Must run first: every branch below reads _printModes, which this call is expected to
-            // fill.
+            // fill. A printer that does not answer leaves it null and the page keeps its error.
             GetObjects();
+            if (_printModes == null) return;
 
             // Plain Paper
             if (_printModes.PlainMediaTypeList != null)
@@ -1839,7 +1840,8 @@ namespace BeldaFen
             {
                 _OptimizeEnabled = true;
                 // The returned mapper is kept so the chosen entry can be matched to its printer
-                // value later. The drop-down is not cleared here before it is filled.
+                // value later.
+                comboBox_Fuser_Temp.Items.Clear();
                 _FuserTempMapper = _mapper.ProcessComboBoxList(comboBox_Fuser_Temp, _printModes.FuserTempOptimize, _printModes.FuserTempOptimizeList, false);
             }
             else
@@ -1854,6 +1856,7 @@ namespace BeldaFen
             if (_printModes.Tray1OptimizeSpecified)
             {
                 _OptimizeEnabled = true;
+                comboBox_Tray_1.Items.Clear();
                 _Tray1Mapper = _mapper.ProcessComboBoxList(comboBox_Tray_1, _printModes.Tray1Optimize, _printModes.Tray1OptimizeList, false);
             }
             else

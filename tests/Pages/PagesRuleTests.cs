@@ -105,6 +105,25 @@ namespace Tests.Pages
                 Assert.Contains("LabelsMediaTypeTransfer=2", recorder.Posts[1]);
                 Assert.Contains("Tray1Optimize=1", recorder.Posts[1]);
                 Assert.Equal(2, StoredPrintModes().LabelsMediaType.Transfer);
+
+                // A refresh fills the optimize lists anew: the next Apply writes what they show.
+                page.RefreshSettings();
+                Field<ComboBox>(page, "comboBox_Transfer_Labels").SelectedItem = "Normal";
+                Field<OOVButton>(page, "button1").PerformClick();
+                Assert.Contains("FuserTempOptimize=0&Tray1Optimize=1", recorder.Posts.Last());
+            }
+        }
+
+        [Fact]
+        public void PrintModesOfAPrinterThatDoesNotAnswerKeepTheErrorForTheErrorManager()
+        {
+            using (ToolsPrinters p = new ToolsPrinters())
+            {
+                File.Move("hp/device/product_information.xml", "product_information.xml");
+                p.List.Enumerate();
+                ViewProcessor view = (ViewProcessor)p.Pls["ViewProcessor"];
+                view.InitializeView(p.Pls.ModelName);
+                Assert.Equal("904", ((PrintModesControl)view.GetPageObject("PrintModes")).RetrieveError());
             }
         }
 
