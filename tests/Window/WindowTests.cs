@@ -175,16 +175,15 @@ namespace Tests.Window
                 Assert.Equal("Error Log", w.Control<Label>("lblPageTitle").Text);
                 Assert.Equal("Tintoria CL20 Color MFP", w.Control<Label>("lblContentTitle").Text);
 
-                // A printer with a password asks for it; cancelled, the page stays as it was.
-                Preferences.SetElement("DevicePasswordUSB001", "secret");
+                // A printer with a password asks for it; a wrong one leaves the page as it was, the
+                // right one opens it.
+                SetPassword(w, "c2VjcmV0");
                 string asked = null;
-                WhenShown<PasswordForm>(f => { asked = f.Text; f.DialogResult = DialogResult.Cancel; });
+                WhenShown<PasswordForm>(f => { asked = f.Text; f.Password = "wrong"; Field<OOVButton>(f, "OKButton").PerformClick(); });
                 Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Password"));
                 Assert.Equal("Tintoria CL20 Color MFP", asked);
-                Preferences.SetElement("SWPasswordUSB001", "secret");
+                WhenShown<PasswordForm>(f => { f.Password = "secret"; Field<OOVButton>(f, "OKButton").PerformClick(); });
                 Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Password"));
-                Preferences.SetElement("DevicePasswordUSB001", "");
-                Preferences.SetElement("SWPasswordUSB001", "");
 
                 // A printer that stops answering: its page's error is shown, and its icon turns.
                 string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
@@ -196,6 +195,15 @@ namespace Tests.Window
                 Assert.Contains("The printer cannot be reached.", shown);
                 Assert.Equal(17, w.Node("Tintoria CL20 Color MFP").ImageIndex);
             }
+        }
+
+        /// <summary>
+        /// Gives the simulated LEDM printer a password (base64 of its text).
+        /// </summary>
+        private static void SetPassword(Window w, string base64)
+        {
+            string security = Path.Combine(w.P.Folder.Path, "DevMgmt", "SecurityDyn.xml");
+            File.WriteAllText(security, File.ReadAllText(security).Replace("</SecurityDyn>", "<Password>" + base64 + "</Password></SecurityDyn>"));
         }
 
         private static string AllText(Control control)
@@ -286,6 +294,51 @@ namespace Tests.Window
             }
         }
 
+        /// <summary>
+        /// With tracing on, a double click on the title fires the test errors, then saves the
+        /// selected printer's settings to the file chosen and restores them from it.
+        /// </summary>
+        [Fact]
+        public void TitleDoubleClickSavesThePrintersSettingsToAChosenFileAndRestoresThem()
+        {
+            using (Window w = new Window())
+            {
+                if (!Com.HP.App.HPTools.HPDebug.DebugOutput.IsDebugEnabled())
+                {
+                    Com.HP.App.HPTools.HPDebug.DebugOutput.Start(Path.Combine(w.P.Folder.Path, "trace.log"), 1);
+                }
+                w.Select("Tintoria 3600 Laser/Print Modes");
+                string file = Path.Combine(w.P.Folder.Path, "settings.xml"), modes = Path.Combine(w.P.Folder.Path, "hp", "device", "print_modes.xml");
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                    {
+                        FileDialog chooser = f.GetType().GetField("owner", flags) == null ? null : Field<object>(f, "owner") as FileDialog;
+                        if (f is OOVMessageBox || f is PowerCycleDialog)
+                        {
+                            f.Close();
+                        }
+                        else if (chooser != null)
+                        {
+                            if (chooser is OpenFileDialog)
+                            {
+                                File.WriteAllText(modes, File.ReadAllText(modes).Replace("<ExtraCleaning>1<", "<ExtraCleaning>0<"));
+                            }
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(chooser)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(chooser)).PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+                typeof(Control).GetMethod("OnDoubleClick", flags).Invoke(w.Control<Label>("lblHPToolboxFX"), new object[] { EventArgs.Empty });
+                answer.Stop();
+                Assert.Contains("<Tree name=\"PrintModes\" conversion=\"key_value\"", File.ReadAllText(file));
+                Assert.Contains("<ExtraCleaning>1<", File.ReadAllText(modes));
+            }
+        }
+
         [Fact]
         public void KeyCombinationsThenAPrinterOpenTheHiddenServiceForms()
         {
@@ -355,6 +408,9 @@ namespace Tests.Window
                 Assert.Equal(new[] { "pnlHPOnlineOffers", "pnlProductSupport", "pnlRegisterProduct" }, Rows(w));
                 Assert.StartsWith("http://apps.example/apps/Nav", Field<string>(w.Control<OtherLinksControl>("_otherLinksControl"), "_generalSupportHubUrl"));
 
+                // The PLS printer has no supplies-ordering document: ordering for it ends quietly.
+                new Com.HP.App.Alerts.SuppliesOrderingControl(w.P.Pls, "post-embed/ordersupplies-na");
+
                 HPCarePackPopup offers = null;
                 WhenShown<HPCarePackPopup>(f => offers = f);
                 Follow(w.Control<OtherLinksControl>("_otherLinksControl"), "lnkOnlineHPOffers");
@@ -408,13 +464,12 @@ namespace Tests.Window
             {
                 ViewProcessor view = (ViewProcessor)w.P.Ledm["ViewProcessor"];
                 Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("ErrorLog")));
-                Preferences.SetElement("DevicePasswordUSB001", "secret");
+                SetPassword(w, "c2VjcmV0");
                 Preferences.SetElement("SWPasswordUSB001", "secret");
                 Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("Password")));
                 Preferences.SetElement("SWPasswordUSB001", "");
                 WhenShown<PasswordForm>(f => f.DialogResult = DialogResult.OK);
                 Assert.False(w.Form.IsPasswordValid("USB001", view.GetPage("Password")));
-                Preferences.SetElement("DevicePasswordUSB001", "");
 
                 ToolBarButton print = w.Control<ToolBarButton>("tlbr_btnPrint");
                 ToolBarButton refresh = w.Control<ToolBarButton>("tlbr_btnRefresh");
