@@ -633,10 +633,10 @@ namespace Com.HP.FrameworkUI
             this.Name = "FrameworkUIForm";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Load += new System.EventHandler(this.FrameworkUIForm_Load);
-            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.btnHelp_Click);
-            // Mono raises HelpRequested on the focused control only, not on its form: F1 is taken here too.
+            // F1 in any control is taken here and goes no further, so that no control raises
+            // HelpRequested for it as well (Mono raises it on the focused control only).
             this.KeyPreview = true;
-            this.KeyDown += delegate(object sender, System.Windows.Forms.KeyEventArgs e) { if (e.KeyCode == System.Windows.Forms.Keys.F1) this.btnHelp_Click(sender, e); };
+            this.KeyDown += delegate(object sender, System.Windows.Forms.KeyEventArgs e) { if (e.KeyCode == System.Windows.Forms.Keys.F1) { e.SuppressKeyPress = true; this.btnHelp_Click(sender, e); } };
             ((System.ComponentModel.ISupportInitialize)(this.picHPLogoHeader)).EndInit();
             this.pnlLeft.ResumeLayout(false);
             this.pnlMainDeviceDescHeader.ResumeLayout(false);

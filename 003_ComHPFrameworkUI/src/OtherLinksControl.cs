@@ -640,9 +640,9 @@ namespace Com.HP.FrameworkUI
             if (_currentDevice != null)
             {
                 // The registration URL is read from the device's own entry under
-                // DefaultRegisterURLKey. The fixed default is used when the device has none or no
-                // device is selected.
-                registerProductURL = (string)_currentDevice[Com.HP.App.AppConstants.IOtherLinksConstants.DefaultRegisterURLKey] ?? Com.HP.App.AppConstants.IOtherLinksConstants.DefaultRegisterURL;
+                // DefaultRegisterURLKey. The fixed default is used only when no device is
+                // selected.
+                registerProductURL = (string)_currentDevice[Com.HP.App.AppConstants.IOtherLinksConstants.DefaultRegisterURLKey];
             }
             else
             {

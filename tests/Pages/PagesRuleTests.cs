@@ -105,6 +105,9 @@ namespace Tests.Pages
                 Assert.Contains("LabelsMediaTypeTransfer=2", recorder.Posts[1]);
                 Assert.Contains("Tray1Optimize=1", recorder.Posts[1]);
                 Assert.Equal(2, StoredPrintModes().LabelsMediaType.Transfer);
+                // What the page wrote reads back as the document a save of the settings stores.
+                string error;
+                Assert.Equal("PrintModes", AppUtilities.GetDynamicXML(p.Pls, "PrintModes", -1, out error).DocumentElement.LocalName);
 
                 // A refresh fills the optimize lists anew: the next Apply writes what they show.
                 page.RefreshSettings();

@@ -241,11 +241,15 @@ namespace Tests.Window
 
                 HelpPage help = new HelpPage();
                 typeof(FrameworkUIForm).GetField("_currentDeviceControl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w.Form, help);
-                typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { new HelpEventArgs(Point.Empty) });
+                // F1 in any control of the window; a key that goes on to the control raises
+                // HelpRequested there as well (on .NET), and help would open twice.
+                KeyEventArgs f1 = new KeyEventArgs(Keys.F1);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { f1 });
+                if (!f1.SuppressKeyPress)
+                {
+                    typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { new HelpEventArgs(Point.Empty) });
+                }
                 Assert.Equal(1, help.Asked);
-                // F1 in any control of the window (Mono raises HelpRequested on that control only).
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w.Form, new object[] { new KeyEventArgs(Keys.F1) });
-                Assert.Equal(2, help.Asked);
             }
         }
 
@@ -375,9 +379,8 @@ namespace Tests.Window
         }
 
         /// <summary>
-        /// Mono 6.8's Process.Start of an address or a document (ExternalWebForm.Show with the
-        /// standard browser) fails with "Cannot find the specified file" before it starts xdg-open,
-        /// so the browser stand-in is never reached.
+        /// The program starts xdg-open by name (Mono 6.8's Process.Start of an address or a
+        /// document starts nothing), so the browser stand-in records each page opened.
         /// </summary>
         [Fact]
         public void SuppliesButtonAndSupportLinksOpenTheirPagesInTheBrowser()
@@ -393,7 +396,7 @@ namespace Tests.Window
                 string[] opened = File.ReadAllLines(w.Opened);
                 Assert.Contains(opened, o => o.EndsWith(".html") && File.Exists(o));
                 Assert.Contains(opened, o => o.StartsWith("http://apps.example/apps/Nav"));
-                Assert.Contains("https://register.vendor.example/", opened);
+                Assert.Contains("https://register.vendor.example/tintoria-cl20", opened);
             }
         }
 

@@ -190,7 +190,8 @@ namespace Com.HP.App.Device.Communication
                 }
                 if (changed)
                 {
-                    document.Save(file);
+                    // As a printer serves it: UTF-8 with no byte-order mark.
+                    File.WriteAllText(file, document.OuterXml);
                 }
             }
         }
@@ -224,7 +225,7 @@ namespace Com.HP.App.Device.Communication
                 return HttpPostRequest(request);
             }
             Merge(stored.DocumentElement, body.DocumentElement);
-            stored.Save(fileName);
+            File.WriteAllText(fileName, stored.OuterXml);
             return new Com.HP.App.Device.HPHTTPProxy.HttpResponse(new string[] { "HTTP/1.1 200 OK", "Content-Length:0" }, new byte[0]);
         }
 
