@@ -1,9 +1,12 @@
 using System;
 using System.Collections;
 using System.Threading;
+using System.Windows.Forms;
+using Com.HP.App.Alerts;
 using Com.HP.App.HPTools;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.Startup;
+using Tests.Tools;
 using Xunit;
 
 namespace Tests.App
@@ -25,7 +28,7 @@ namespace Tests.App
                 Options.Add(string.Join(" ", args));
                 if (Dialog)
                 {
-                    new System.Windows.Forms.Form().ShowDialog();
+                    new Form().ShowDialog();
                 }
             }
             public bool StartIfStopped { get { return Restart; } }
@@ -42,6 +45,7 @@ namespace Tests.App
                 host.Add("FrameworkUI", "/ui:", true, ui);
                 int port = int.Parse((string)Preferences.GetValue("InstancePort"));
                 int devices = 0;
+                bool tray = false;
                 bool[] forwarded = new bool[2];
                 // The program runs on this thread (Mono's Windows Forms serve one thread of a
                 // process); a second launch's arguments come from another.
@@ -53,6 +57,7 @@ namespace Tests.App
                         Thread.Sleep(100);
                     }
                     devices = ((EnumerateClientDeviceList)host.Modules["Enumeration"]).DeviceList.Count;
+                    tray = ToolsPrinters.Field<NotifyIcon>(ToolsPrinters.Field<object>(((InitAlerts)host.Modules["Alerts"]).GetMasterManager, "_systray"), "_sysTrayIcon").Visible;
                     forwarded[0] = InitStartup.ForwardToRunningInstance(port, new[] { "/ui:", "device=USB001", "pageName=Status" });
                     forwarded[1] = InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" });
                 });
@@ -60,6 +65,7 @@ namespace Tests.App
                 host.Run(new string[0]);
                 launch.Join();
                 Assert.Equal(2, devices);
+                Assert.True(tray);
                 Assert.Equal(1, ui.Initialized);
                 Assert.Equal(new[] { true, true }, forwarded);
                 Assert.Equal(new[] { "/ui: device=USB001 pageName=Status" }, ui.Options.ToArray());

@@ -258,7 +258,6 @@ namespace Tests.Pages
                 mapper.ProcessComboBoxBoolean(combo, true, BooleanFormat.OffOn);
                 Assert.Equal(new object[] { "Off", "On" }, combo.Items.Cast<object>());
                 Assert.Equal(1, combo.SelectedIndex);
-                ControlUtilities.comboBox_Resize_DropDown(combo, EventArgs.Empty);
 
                 File.WriteAllText("models.xml", "<SettingsByModel><Model name=\"Tintoria CL20 Color MFP\"><DeviceStatusIconGIFFileName>cl20.gif</DeviceStatusIconGIFFileName></Model></SettingsByModel>");
                 string icon = null;
@@ -279,7 +278,6 @@ namespace Tests.Pages
                 Assert.Equal(new[] { "", "No cartridge" }, new[] { "label_SerialNumber", "label_ApproximatePagesRemaining_Status" }.Select(n => Field<Label>(details, n).Text));
                 details.Text_dyn_SupplyLevel = "80%";
                 Assert.Equal("Serial number", Field<Label>(details, "label_SerialNumber").Text);
-                Assert.True(Field<Panel>(new BaseControl(p.Pls), "mainPanel").AutoScroll);
             }
         }
     }

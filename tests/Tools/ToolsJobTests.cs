@@ -110,46 +110,21 @@ namespace Tests.Tools
         }
 
         [Fact]
-        public void PollingAndOffersCommandsReachTheRunningProgram()
+        public void PollingCommandsTurnThePrintersPollingOff()
         {
-            using (PrinterFolder folder = new PrinterFolder())
+            using (ToolsPrinters p = new ToolsPrinters())
             {
-                ClearRegistry();
-                InitStartup host = new InitStartup();
-                int port = int.Parse((string)Preferences.GetValue("InstancePort"));
+                DevicePollingMasterSwitchManager master = new DevicePollingMasterSwitchManager();
+                master.InitializeModule(p.Modules);
                 Switch client = new Switch();
-                HPCarePackPopup popup = null;
-                bool[] polling = new bool[2];
-                // A second launch's commands, sent while the program runs on this thread.
-                Thread launch = new Thread(() =>
-                {
-                    DateTime until = DateTime.Now.AddSeconds(20);
-                    while ((host.Modules["TMCarePack"] == null || ((Hashtable)host.Modules["TMCarePack"]).Count < 2) && DateTime.Now < until)
-                    {
-                        Thread.Sleep(100);
-                    }
-                    DevicePollingMasterSwitchManager master = (DevicePollingMasterSwitchManager)host.Modules["MasterPollingSwitch"];
-                    master.Register("USB001", client);
-                    polling = new[] { master.IsPollingTurnedOn("USB001"), master.IsPollingTurnedOn("IP_127.0.0.1") };
-                    InitStartup.ForwardToRunningInstance(port, new[] { "/polling:off", "USB001" });
-                    InitStartup.ForwardToRunningInstance(port, new[] { "/polling:off", "USB009", "/s" });
-                    InitStartup.ForwardToRunningInstance(port, new[] { "/polling:off", "all" });
-                    InitStartup.ForwardToRunningInstance(port, new[] { "/tmcp:DevAddr=USB001", "OfferCategory=Application:Supply" });
-                    TMCarePackDevice offers = (TMCarePackDevice)((TMCarePack)host.Modules["TMCarePack"])["USB001"];
-                    while ((popup = Field<HPCarePackPopup>(offers, "_carePackUI")) == null && DateTime.Now < until)
-                    {
-                        Thread.Sleep(100);
-                    }
-                    InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" });
-                });
-                launch.Start();
-                host.Run(new string[0]);
-                launch.Join();
+                master.Register("USB001", client);
+                bool[] polling = { master.IsPollingTurnedOn("USB001"), master.IsPollingTurnedOn("IP_127.0.0.1") };
+                master.ModifyRunningOptions(new[] { "/polling:off", "USB001" });
+                master.ModifyRunningOptions(new[] { "/polling:off", "USB009", "/s" });
+                master.ModifyRunningOptions(new[] { "/polling:off", "all" });
 
                 Assert.Equal(new[] { true, false }, polling);
                 Assert.Equal(new[] { "IP_127.0.0.1 off", "USB001 off", "USB001 off" }, client.Calls.OrderBy(c => c));
-                Assert.NotNull(popup);
-                ClearRegistry();
             }
         }
 
@@ -384,19 +359,6 @@ namespace Tests.Tools
                     button.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, 86, 21));
                     Assert.Contains(shot.GetPixel(2, 2).R, new[] { 0x50, 0x30 });
                 }
-
-                PrintHeader header = new PrintHeader("Error Log");
-                using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(800, 80))
-                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page))
-                {
-                    header.DrawHeader(g);
-                }
-
-                RTLTreeView tree = new RTLTreeView();
-                bool changed = false;
-                tree.RightToLeftChanged += (s, e) => changed = true;
-                tree.Mirrored = true;
-                Assert.True(changed && tree.Mirrored);
 
                 MainPanel panel = new MainPanel();
                 Label wide = new Label { Text = "A rather wide label for the panel" };

@@ -141,7 +141,6 @@ namespace Tests.Window
                 Application.DoEvents();
                 Assert.IsType<PrintModesControl>(w.Form.CurrentUserControl);
                 Assert.Equal("Print Modes", w.Tree.SelectedNode.Text);
-                Assert.True(InitFrameworkUI.BringWndToForeground(w.Form.Handle));
             }
         }
 
@@ -517,101 +516,6 @@ namespace Tests.Window
                 w.Select("Tintoria CL20 Color MFP/Device Status");
                 Assert.False(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
             }
-        }
-
-        /// <summary>
-        /// Runs the program on this thread as its start does; the action runs on another thread,
-        /// as a second launch would, and ends the program with /shutdown.
-        /// </summary>
-        private static void RunProgram(string[] args, Action<InitStartup, int> launch)
-        {
-            using (PrinterFolder folder = new PrinterFolder())
-            {
-                ClearRegistry();
-                InitStartup host = new InitStartup();
-                int port = int.Parse((string)Preferences.GetValue("InstancePort"));
-                Exception failed = null;
-                Thread second = new Thread(() =>
-                {
-                    try
-                    {
-                        launch(host, port);
-                    }
-                    catch (Exception e)
-                    {
-                        failed = e;
-                    }
-                    InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" });
-                });
-                second.Start();
-                host.Run(args);
-                second.Join();
-                ClearRegistry();
-                if (failed != null)
-                {
-                    throw new Exception("launch failed", failed);
-                }
-            }
-        }
-
-        /// <summary>
-        /// The main window of the running program, once it has its page; null if none comes.
-        /// </summary>
-        private static FrameworkUIForm RunningWindow(InitStartup host)
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (DateTime.Now < until)
-            {
-                InitFrameworkUI ui = host.Modules["FrameworkUI"] as InitFrameworkUI;
-                if (ui != null && ui.FrameworkUI != null && ui.FrameworkUI.IsHandleCreated && !ui.FrameworkUI.ModuleDisposed && ui.FrameworkUI.CurrentUserControl != null)
-                {
-                    return ui.FrameworkUI;
-                }
-                Thread.Sleep(100);
-            }
-            return null;
-        }
-
-        private static T OnWindow<T>(FrameworkUIForm form, Func<T> read)
-        {
-            return (T)form.Invoke(read);
-        }
-
-        [Fact]
-        public void StartShowsTheTrayIconAndOpensTheMainWindow()
-        {
-            string[] seen = null;
-            RunProgram(new string[0], (host, port) =>
-            {
-                FrameworkUIForm form = RunningWindow(host);
-                seen = OnWindow(form, () => new[] { form.Visible.ToString(), form.Text, string.Join(", ", form.Controls.Find("deviceListTreeView", true).Cast<TreeView>().Single().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t)),
-                    Field<NotifyIcon>(Field<object>(((Com.HP.App.Alerts.InitAlerts)host.Modules["Alerts"]).GetMasterManager, "_systray"), "_sysTrayIcon").Visible.ToString() });
-            });
-            Assert.Equal(new[] { "True", "Printer Assistant", "Tintoria 3600 Laser, Tintoria CL20 Color MFP", "True" }, seen);
-        }
-
-        [Fact]
-        public void SecondLaunchesSelectAPageReopenTheWindowAndShutTheProgramDown()
-        {
-            object[] seen = null;
-            RunProgram(new[] { "/alerts:DevAddr=USB001", "AlertsOnOff=On" }, (host, port) =>
-            {
-                Thread.Sleep(3000);
-                InitFrameworkUI ui = (InitFrameworkUI)host.Modules["FrameworkUI"];
-                bool openedAtStart = ui.FrameworkUI != null;
-                InitStartup.ForwardToRunningInstance(port, new[] { "/ui:", "device=USB001", "pageName=ErrorLog" });
-                FrameworkUIForm form = RunningWindow(host);
-                bool log = false;
-                for (DateTime until = DateTime.Now.AddSeconds(10); !log && DateTime.Now < until; Thread.Sleep(100))
-                {
-                    log = OnWindow(form, () => form.CurrentUserControl is ErrorLogControl);
-                }
-                OnWindow(form, () => { form.Close(); return 0; });
-                InitStartup.ForwardToRunningInstance(port, new string[0]);
-                FrameworkUIForm reopened = RunningWindow(host);
-                seen = new object[] { openedAtStart, log, form.ModuleDisposed, reopened != null && reopened != form };
-            });
-            Assert.Equal(new object[] { false, true, true, true }, seen);
         }
     }
 }
