@@ -92,8 +92,8 @@ namespace Com.HP.HPXML.Mapper
             info,
             UI_ALERT_SEVERITY_ALERT_GONE, Critical, ErrorOrWarning, FATAL = strictWarning, EVENT = error, MAINTENANCE = info,
             UI_ALERT_SEVERITY_ERROR = error, UI_ALERT_SEVERITY_WARNING = warning, UI_ALERT_SEVERITY_INFO = info,
-            ERROR = error, Error = error, WARNING = warning, Warning = warning, Informational = info,
-            Notification = info, Undefined = notSet, UI_ALERT_SEVERITY_SEVERE = strictWarning
+            ERROR = error, Error = error, WARNING = warning, Warning = warning, Informational = warning,
+            Notification = strictWarning, Undefined = notSet, UI_ALERT_SEVERITY_SEVERE = strictWarning
         }
 
         public enum UiConsumableLabelCodes

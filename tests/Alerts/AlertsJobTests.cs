@@ -106,12 +106,17 @@ namespace Tests.Alerts
         [Fact]
         public void A5_SnoozedAlertReappearsWhenDueAndStaysSnoozedOverARestart()
         {
-            using (AlertsPrinter a = new AlertsPrinter())
+            // A supply warning without a picture of its own: its pop-up is the one offering snooze.
+            string empty = "<Alert><ProductStatusAlertID>TONER_CARTRIDGE_OUT</ProductStatusAlertID><Severity>WARNING</Severity>"
+                + "<AlertDetails><AlertDetailsMarkerColor>Magenta</AlertDetailsMarkerColor></AlertDetails></Alert>";
+            Func<LEDMPopupAlertCL20> snoozable = () => AlertsPrinter.Popups<LEDMPopupAlertCL20>().SingleOrDefault(p => p.Visible && Field<ComboBox>(p, "SnoozeDropDown").Visible);
+            using (AlertsPrinter a = new AlertsPrinter(p => File.WriteAllText(p.Doc("ProductStatusDyn.xml"),
+                File.ReadAllText(p.Doc("ProductStatusDyn.xml")).Replace("</AlertTable>", empty + "</AlertTable>"))))
             {
-                LEDMPopupAlertCL20 cyan = AlertsPrinter.Popup(Cyan);
-                Field<ComboBox>(cyan, "SnoozeDropDown").SelectedIndex = 1;
-                Field<Button>(cyan, "okButton").PerformClick();
-                Assert.False(cyan.Visible);
+                LEDMPopupAlertCL20 magenta = snoozable();
+                Field<ComboBox>(magenta, "SnoozeDropDown").SelectedIndex = 1;
+                Field<Button>(magenta, "okButton").PerformClick();
+                Assert.False(magenta.Visible);
                 SnoozedPersistance.SnoozedAlertPacket kept = (SnoozedPersistance.SnoozedAlertPacket)((SnoozedPersistance)PersistenceManager.GetObject("SnoozedPersistance")).CollectionOfAlerts[0];
                 Assert.InRange(kept.timeToShow, DateTime.Now.AddMinutes(59), DateTime.Now.AddMinutes(61));
 
@@ -122,9 +127,9 @@ namespace Tests.Alerts
                 due.AddAlert(kept.printerID, DateTime.Now.AddMinutes(-1), kept.timeSpanUntilShow, kept.alertTableData);
                 PersistenceManager.SetObject("SnoozedPersistance", due);
                 a.Start();
-                Assert.Null(AlertsPrinter.Popup(Cyan));
+                Assert.Null(snoozable());
                 a.Ledm.SnoozeTimerTick(null, EventArgs.Empty);
-                Assert.NotNull(AlertsPrinter.Popup(Cyan));
+                Assert.NotNull(snoozable());
                 Assert.Empty(((SnoozedPersistance)PersistenceManager.GetObject("SnoozedPersistance")).CollectionOfAlerts);
             }
         }
