@@ -90,7 +90,7 @@ namespace Com.HP.HPXML.Mapper
             strictWarning,
             error,
             info,
-            UI_ALERT_SEVERITY_ALERT_GONE, Critical, ErrorOrWarning, FATAL = strictWarning, EVENT = error, MAINTENANCE = info,
+            UI_ALERT_SEVERITY_ALERT_GONE, Critical, ErrorOrWarning = error, FATAL = strictWarning, EVENT = error, MAINTENANCE = info,
             UI_ALERT_SEVERITY_ERROR = error, UI_ALERT_SEVERITY_WARNING = warning, UI_ALERT_SEVERITY_INFO = info,
             ERROR = error, Error = error, WARNING = warning, Warning = warning, Informational = warning,
             Notification = strictWarning, Undefined = notSet, UI_ALERT_SEVERITY_SEVERE = strictWarning

@@ -126,7 +126,7 @@ namespace Tests.Pages
             using (ToolsPrinters p = new ToolsPrinters())
             {
                 CL20DeviceStatusControl page = Show<CL20DeviceStatusControl>(p.Ledm, "DeviceStatus");
-                Assert.Equal(new[] { "Tintoria CL20 Color MFP", "The printer needs attention." },
+                Assert.Equal(new[] { "Tintoria CL20 Color MFP", "A door is open or blocked." },
                     new[] { "label_productName", "label_statusLine00" }.Select(n => Field<Label>(page, n).Text));
                 Assert.Equal(new Size(100, 90), Field<PictureBox>(page, "pictureBox_printerImage").Image.Size);
                 Assert.Equal(new[] { "80% left", "10% left", "70% left", "40% left" },

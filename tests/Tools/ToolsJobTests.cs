@@ -91,7 +91,7 @@ namespace Tests.Tools
             {
                 XmlObjectManager manager = (XmlObjectManager)p.Ledm["XmlObjectManager"];
                 DeviceStatusPageElementMapper status = (DeviceStatusPageElementMapper)manager.GetUiElementMapper("DeviceStatusPageMapper");
-                Assert.Equal("The printer needs attention.", new StatusAndAlertsProcessor(p.Ledm, status.AlertTable, status.StatusMessages, true).DeviceStatusMessages[0]);
+                Assert.Equal("A door is open or blocked.", new StatusAndAlertsProcessor(p.Ledm, status.AlertTable, status.StatusMessages, true).DeviceStatusMessages[0]);
 
                 LedmAlertsUiElementMapper alerts = (LedmAlertsUiElementMapper)manager.GetUiElementMapper("AlertsPageMapper");
                 AlertTableData low = status.AlertTable.Single(a => a.productStatusAlertID == UiElementMapper.UiProductStatusAlertID.MarkerSupplyLow);
