@@ -150,9 +150,9 @@ namespace Com.HP.App.Alerts
         {
             DebugOutput.WriteLine("InitAlerts:Shutdown >>", DebugOutput.TRACEINIT);
 
-            // The state manager stops watching print jobs and removes the tray icon; the modules
-            // are not released here.
-            if (_masterStateManager != null) _masterStateManager.ShutDown();
+            // The state manager stops watching print jobs and is disposed with its tray icon; the
+            // modules are not released here.
+            if (_masterStateManager != null) { _masterStateManager.ShutDown(); _masterStateManager.Dispose(); }
             this.moduleDisposed = true;
 
             DebugOutput.WriteLine("InitAlerts:Shutdown <<", DebugOutput.TRACEINIT);

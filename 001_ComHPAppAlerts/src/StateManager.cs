@@ -1888,7 +1888,6 @@ namespace Com.HP.App.Alerts
 		//---------------------------------------------------------------
 		public void ShutDown()
 		{
-			_systray.Dispose();
 			if (this._printJobMonitor != null)
 			{
 				try
@@ -2154,6 +2153,7 @@ namespace Com.HP.App.Alerts
         protected override void Dispose(bool disposing)
         {
             // Free other state (managed objects).
+            _systray.Dispose();
 
             Hashtable ht = this._deviceList.DeviceList;
             if (ht != null)

@@ -147,6 +147,7 @@ namespace Tests.Alerts
 
                 menu[1].PerformClick();
                 Assert.False(a.Ledm.IsAlertSystemOn);
+                Assert.True(Field<NotifyIcon>(tray, "_sysTrayIcon").Visible);
                 Assert.True(Field<Hashtable>(tray, "_listOfPrinterMenuItemsOn").ContainsKey("USB001"));
                 Field<MenuItem>(tray, "_allDevicesOnMenuItem").PerformClick();
                 Assert.True(a.Ledm.IsAlertSystemOn);

@@ -113,7 +113,6 @@ namespace Tests.Alerts
                 popup.Dispose();
             }
             Alerts.ShutDown();
-            Manager.Dispose();
         }
 
         public void Dispose()
