@@ -829,6 +829,9 @@ namespace Com.HP.App.Alerts
 
 						this.IsAlertSystemOn++;
 
+						// Subscribe to the service's alerts events, unless subscribed already
+						this.SubscribeToServiceEvents(new HPServiceCommunicator.ServiceCommunicator.EventTypes[] { HPServiceCommunicator.ServiceCommunicator.EventTypes.Alerts }, currentStateDevice);
+
 						// Register with MasterSwitch
 						if (!currentStateDevice.IsRegisteredWithMasterSwitch)
 						{

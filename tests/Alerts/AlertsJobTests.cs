@@ -153,6 +153,14 @@ namespace Tests.Alerts
                 Assert.True(a.Ledm.IsAlertSystemOn);
                 Field<MenuItem>(tray, "_allDevicesOffMenuItem").PerformClick();
                 Assert.False(a.Ledm.IsAlertSystemOn || Kept().IsAlertSystemOn);
+
+                // Started with alerts off and turned on from the tray: the printer's next change pops up.
+                a.Stop();
+                a.Start();
+                Field<MenuItem>(Field<ToolBoxSysTray>(a.Manager, "_systray"), "_allDevicesOnMenuItem").PerformClick();
+                a.RemoveAlert("LOAD_TRAY");
+                BeldaFenServiceWrapper.Instance().CheckEvents(null);
+                Assert.True(Pump(() => AlertsPrinter.Popup(Cyan) != null));
             }
         }
 
