@@ -95,12 +95,12 @@ namespace Tests.Alerts
         [Fact]
         public void SupplyAlertsOfOneKindAreMergedIntoOnePopupNamingTheColours()
         {
-            string magenta = "<Alert><ProductStatusAlertID>MARKER_SUPPLY_LOW</ProductStatusAlertID><Severity>WARNING</Severity>"
-                + "<AlertDetails><AlertDetailsMarkerColor>Magenta</AlertDetailsMarkerColor></AlertDetails></Alert>";
+            string yellow = "<Alert><ProductStatusAlertID>MARKER_SUPPLY_LOW</ProductStatusAlertID><Severity>WARNING</Severity>"
+                + "<AlertDetails><AlertDetailsMarkerColor>Yellow</AlertDetailsMarkerColor></AlertDetails></Alert>";
             using (AlertsPrinter a = new AlertsPrinter(p => File.WriteAllText(p.Doc("ProductStatusDyn.xml"),
-                File.ReadAllText(p.Doc("ProductStatusDyn.xml")).Replace("</AlertTable>", magenta + "</AlertTable>"))))
+                File.ReadAllText(p.Doc("ProductStatusDyn.xml")).Replace("</AlertTable>", yellow + "</AlertTable>"))))
             {
-                Assert.NotNull(AlertsPrinter.Popup("The cyan and magenta cartridges are low."));
+                Assert.NotNull(AlertsPrinter.Popup("The cyan and yellow cartridges are low."));
                 Assert.Null(AlertsPrinter.Popup("The cyan cartridge is low."));
             }
         }

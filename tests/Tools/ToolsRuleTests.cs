@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using Com.HP.App.HPAppTools;
 using Com.HP.App.HPToolkit.HPDevice;
 using Com.HP.App.HPTools;
+using Com.HP.HPXML;
 using Com.HP.HPXML.Mapper;
 using Com.HP.HPXML.PLSXML.StaticTree;
 using HPAppTools;
@@ -72,6 +73,33 @@ namespace Tests.Tools
                 Assert.Equal(new[] { "Door open", "Manual feed", null }, new DeviceStatusProcessor(p.Pls, new short[] { 1011, 1030 }, tree).StatusMessages);
                 Assert.Equal(new[] { "Door open", null, null }, new DeviceStatusProcessor(p.Pls, new short[] { 1011, -19927 }, tree).StatusMessages);
                 Assert.Equal(new[] { "Door open", "Close the printer's door.", null }, new DeviceStatusProcessor(p.Pls, new short[] { 0, 1011, 0 }, tree).StatusMessages);
+            }
+        }
+
+        [Fact]
+        public void EveryJamTrayAndCartridgeAlertOfTheLedmPrinterFindsItsTexts()
+        {
+            using (ToolsPrinters p = new ToolsPrinters())
+            {
+                Func<string, string, string> alert = (id, details) => "<Alert><ProductStatusAlertID>" + id + "</ProductStatusAlertID><Severity>WARNING</Severity><AlertDetails>" + details + "</AlertDetails></Alert>";
+                string[] jams = Enum.GetNames(typeof(Com.HP.HPXML.DD.LEDMObjects.ProductStatus.AlertDetailsJamLocation));
+                string[] clears = Enum.GetNames(typeof(Com.HP.HPXML.DD.LEDMObjects.ProductStatus.AlertDetailsJamClearAccessLocation));
+                string[] colours = { "Black", "Cyan", "Magenta", "Yellow", "Cyan</AlertDetailsMarkerColor><AlertDetailsMarkerColor>Yellow" };
+                string table = string.Concat(jams.Select((j, i) => alert("JAM", "<AlertDetailsJamLocation>" + j + "</AlertDetailsJamLocation><AlertDetailsJamClearAccessLocation>" + clears[i % clears.Length] + "</AlertDetailsJamClearAccessLocation>")))
+                    + string.Concat(Enum.GetNames(typeof(Com.HP.HPXML.DD.LEDMObjects.ProductStatus.AlertDetailsInputBin)).Select(b => alert("LOAD_TRAY", "<AlertDetailsInputBin>" + b + "</AlertDetailsInputBin>")))
+                    + string.Concat(colours.SelectMany(c => new[] { "MARKER_SUPPLY_LOW", "TONER_CARTRIDGE_OUT" }.Select(id => alert(id, "<AlertDetailsMarkerColor>" + c + "</AlertDetailsMarkerColor>"))));
+                string status = File.ReadAllText("DevMgmt/ProductStatusDyn.xml");
+                File.WriteAllText("DevMgmt/ProductStatusDyn.xml", status.Substring(0, status.IndexOf("<AlertTable>")) + "<AlertTable>" + table + "</AlertTable></ProductStatusDyn>");
+
+                XmlObjectManager manager = (XmlObjectManager)p.Ledm["XmlObjectManager"];
+                DeviceStatusPageElementMapper printer = (DeviceStatusPageElementMapper)manager.GetUiElementMapper("DeviceStatusPageMapper");
+                LedmAlertsUiElementMapper alerts = (LedmAlertsUiElementMapper)manager.GetUiElementMapper("AlertsPageMapper");
+                Assert.Equal(jams.Length + 7 + 10, printer.AlertTable.Length);
+                foreach (AlertTableData entry in printer.AlertTable)
+                {
+                    StatusAndAlertsProcessor texts = new StatusAndAlertsProcessor(alerts, p.Ledm, entry, printer.StatusMessages);
+                    Assert.DoesNotContain(texts.AlertMessages.Concat(new[] { texts.SystrayMessage }), t => t.StartsWith("res_"));
+                }
             }
         }
 
