@@ -203,7 +203,11 @@ namespace Tests.Alerts
                 Assert.False(a.Ledm.IsPopup || Kept().IsPopup);
                 Assert.True(a.Ledm.IsSystray);
 
-                AlertsConfigControlAbstractModel second = new AlertsConfigControlAbstractModel(a.Device, a.P.Modules);
+                // The second page is the one the printer's view file lists as SetupAlerts.
+                Com.HP.App.HPAppTools.ViewProcessor view = (Com.HP.App.HPAppTools.ViewProcessor)a.Device["ViewProcessor"];
+                view.InitializeView(a.Device.ModelName);
+                view.StartupModules = a.P.Modules;
+                AlertsConfigControlAbstractModel second = (AlertsConfigControlAbstractModel)view.GetPageObject("SetupAlerts");
                 second.CreateControl();
                 Assert.False(Field<CheckBox>(second, "chkShowAlertsAsPopup").Checked);
                 Field<RadioButton>(second, "rdoShowAlertAnytime").Checked = true;

@@ -60,7 +60,7 @@ namespace Tests.Tools
                 Assert.False(view.InitializeView(p.Ledm.ModelName));
                 TreeNode root = view.NavigationItems;
                 Assert.Equal(new object[] { "Tintoria CL20 Color MFP", 2, "USB001" }, new object[] { root.Text, root.ImageIndex, root.Tag });
-                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("BeldaFen.PasswordForm", ((PageType)root.Nodes[3].Tag).PasswordPage.Value);
                 Assert.Equal("DeviceStatus", view.GetPage("DefaultPage").Content.pageName);
                 Assert.Equal(true, view.ValueList["SupportsHelp"]);

@@ -119,7 +119,7 @@ namespace Tests.Window
                 Assert.Equal("Printer Assistant", w.Control<Label>("lblHPToolboxFX").Text);
                 Assert.Equal(new[] { "All printers" }, Texts(w.Tree.Nodes));
                 Assert.Equal(new[] { "Tintoria CL20 Color MFP", "Tintoria 3600 Laser" }, Texts(w.Tree.Nodes[0].Nodes).OrderByDescending(t => t));
-                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password" }, Texts(w.Node("Tintoria CL20 Color MFP").Nodes));
+                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, Texts(w.Node("Tintoria CL20 Color MFP").Nodes));
                 Assert.Equal(new[] { "Print Modes" }, Texts(w.Node("Tintoria 3600 Laser").Nodes));
                 Assert.Equal(new[] { "Print", "Refresh" }, new[] { w.Control<ToolBarButton>("tlbr_btnPrint").Text, w.Control<ToolBarButton>("tlbr_btnRefresh").Text });
                 Assert.True(w.Control<StatusBar>("statusBar").Visible);
