@@ -187,6 +187,7 @@ namespace Tests.Tools
                 Assert.Equal("Read about extended service", Field<LinkLabel>(popup, "lnkWebOffer").Text);
                 Field<OOVButton>(popup, "btnNextOffer").PerformClick();
                 Assert.Equal(new[] { "Toner subscription", "Offer 2 of 2" }, new[] { title.Text, count.Text });
+                Assert.True(Field<Label>(popup, "lblDescription").Bottom <= Field<Panel>(popup, "pnlBottomSpacer").Top);
                 Assert.False(Field<OOVButton>(popup, "btnNextOffer").Enabled);
                 Field<OOVButton>(popup, "btnLastOffer").PerformClick();
                 Assert.Equal("Extended service", title.Text);
@@ -372,6 +373,7 @@ namespace Tests.Tools
                 ViewPrivacyDataPopup data = new ViewPrivacyDataPopup { Device = p.Ledm };
                 data.Show();
                 Assert.StartsWith("To look for offers the program sends: the model (Tintoria CL20 Color MFP)", Field<Label>(data, "lblDescription").Text);
+                Assert.True(Field<Label>(data, "lblDescription").Bottom <= Field<Panel>(data, "pnlBottomSpacer").Top);
 
                 SimpleDialog simple = new SimpleDialog { _dialogTitle = "Log", _dialogText = "Text", _buttonText = "Close" };
                 WhenShown<SimpleDialog>(d => d.Close());
