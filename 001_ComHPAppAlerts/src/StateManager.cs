@@ -829,6 +829,9 @@ namespace Com.HP.App.Alerts
 
 						this.IsAlertSystemOn++;
 
+						// Subscribe to the service's alerts events, unless subscribed already
+						this.SubscribeToServiceEvents(new HPServiceCommunicator.ServiceCommunicator.EventTypes[] { HPServiceCommunicator.ServiceCommunicator.EventTypes.Alerts }, currentStateDevice);
+
 						// Register with MasterSwitch
 						if (!currentStateDevice.IsRegisteredWithMasterSwitch)
 						{
@@ -1888,7 +1891,6 @@ namespace Com.HP.App.Alerts
 		//---------------------------------------------------------------
 		public void ShutDown()
 		{
-			_systray.Dispose();
 			if (this._printJobMonitor != null)
 			{
 				try
@@ -2154,6 +2156,7 @@ namespace Com.HP.App.Alerts
         protected override void Dispose(bool disposing)
         {
             // Free other state (managed objects).
+            _systray.Dispose();
 
             Hashtable ht = this._deviceList.DeviceList;
             if (ht != null)

@@ -106,12 +106,17 @@ namespace Tests.Alerts
         [Fact]
         public void A5_SnoozedAlertReappearsWhenDueAndStaysSnoozedOverARestart()
         {
-            using (AlertsPrinter a = new AlertsPrinter())
+            // A supply warning without a picture of its own: its pop-up is the one offering snooze.
+            string empty = "<Alert><ProductStatusAlertID>TONER_CARTRIDGE_OUT</ProductStatusAlertID><Severity>WARNING</Severity>"
+                + "<AlertDetails><AlertDetailsMarkerColor>Magenta</AlertDetailsMarkerColor></AlertDetails></Alert>";
+            Func<LEDMPopupAlertCL20> snoozable = () => AlertsPrinter.Popups<LEDMPopupAlertCL20>().SingleOrDefault(p => p.Visible && Field<ComboBox>(p, "SnoozeDropDown").Visible);
+            using (AlertsPrinter a = new AlertsPrinter(p => File.WriteAllText(p.Doc("ProductStatusDyn.xml"),
+                File.ReadAllText(p.Doc("ProductStatusDyn.xml")).Replace("</AlertTable>", empty + "</AlertTable>"))))
             {
-                LEDMPopupAlertCL20 cyan = AlertsPrinter.Popup(Cyan);
-                Field<ComboBox>(cyan, "SnoozeDropDown").SelectedIndex = 1;
-                Field<Button>(cyan, "okButton").PerformClick();
-                Assert.False(cyan.Visible);
+                LEDMPopupAlertCL20 magenta = snoozable();
+                Field<ComboBox>(magenta, "SnoozeDropDown").SelectedIndex = 1;
+                Field<Button>(magenta, "okButton").PerformClick();
+                Assert.False(magenta.Visible);
                 SnoozedPersistance.SnoozedAlertPacket kept = (SnoozedPersistance.SnoozedAlertPacket)((SnoozedPersistance)PersistenceManager.GetObject("SnoozedPersistance")).CollectionOfAlerts[0];
                 Assert.InRange(kept.timeToShow, DateTime.Now.AddMinutes(59), DateTime.Now.AddMinutes(61));
 
@@ -122,9 +127,9 @@ namespace Tests.Alerts
                 due.AddAlert(kept.printerID, DateTime.Now.AddMinutes(-1), kept.timeSpanUntilShow, kept.alertTableData);
                 PersistenceManager.SetObject("SnoozedPersistance", due);
                 a.Start();
-                Assert.Null(AlertsPrinter.Popup(Cyan));
+                Assert.Null(snoozable());
                 a.Ledm.SnoozeTimerTick(null, EventArgs.Empty);
-                Assert.NotNull(AlertsPrinter.Popup(Cyan));
+                Assert.NotNull(snoozable());
                 Assert.Empty(((SnoozedPersistance)PersistenceManager.GetObject("SnoozedPersistance")).CollectionOfAlerts);
             }
         }
@@ -142,11 +147,20 @@ namespace Tests.Alerts
 
                 menu[1].PerformClick();
                 Assert.False(a.Ledm.IsAlertSystemOn);
+                Assert.True(Field<NotifyIcon>(tray, "_sysTrayIcon").Visible);
                 Assert.True(Field<Hashtable>(tray, "_listOfPrinterMenuItemsOn").ContainsKey("USB001"));
                 Field<MenuItem>(tray, "_allDevicesOnMenuItem").PerformClick();
                 Assert.True(a.Ledm.IsAlertSystemOn);
                 Field<MenuItem>(tray, "_allDevicesOffMenuItem").PerformClick();
                 Assert.False(a.Ledm.IsAlertSystemOn || Kept().IsAlertSystemOn);
+
+                // Started with alerts off and turned on from the tray: the printer's next change pops up.
+                a.Stop();
+                a.Start();
+                Field<MenuItem>(Field<ToolBoxSysTray>(a.Manager, "_systray"), "_allDevicesOnMenuItem").PerformClick();
+                a.RemoveAlert("LOAD_TRAY");
+                BeldaFenServiceWrapper.Instance().CheckEvents(null);
+                Assert.True(Pump(() => AlertsPrinter.Popup(Cyan) != null));
             }
         }
 
@@ -189,7 +203,11 @@ namespace Tests.Alerts
                 Assert.False(a.Ledm.IsPopup || Kept().IsPopup);
                 Assert.True(a.Ledm.IsSystray);
 
-                AlertsConfigControlAbstractModel second = new AlertsConfigControlAbstractModel(a.Device, a.P.Modules);
+                // The second page is the one the printer's view file lists as SetupAlerts.
+                Com.HP.App.HPAppTools.ViewProcessor view = (Com.HP.App.HPAppTools.ViewProcessor)a.Device["ViewProcessor"];
+                view.InitializeView(a.Device.ModelName);
+                view.StartupModules = a.P.Modules;
+                AlertsConfigControlAbstractModel second = (AlertsConfigControlAbstractModel)view.GetPageObject("SetupAlerts");
                 second.CreateControl();
                 Assert.False(Field<CheckBox>(second, "chkShowAlertsAsPopup").Checked);
                 Field<RadioButton>(second, "rdoShowAlertAnytime").Checked = true;

@@ -48,7 +48,7 @@ namespace Tests.Tools
                 Assert.False(view.InitializeView(p.Ledm.ModelName));
                 TreeNode root = view.NavigationItems;
                 Assert.Equal(new object[] { "Tintoria CL20 Color MFP", 2, "USB001" }, new object[] { root.Text, root.ImageIndex, root.Tag });
-                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("BeldaFen.PasswordForm", ((PageType)root.Nodes[3].Tag).PasswordPage.Value);
                 Assert.Equal("DeviceStatus", view.GetPage("DefaultPage").Content.pageName);
                 Assert.Equal(true, view.ValueList["SupportsHelp"]);
@@ -79,7 +79,7 @@ namespace Tests.Tools
             {
                 XmlObjectManager manager = (XmlObjectManager)p.Ledm["XmlObjectManager"];
                 DeviceStatusPageElementMapper status = (DeviceStatusPageElementMapper)manager.GetUiElementMapper("DeviceStatusPageMapper");
-                Assert.Equal("The printer needs attention.", new StatusAndAlertsProcessor(p.Ledm, status.AlertTable, status.StatusMessages, true).DeviceStatusMessages[0]);
+                Assert.Equal("A door is open or blocked.", new StatusAndAlertsProcessor(p.Ledm, status.AlertTable, status.StatusMessages, true).DeviceStatusMessages[0]);
 
                 LedmAlertsUiElementMapper alerts = (LedmAlertsUiElementMapper)manager.GetUiElementMapper("AlertsPageMapper");
                 AlertTableData low = status.AlertTable.Single(a => a.productStatusAlertID == UiElementMapper.UiProductStatusAlertID.MarkerSupplyLow);
@@ -150,6 +150,7 @@ namespace Tests.Tools
                 Assert.Equal("Read about extended service", Field<LinkLabel>(popup, "lnkWebOffer").Text);
                 Field<OOVButton>(popup, "btnNextOffer").PerformClick();
                 Assert.Equal(new[] { "Toner subscription", "Offer 2 of 2" }, new[] { title.Text, count.Text });
+                Assert.True(Field<Label>(popup, "lblDescription").Bottom <= Field<Panel>(popup, "pnlBottomSpacer").Top);
                 Assert.False(Field<OOVButton>(popup, "btnNextOffer").Enabled);
                 Field<OOVButton>(popup, "btnLastOffer").PerformClick();
                 Assert.Equal("Extended service", title.Text);
@@ -334,6 +335,7 @@ namespace Tests.Tools
                 ViewPrivacyDataPopup data = new ViewPrivacyDataPopup { Device = p.Ledm };
                 data.Show();
                 Assert.StartsWith("To look for offers the program sends: the model (Tintoria CL20 Color MFP)", Field<Label>(data, "lblDescription").Text);
+                Assert.True(Field<Label>(data, "lblDescription").Bottom <= Field<Panel>(data, "pnlBottomSpacer").Top);
 
                 SimpleDialog simple = new SimpleDialog { _dialogTitle = "Log", _dialogText = "Text", _buttonText = "Close" };
                 WhenShown<SimpleDialog>(d => d.Close());
