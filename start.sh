@@ -1,7 +1,6 @@
 #!/bin/sh
 # Builds the program as a native executable (bin/printerapp) and starts it from stubs/printer,
-# against the simulated printers, with the stand-ins of stubs/ on the PATH, the native stand-ins of
-# bin/ on the library path (a bundled program looks for them beside no assembly) and the cartridge
+# against the simulated printers, with the stand-ins of stubs/ on the PATH and the cartridge
 # verification stand-in running. Arguments are handed to the program (e.g. /shutdown).
 set -e
 cd "$(dirname "$0")"
@@ -18,6 +17,6 @@ PATH="$(cd ../browser && pwd):$(cd ../bin && pwd):$PATH"
 mono ../../bin/OcvService.exe >/dev/null 2>&1 &
 ocv=$!
 status=0
-LD_LIBRARY_PATH="$(cd ../../bin && pwd)${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_IOMAP=all ../../bin/printerapp "$@" || status=$?
+MONO_IOMAP=all ../../bin/printerapp "$@" || status=$?
 kill $ocv 2>/dev/null || true
 exit $status
