@@ -47,7 +47,7 @@ namespace Com.HP.App.HPToolkit
         /// <summary>
         /// Milliseconds between two reads of a subscribed printer's status document.
         /// </summary>
-        public int EventPollInterval = 5000;
+        private const int EventPollInterval = 5000;
 
         public void Register(string devGuid, IHPDevice device)
         {
@@ -200,7 +200,7 @@ namespace Com.HP.App.HPToolkit
         /// <summary>
         /// Reports an alerts event to each subscriber whose printer's status document changed.
         /// </summary>
-        public void CheckEvents(object state)
+        private void CheckEvents(object state)
         {
             foreach (string devGuid in new ArrayList(_subscriptions.Keys))
             {

@@ -97,7 +97,6 @@ namespace Tests.Alerts
                 Assert.Empty(AlertsPrinter.Popups<LEDMPopupAlertOCV>());
 
                 a.RemoveAlert("LOAD_TRAY");
-                BeldaFenServiceWrapper.Instance().CheckEvents(null);
                 Assert.True(Pump(() => tray.IsDisposed || !tray.Visible));
                 Assert.NotNull(AlertsPrinter.Popup(Cyan));
             }
@@ -159,7 +158,6 @@ namespace Tests.Alerts
                 a.Start();
                 Field<MenuItem>(Field<ToolBoxSysTray>(a.Manager, "_systray"), "_allDevicesOnMenuItem").PerformClick();
                 a.RemoveAlert("LOAD_TRAY");
-                BeldaFenServiceWrapper.Instance().CheckEvents(null);
                 Assert.True(Pump(() => AlertsPrinter.Popup(Cyan) != null));
             }
         }
