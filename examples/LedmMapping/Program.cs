@@ -1,8 +1,8 @@
 // Example of parts 002 and 007 (LEDM mapping). Run from stubs/printer/
 // (cd stubs/printer && MONO_IOMAP=all mono ../../bin/LedmMapping.exe): on a copy of the current
 // folder, looks up every mapper of UiElementMapperClasses.xml on the simulated LEDM printer
-// (USB001) and prints its values, performs one write on each settable mapper (and one through a
-// mapper looked up by its type) and prints the value read back, then does the same with the printer's Wi-Fi interface (LedmIoMgmtInterface).
+// (USB001) and prints its values, performs one write on each settable mapper (the fax ones only
+// where the printer has fax; and one through a mapper looked up by its type) and prints the value read back, then does the same with the printer's Wi-Fi interface (LedmIoMgmtInterface).
 using System;
 using System.Collections;
 using System.IO;
@@ -79,18 +79,26 @@ namespace LedmMapping
                 m.SetGlossyMediaTypeSetting(Ui.UiExtendedPrintModeTypes.Walkup, "res_Normal");
                 m.WriteSettings(XmlObjectManager.SetType.Put);
             }, m => m.GetGlossyMediaTypeSetting(Ui.UiExtendedPrintModeTypes.Walkup));
-            Write<FaxBlockListElementMapper>("FaxBlockListElementMapper", m =>
+            // The fax pages are written only where the printer says it has fax.
+            if (!((SupportedFeaturesElementMapper)_manager.GetUiElementMapper("SupportedFeaturesElementMapper")).IsFaxSupported)
             {
-                m.SetBlockedFaxEntry(new BlockedFaxEntry(null, "5550166"));
-                m.WriteSettings(XmlObjectManager.SetType.Put);
-            }, m => m.DoesBlockedFaxEntryExist("5550166"));
-            Write<FaxPhoneBookElementMapper>("FaxPhoneBookElementMapper", m =>
+                Console.WriteLine("   FaxBlockListElementMapper, FaxPhoneBookElementMapper: skipped, the printer has no fax");
+            }
+            else
             {
-                // The whole list is written from a mapper that has read it.
-                FaxPhoneBookElementMapper read = (FaxPhoneBookElementMapper)_manager.GetUiElementMapper("FaxPhoneBookElementMapper");
-                read.FaxPhoneBookEntries = new ArrayList { read.FaxPhoneBookEntry(1), new FaxPhoneBookMapperEntry(2, "Warehouse", "5550125"), read.FaxPhoneBookEntry(3), read.FaxPhoneBookEntry(5) };
-                read.WriteSettings(XmlObjectManager.SetType.Put);
-            }, m => m.FaxPhoneBookEntry(2).PhoneNumber);
+                Write<FaxBlockListElementMapper>("FaxBlockListElementMapper", m =>
+                {
+                    m.SetBlockedFaxEntry(new BlockedFaxEntry(null, "5550166"));
+                    m.WriteSettings(XmlObjectManager.SetType.Put);
+                }, m => m.DoesBlockedFaxEntryExist("5550166"));
+                Write<FaxPhoneBookElementMapper>("FaxPhoneBookElementMapper", m =>
+                {
+                    // The whole list is written from a mapper that has read it.
+                    FaxPhoneBookElementMapper read = (FaxPhoneBookElementMapper)_manager.GetUiElementMapper("FaxPhoneBookElementMapper");
+                    read.FaxPhoneBookEntries = new ArrayList { read.FaxPhoneBookEntry(1), new FaxPhoneBookMapperEntry(2, "Warehouse", "5550125"), read.FaxPhoneBookEntry(3), read.FaxPhoneBookEntry(5) };
+                    read.WriteSettings(XmlObjectManager.SetType.Put);
+                }, m => m.FaxPhoneBookEntry(2).PhoneNumber);
+            }
             Write<IPv4ConfigurationPageElementMapper>("IPv4ConfigurationPageElementMapper", m => { m.ManualWINSServer = "192.0.2.6"; m.WriteSettings(XmlObjectManager.SetType.Put); }, m => m.ManualWINSServer);
             Write<NetworkAdvancedPageElementMapper>("NetworkAdvancedPageElementMapper", m => { m.LPDPrintingEnabled = true; m.WriteSettings(XmlObjectManager.SetType.Put); }, m => m.LPDPrintingEnabled);
             Write<NetworkIdentificationPageElementMapper>("NetworkIdentificationPageElementMapper", m => { m.BonjourServiceName = "Front office CL20"; m.WriteSettings(XmlObjectManager.SetType.Put); }, m => m.BonjourServiceName);
