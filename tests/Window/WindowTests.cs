@@ -141,6 +141,8 @@ namespace Tests.Window
                 Application.DoEvents();
                 Assert.IsType<PrintModesControl>(w.Form.CurrentUserControl);
                 Assert.Equal("Print Modes", w.Tree.SelectedNode.Text);
+                // The column headings end where the media rows begin.
+                Assert.Equal(Field<Panel>(w.Form.CurrentUserControl, "panel_MediaType_Content").Top, Field<Panel>(w.Form.CurrentUserControl, "panel_Header").Bottom);
             }
         }
 
