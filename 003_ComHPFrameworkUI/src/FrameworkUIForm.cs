@@ -637,6 +637,9 @@ namespace Com.HP.FrameworkUI
             // HelpRequested for it as well (Mono raises it on the focused control only).
             this.KeyPreview = true;
             this.KeyDown += delegate(object sender, System.Windows.Forms.KeyEventArgs e) { if (e.KeyCode == System.Windows.Forms.Keys.F1) { e.SuppressKeyPress = true; this.btnHelp_Click(sender, e); } };
+            // Without a window manager Mono hands the focus back to no window when a modal dialog
+            // closes, so keys such as F1 went nowhere; the form takes it when the dialog enables it.
+            this.EnabledChanged += delegate(object sender, System.EventArgs e) { if (this.Enabled) this.Focus(); };
             ((System.ComponentModel.ISupportInitialize)(this.picHPLogoHeader)).EndInit();
             this.pnlLeft.ResumeLayout(false);
             this.pnlMainDeviceDescHeader.ResumeLayout(false);

@@ -239,6 +239,8 @@ namespace Tests.Window
                 WhenShown<Form>(f => { printing = true; f.Close(); });
                 Click(toolbar, print);
                 Assert.True(printing);
+                // Once the dialog has gone the window has the keys again, so F1 reaches it.
+                Assert.True(w.Form.ContainsFocus);
 
                 HelpPage help = new HelpPage();
                 typeof(FrameworkUIForm).GetField("_currentDeviceControl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w.Form, help);
