@@ -15,8 +15,8 @@ namespace Com.HP.App.Alerts
 	public class AlertToken
 	{
 		/// <summary>
-		/// Never assigned in this class, so Add, PopTop, ContainsThisCode, IsEqualTo and ErrorCodes
-		/// see null until something else sets it.
+		/// Starts null; Add creates it on first use, and PopTop, ContainsThisCode, IsEqualTo and ErrorCodes
+		/// see null until then.
 		/// </summary>
 		private short[] _errorCodes;
 		private bool _haveShown = false;
@@ -256,6 +256,7 @@ namespace Com.HP.App.Alerts
 		{
 			// Grows the array by one and appends at the end, so codes stay in the order they were
 			// added. For example, [5, 7] plus 9 gives [5, 7, 9].
+			if (_errorCodes == null) _errorCodes = new short[0];
 			int newDim = _errorCodes.Length +1;
 			short[] list = new short[newDim];
 			for (int i=0; i<_errorCodes.Length; i++) list[i] = _errorCodes[i];
