@@ -144,13 +144,14 @@ namespace Com.HP.App.Alerts
 			fileName.Append(IPrivacyPageConstants.SS_Priv_Pg_TemplateName);
 			DebugOutput.WriteLine("PrivacyPageWebForm.generateHTMLFile():  templateFileName = " + fileName.ToString(), (int) HPDebugLevel.Level_4);
 
-			FileStream fileStr = new FileStream(fileName.ToString(), FileMode.Open, FileAccess.Read);
+			FileStream fileStr = null;
 
 			StreamReader strmRdr      = null;
 			string       fileContents = null;
 
 			try
 			{
+				fileStr = new FileStream(fileName.ToString(), FileMode.Open, FileAccess.Read);
 				strmRdr = new StreamReader(fileName.ToString());
 				fileContents	= strmRdr.ReadToEnd();
 			}
@@ -163,6 +164,8 @@ namespace Com.HP.App.Alerts
 			{
 				if( strmRdr != null )
 					strmRdr.Close();
+				if( fileStr != null )
+					fileStr.Close();
 
 			}
 			
