@@ -916,7 +916,7 @@ public class LEDMPopupAlertCL20 : LEDMPopupAlert
         Font font = new System.Drawing.Font("Arial", 11);
 
         Graphics g;
-        g = Graphics.FromImage(BlackBlankImg);
+        g = Graphics.FromImage(BlackBlankImg ?? warningBlankImg);
         SizeF sizeTotal = default(SizeF), sizeNow;
 
         //First supply
@@ -1011,7 +1011,7 @@ public class LEDMPopupAlertCL20 : LEDMPopupAlert
         
         dataGridView1.CellBorderStyle = DataGridViewCellBorderStyle.None;
 
-        ColorImage.Width = BlackBlankImg.Width + 10;
+        ColorImage.Width = (BlackBlankImg ?? warningBlankImg).Width + 10;
         SizeF sizeNowStat;
         // The first colour still gathering data sets the column width from its text, checked in
         // the order black, cyan, magenta, yellow. If no colour is gathering data, the width is
@@ -1196,9 +1196,10 @@ public class LEDMPopupAlertCL20 : LEDMPopupAlert
     /// <param name="e"></param>
     private void ReturnAndRecycleButton_Click(object sender, System.EventArgs e)
     {
-        // Only a URL containing "http:" goes to the browser. Anything else, including null, is
-        // passed to OpenPage as a page name, and OpenPage does nothing on null.
-        if (m_info.ReturnAndRecyclingURL != null && -1 != m_info.ReturnAndRecyclingURL.IndexOf("http:"))
+        // Only a URL containing "http:" or "https:" goes to the browser. Anything else, including
+        // null, is passed to OpenPage as a page name, and OpenPage does nothing on null.
+        if (m_info.ReturnAndRecyclingURL != null &&
+            (-1 != m_info.ReturnAndRecyclingURL.IndexOf("http:") || -1 != m_info.ReturnAndRecyclingURL.IndexOf("https:")))
         {
             LaunchURL(m_info.DevAddress, m_info.ReturnAndRecyclingURL);
         }
