@@ -147,8 +147,8 @@ namespace Com.HP.App.Alerts
         // ================================
         public void DisplayInfoPrivacy()
         {
-            // The privacy dialog uses the same cancel callback. Closing it therefore also sets
-            // ocvCancel and aborts any agent kept from an earlier wait.
+            // The privacy dialog uses the same cancel callback. Its cancel button, on the initial
+            // screen, only closes the dialog, which enables the form again.
             this.Enabled = false;
 
             _ocvInfoDialog = new OcvInfoDialog( this, _resourceMgr, _info );
@@ -537,6 +537,17 @@ namespace Com.HP.App.Alerts
         public void CancelOCVRequest()
         {
             DebugOutput.WriteLine("User pressed cancel",3);
+
+            // On the initial screen this is the privacy dialog closing, so the screen stays as it is.
+            if ( AlertCallbackState == AlertState.ocvInit )
+            {
+                if ( _ocvInfoDialog != null )
+                {
+                    _ocvInfoDialog.Close();
+                    _ocvInfoDialog = null;
+                }
+                return;
+            }
 
             if ( _agent != null )
             {
