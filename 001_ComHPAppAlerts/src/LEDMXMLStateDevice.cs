@@ -1055,10 +1055,10 @@ namespace Com.HP.App.Alerts
                              {
                                 case (long)LedmAlertsUiElementMapper.UiStatusCategory.detectingPaperSize:
                                 case (long)LedmAlertsUiElementMapper.UiStatusCategory.printing:
-                                   isNoLongerPrinting = true;
-                                   break;
-                                default:  // Status still polling because the printer isn't ready.
                                    isNoLongerPrinting = false;
+                                   break;
+                                default:  // Any other status means the job is no longer printing.
+                                   isNoLongerPrinting = true;
                                    break;
                              }
                           }
@@ -1130,7 +1130,7 @@ namespace Com.HP.App.Alerts
             {
                AlertWaitTimer.Stop();
                AlertWaitTimer.Tick -= new System.EventHandler(this.BeginAlertSequenceAfterValidSuppliesData);
-               AlertWaitTimer.Interval = 0;
+               AlertWaitTimer.Interval = waitInterval;
             }
 
             AlertWaitTimerCount = 0;
