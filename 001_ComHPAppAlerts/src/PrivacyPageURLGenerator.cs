@@ -167,15 +167,15 @@ namespace Com.HP.App.Alerts
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrUS;
                     break;
                 case "ar":
-                    _region = IPrivacyPageConstants.RegionStrNA;
+                    _region = IPrivacyPageConstants.RegionStrLA;
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrAR;
                     break;
                 case "bo":
-                    _region = IPrivacyPageConstants.RegionStrNA;
+                    _region = IPrivacyPageConstants.RegionStrLA;
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrBO;
                     break;
                 case "br":
-                    _region = IPrivacyPageConstants.RegionStrNA;
+                    _region = IPrivacyPageConstants.RegionStrLA;
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrBR;
                     break;
                 #endregion
