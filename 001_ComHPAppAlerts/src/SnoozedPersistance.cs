@@ -91,8 +91,8 @@ namespace Com.HP.App.Alerts
 		}
 
 		/// <summary>
-		/// Compares table data through ToString, so a stored packet with null table data throws
-		/// here.
+		/// Compares table data through ToString; a stored packet with null table data is
+		/// skipped.
 		/// </summary>
 		public void RemoveAlert(string PrinterID, DateTime TimeToShow, TimeSpan TimeUntilShow, AlertTableData alertTableData)
 		{
@@ -103,6 +103,7 @@ namespace Com.HP.App.Alerts
 				{
 					if ((packet.printerID == PrinterID) && 
 						(packet.timeToShow == TimeToShow) && 
+						(packet.alertTableData != null) &&
 						(packet.alertTableData.ToString() == alertTableData.ToString()))
 					{
 						packetToRemove = packet;
