@@ -744,11 +744,11 @@ namespace Com.HP.App.Alerts
             {
                 HPDebug.DebugOutput.WriteLine("StateDevice({0}) PollingSwitchHandler :: Someone is UNREGISTERING for PollingSwitchHandler", DebugOutput.MED_PRIORITY_MESSAGES, DevPort);
                 _pollingSwitchEvent -= value;
-                // When the last subscriber leaves, this unregisters unless printing alerts, supply
-                // errors and supply warnings are all on.
+                // When the last subscriber leaves, this unregisters only when printing alerts,
+                // supply errors and supply warnings are all off.
                 if (_pollingSwitchEvent == null)
                 {
-                    if (!IsPrintingAlerts || !IsSuppliesAlertsErrors || !IsSuppliesAlertsWarnings)
+                    if (!IsPrintingAlerts && !IsSuppliesAlertsErrors && !IsSuppliesAlertsWarnings)
                     {
                         FireMasterSwitchUnregisterEvent(DevPort);
                     }
@@ -1108,7 +1108,7 @@ namespace Com.HP.App.Alerts
                     }
 
                     // process the fax tree
-                    if ((IsMonitorFaxPrinted == true) || (IsMonitorRecieveToPc == true) || (IsFaxLogPollingEnabled == true))
+                    if ((IsMonitorFaxPrinted == true) || (IsMonitorRecieveToPc == true) || (IsFaxLogPollingEnabled == true) || (_faxMasterHostChangedEvent != null))
                     {
                         try
                         {
@@ -1392,9 +1392,8 @@ namespace Com.HP.App.Alerts
 
             // we need to do this first, so that our first upload event will reset
             // our knowledge of the Fax Master.
-            if (IsMonitorRecieveToPc == true)
+            if (IsMonitorRecieveToPc == true || _faxMasterHostChangedEvent != null)
             {
-                int tempReceiveToPc;
                 string tempMasterID;
                 // first take care of the masterID
                 tempMasterID = notificationTreeNode.FaxMasterHostID;
@@ -1408,6 +1407,10 @@ namespace Com.HP.App.Alerts
                     _masterID = tempMasterID;
                     hasMasterChanged = true;
                 }
+            }
+            if (IsMonitorRecieveToPc == true)
+            {
+                int tempReceiveToPc;
                 // Any change in the receive function is stored even when the value is not 1, 4 or
                 // 6. An unknown value simply leads to no upload handling.
                 tempReceiveToPc = notificationTreeNode.FaxReceiveFunction;
@@ -1902,7 +1905,7 @@ namespace Com.HP.App.Alerts
             }
             // Each dropped token also has its saved snooze entry removed from the parent, so a
             // cleared alert does not come back after a restart. The snoozed counter goes down by
-            // one for every dropped token.
+            // one for every dropped token that was still waiting to reappear.
             foreach (AlertToken item in AlertsToRemove)
             {
                 _listOfDisplayedAlerts.Remove(item);
@@ -1910,7 +1913,8 @@ namespace Com.HP.App.Alerts
                     _parent.RemoveSnoozedLEDMAlert(this.DevPort, item.AlertInfo.SpecificTimeToShow, item.AlertInfo.TimeSpanTillShow, item.LedmErrorCode);
                 else
                     _parent.RemoveSnoozedAlert(this.DevPort, item.AlertInfo.SpecificTimeToShow, item.AlertInfo.TimeSpanTillShow, item.ErrorCodes);
-                _numberOfSnoozedAlerts--;
+                if (item.AlertInfo.Repopup)
+                    _numberOfSnoozedAlerts--;
             }
             HPDebug.DebugOutput.WriteLine("StateDevice() CompareReducedAlertTokenLists <<", DebugOutput.MED_PRIORITY_MESSAGES);
         }
