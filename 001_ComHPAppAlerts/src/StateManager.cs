@@ -657,6 +657,9 @@ namespace Com.HP.App.Alerts
 			{	// Wants to turn off alerts...
 				if (!AlertsOn)
 				{
+					bool wasCounted = currentStateDevice.IsInitialized && currentStateDevice.IsAlertSystemOn &&
+						(currentStateDevice.IsPrintingAlerts || currentStateDevice.IsSuppliesAlertsErrors || currentStateDevice.IsSuppliesAlertsWarnings);
+
 					// Set Alerts on/off settings
 					currentStateDevice.IsAlertSystemOn = AlertsOn;
 
@@ -665,9 +668,9 @@ namespace Com.HP.App.Alerts
 					else
 						PersistenceManager.SetObject(currentStateDevice.DevName, currentStateDevice.DevPort, "PLSXMLStateDevice", (IObjectPersistence)currentStateDevice);
 					
-					// The zero guard keeps the counter from going negative when the device had not
-					// been counted.
-					if (0 != this.IsAlertSystemOn)
+					// Only a device that was counted is subtracted, and the zero guard keeps the
+					// counter from going negative.
+					if (wasCounted && 0 != this.IsAlertSystemOn)
 					{
 						this.IsAlertSystemOn--;
                
@@ -1085,7 +1088,7 @@ namespace Com.HP.App.Alerts
 					if (stateDevice != null && stateDevice.IsInitialized)
 					{    
 						// Turn off notification and alert polling
-						if (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings)
+						if (stateDevice.IsAlertSystemOn && (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings))
 						{
 							if (0 != this.IsAlertSystemOn)
 							{
@@ -1170,7 +1173,7 @@ namespace Com.HP.App.Alerts
             
 					if (stateDevice != null && !stateDevice.IsInitialized)
 					{
-						if (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings)
+						if (stateDevice.IsAlertSystemOn && (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings))
 						{
 							if (0 == this.IsAlertSystemOn)
 							{
@@ -1436,14 +1439,13 @@ namespace Com.HP.App.Alerts
 
 					if (stateDevice != null && stateDevice.IsInitialized)
                     {
-                        // This reads "ModelName", while other saves use "Model", so this save may
-                        // use a different persistence key.
-                        string modelName = (string)stateDevice.ClientDevice["ModelName"];
+                        // This reads "Model", the same persistence key the other saves use.
+                        string modelName = (string)stateDevice.ClientDevice["Model"];
 
                         // Turn off notification and alert polling
 						if (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings)
 						{
-							if (0 != this.IsAlertSystemOn)
+							if (stateDevice.IsAlertSystemOn && 0 != this.IsAlertSystemOn)
 							{
 								this.IsAlertSystemOn--;
                
