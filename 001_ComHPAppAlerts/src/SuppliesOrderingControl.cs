@@ -185,6 +185,8 @@ namespace Com.HP.App.Alerts
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.BackColor = System.Drawing.Color.Red;
+			this.Controls.Add(this.lblSuppliesOrderingDescriptionNote);
+			this.Controls.Add(this.lblReceiveDescription);
 			this.ClientSize = new System.Drawing.Size(560, 558);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
 			this.MaximizeBox = false;
