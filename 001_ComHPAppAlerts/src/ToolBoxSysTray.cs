@@ -525,6 +525,9 @@ namespace Com.HP.App.Alerts
 					 if (_currentToken.SysTrayMessageString != null)
 					 {
 						message = ( _currentToken.SysTrayMessageString);
+                        if ( message.Length >= 64 ){
+                            message = message.Substring( 0, 63 );
+                        }
                         _sysTrayIcon.Text = message;
 					 }
 				 }
@@ -653,6 +656,10 @@ namespace Com.HP.App.Alerts
 						if (nextToken.isLedmToken)
 						{
 							message = nextToken.SysTrayMessageString;
+							if ((message != null) && (message.Length >= 64))
+							{
+								message = message.Substring(0, 63);
+							}
 							_sysTrayIcon.Text = message;
                         }
                         else
