@@ -23,9 +23,8 @@ namespace Com.HP.App.Alerts
 			System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
 			path.AddLine(rect.Left + radius, rect.Top, rect.Right - radius, rect.Top);
 			path.AddArc(rect.Right - 2 * radius, rect.Top, radius * 2, radius * 2, 270, 90);
-			// The right edge ends at Bottom - 10 rather than Bottom - radius, so for any radius
-			// other than 10 the path joins the next arc at a slant.
-			path.AddLine(rect.Right, rect.Top + radius, rect.Right, rect.Bottom - 10);
+			// The right edge ends at Bottom - radius, where the next arc begins.
+			path.AddLine(rect.Right, rect.Top + radius, rect.Right, rect.Bottom - radius);
 			path.AddArc(rect.Right - radius * 2, rect.Bottom - radius * 2, radius * 2, radius * 2, 0, 90);
 			path.AddLine(rect.Right - 2 * radius, rect.Bottom, rect.Left + radius, rect.Bottom);
 			path.AddArc(rect.Left, rect.Bottom - 2 * radius, 2 * radius, 2 * radius, 90, 90);
