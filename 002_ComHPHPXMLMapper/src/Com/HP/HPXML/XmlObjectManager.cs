@@ -345,7 +345,7 @@ namespace Com.HP.HPXML {
         }
 
         protected bool HttpGetRequest(string requestUrl, ref HPServiceCommunicator.DeviceResponse response, int timeOut) {
-            return _hsc.HttpGetRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, null, _password, timeOut), ref response);
+            return _usingServiceCommunicator && _hsc.HttpGetRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, null, _password, timeOut), ref response);
         }
 
         protected bool HttpMultipleGetRequests(ArrayList requests, ref ArrayList responses) {
@@ -353,15 +353,15 @@ namespace Com.HP.HPXML {
         }
 
         protected bool HttpPutRequest(string requestUrl, string body, ref HPServiceCommunicator.DeviceResponse response, int timeOut) {
-            return _hsc.HttpPutRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, body, _password, timeOut), ref response);
+            return _usingServiceCommunicator && _hsc.HttpPutRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, body, _password, timeOut), ref response);
         }
 
         protected bool HttpPostRequest(string requestUrl, string body, ref HPServiceCommunicator.DeviceResponse response, int timeOut) {
-            return _hsc.HttpPostRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, body, _password, timeOut), ref response);
+            return _usingServiceCommunicator && _hsc.HttpPostRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, body, _password, timeOut), ref response);
         }
 
         protected bool HttpDeleteRequest(string requestUrl, string body, ref HPServiceCommunicator.DeviceResponse response, int timeOut) {
-            return _hsc.HttpDeleteRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, body, _password, timeOut), ref response);
+            return _usingServiceCommunicator && _hsc.HttpDeleteRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, body, _password, timeOut), ref response);
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace Com.HP.HPXML {
         /// helpers.
         /// </summary>
         public bool RawHttpGetRequest(string requestUrl, ref DeviceResponse response) {
-            return _hsc.HttpGetRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, null, _password), ref response);
+            return _usingServiceCommunicator && _hsc.HttpGetRequest(_devGuid, new HPServiceCommunicator.DeviceRequest(requestUrl, null, _password), ref response);
         }
 
         /// <summary>
@@ -412,9 +412,8 @@ namespace Com.HP.HPXML {
                     this._currentRequest = requestUrl;
                     this._currentResponse = null;
                     this._currentResponseCode = null;
-                    // A connection failure marks the device disconnected and raises
-                    // DeviceDisconnected, but leaves the code null, unlike GetTreeData which
-                    // records it.
+                    // A connection failure records the code, marks the device disconnected and
+                    // raises DeviceDisconnected, as GetTreeData does.
                     switch(tmpResponse.ResponseCode) {
                         case HPServiceCommunicator.DeviceResponse.ResponseCodeEnum.ResponseCode_Ok:
                         case HPServiceCommunicator.DeviceResponse.ResponseCodeEnum.ResponseCode_Created:
@@ -423,6 +422,7 @@ namespace Com.HP.HPXML {
                             this._locationHeader = "NOT SURE IF SERVICE WILL RETURN A LOCATION";
                             break;
                         case HPServiceCommunicator.DeviceResponse.ResponseCodeEnum.ResponseCode_Connection_Failure:
+                            this._currentResponseCode = ((int)tmpResponse.ResponseCode).ToString();
                             _deviceConnected = false;
                             if(DeviceDisconnected != null) {
                                 DeviceDisconnected(this, null);
