@@ -90,18 +90,17 @@ namespace Com.HP.HPXML.Mapper
 
             //Signature - the last 4 hex digits of each of the 2 memory tags, joined into one hex string
             string hex;
-            // Each memory tag needs at least two bytes, because the last four hex digits are
-            // taken. An empty array gives a null hex string and a shorter one makes Substring
-            // throw, so the constructor fails in both cases.
-            hex = convertToHexString(cartridgeMemoryTag1);
+            // The last four hex digits of each memory tag are taken. A tag shorter than two
+            // bytes contributes all the hex digits it has, and an empty tag contributes none.
+            hex = convertToHexString(cartridgeMemoryTag1) ?? "";
             // For example, bytes 0x01, 0xAB, 0x3C give "01AB3C", and the last four digits are
             // "AB3C".
-            hex = hex.Substring(hex.Length-4,4);
+            hex = hex.Substring(Math.Max(0, hex.Length - 4));
             string hex2;
-            hex2 = convertToHexString(cartridgeMemoryTag2);
-            hex2 = hex2.Substring(hex2.Length - 4, 4);
-            // The signature is always eight hex digits: four from the first tag followed by four
-            // from the second.
+            hex2 = convertToHexString(cartridgeMemoryTag2) ?? "";
+            hex2 = hex2.Substring(Math.Max(0, hex2.Length - 4));
+            // The signature is at most eight hex digits: up to four from the first tag followed
+            // by up to four from the second.
             this._cSignature = hex + hex2;
             
             this._serialNumber = cartridgeSerialNumber;
