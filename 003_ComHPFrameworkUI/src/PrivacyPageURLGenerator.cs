@@ -132,18 +132,17 @@ namespace Com.HP.FrameworkUI
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrUS;
                     break;
 
-                // These three are placed in the North America region along with "ca" and "us", not
-                // in the Latin America group that follows.
+                // These three begin the Latin America group, which runs to "ve".
                 case "ar":
-                    _region = IPrivacyPageConstants.RegionStrNA;
+                    _region = IPrivacyPageConstants.RegionStrLA;
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrAR;
                     break;
                 case "bo":
-                    _region = IPrivacyPageConstants.RegionStrNA;
+                    _region = IPrivacyPageConstants.RegionStrLA;
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrBO;
                     break;
                 case "br":
-                    _region = IPrivacyPageConstants.RegionStrNA;
+                    _region = IPrivacyPageConstants.RegionStrLA;
                     _countrySubStr = IPrivacyPageConstants.CountrySubstrBR;
                     break;
                 case "cb":
