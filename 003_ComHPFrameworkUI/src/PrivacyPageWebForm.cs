@@ -192,8 +192,7 @@ namespace Com.HP.FrameworkUI
 
 
 
-		FileStream srFileStream = new FileStream(templateFilePathSB.ToString(),
-			FileMode.Open, FileAccess.Read);
+		FileStream srFileStream = null;
 		StreamReader stRdr = null;
 
         
@@ -202,7 +201,9 @@ namespace Com.HP.FrameworkUI
 		try
 		{
 						
-			stRdr = new StreamReader(templateFilePathSB.ToString());
+			srFileStream = new FileStream(templateFilePathSB.ToString(),
+				FileMode.Open, FileAccess.Read);
+			stRdr = new StreamReader(srFileStream);
             
 			fileBuf = stRdr.ReadToEnd();
             
@@ -218,6 +219,10 @@ namespace Com.HP.FrameworkUI
 			if (stRdr != null)
 			{
 				stRdr.Close();
+			}
+			else if (srFileStream != null)
+			{
+				srFileStream.Close();
 			}
 		} // END finally
 
