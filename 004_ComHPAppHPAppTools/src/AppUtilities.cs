@@ -664,12 +664,19 @@ namespace Com.HP.App.HPAppTools
 				return false;
 			}
 	
-			// dataToPost is never written to the request; this sends a plain GET and only checks
-			// for HTTP 200.
+			// dataToPost is written as the body of a POST; success means HTTP 200.
 			WebRequest request = WebRequest.Create(connectURL);
+			request.Method = "POST";
+			request.ContentType = "application/x-www-form-urlencoded";
 
 			try
 			{
+				byte[] postBytes = Encoding.UTF8.GetBytes(dataToPost);
+				request.ContentLength = postBytes.Length;
+				using (Stream requestStream = request.GetRequestStream())
+				{
+					requestStream.Write(postBytes, 0, postBytes.Length);
+				}
 				response = (HttpWebResponse) request.GetResponse();
 				if (response.StatusCode == HttpStatusCode.OK)
 				{
