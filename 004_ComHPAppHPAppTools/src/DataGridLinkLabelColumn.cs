@@ -90,9 +90,10 @@ namespace Com.HP.App.HPAppTools
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
 		{
 			g.FillRectangle(backBrush,bounds);
-			// This cast throws if the column holds a value that is not a string. DBNull is not
-			// null, so it does not pass the check below.
-			string val = (string)this.GetColumnValueAtRow(source,rowNum);
+			// This cast throws if the column holds a value that is not a string. DBNull is
+			// treated as null, so nothing is drawn for it.
+			object cellValue = this.GetColumnValueAtRow(source,rowNum);
+			string val = Convert.IsDBNull(cellValue) ? null : (string)cellValue;
 
 			if (val != null) 
 			{
