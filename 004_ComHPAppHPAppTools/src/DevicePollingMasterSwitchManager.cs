@@ -210,7 +210,7 @@ namespace Com.HP.App.HPAppTools
 			ArrayList list = GetDeviceRegistrar(devAddress);
 			// Clients are keyed by their type's full name, so a second instance of the same type
 			// on one device is ignored and its callback is never hooked.
-			if (!list.Contains(masterSwitchClient.GetType().FullName))
+			if (list != null && !list.Contains(masterSwitchClient.GetType().FullName))
 			{
 				// The callback is added to the shared event once per device registration, so a
 				// client registered on two devices gets every notice twice.
@@ -255,9 +255,9 @@ namespace Com.HP.App.HPAppTools
 		public bool IsPollingTurnedOn(string devAddress)
 		{
 			ArrayList list = GetDeviceRegistrar(devAddress);
-			// Throws a null reference error for an address with no registrar, such as a device
-			// removed since the last enumeration.
-			if (list.Count > 0)
+			// An address with no registrar, such as a device removed since the last enumeration,
+			// reports polling off.
+			if (list != null && list.Count > 0)
 				return true;
 
 			return false;
