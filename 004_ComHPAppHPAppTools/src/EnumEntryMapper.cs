@@ -216,7 +216,7 @@ namespace Com.HP.App.HPAppTools
 				{
 					//see if the field type is a value type
 					//value types are the bottom of the tree
-					if(fiType.IsSubclassOf(typeof(System.ValueType)))
+					if(fiType.IsSubclassOf(typeof(System.ValueType)) || fiType.Equals(typeof(string)))
 					{
 						//assign the enumFlag
 						if(fiType.Equals(typeof(sbyte)))
@@ -273,7 +273,7 @@ namespace Com.HP.App.HPAppTools
 				{
 					//see if the field type is a value type
 					//value types are the bottom of the tree
-					if(fiType.IsSubclassOf(typeof(System.ValueType)))
+					if(fiType.IsSubclassOf(typeof(System.ValueType)) || fiType.Equals(typeof(string)))
 					{
 						//assign the enumFlag
 						if(fiType.Equals(typeof(sbyte)))
