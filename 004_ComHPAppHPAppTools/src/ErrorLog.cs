@@ -31,8 +31,8 @@ namespace Com.HP.App.HPAppTools
 		private static ErrorLogFile m_errorOutput;
 		/// <summary>
 		/// All state is static and shared: constructing any instance replaces it for every caller.
-		/// The static methods need an instance built first, or m_errorOutput is null and they throw
-		/// NullReferenceException.
+		/// The static methods need an instance built first, or m_errorOutput is null and nothing
+		/// is written to the log file.
 		/// </summary>
 		private static bool m_debugState = false;
 		private static string m_title;
@@ -88,7 +88,7 @@ namespace Com.HP.App.HPAppTools
 			// The dialog comes first; the file entry is written only after Show returns, and not
 			// at all if Show throws.
 			WriteLineMessageBox();
-			m_errorOutput.WriteLine(errorNo, errorDescription);
+			if (m_errorOutput != null) m_errorOutput.WriteLine(errorNo, errorDescription);
 			if (m_debugState == true)
 			{
 				DebugOutput.WriteLine(errorNo + " : " + errorDescription, 1);
@@ -108,7 +108,7 @@ namespace Com.HP.App.HPAppTools
 
 			WriteLineMessageBox();
 			// The same format parameters are applied to both the file line and the debug line.
-			m_errorOutput.WriteLine(errorNo, errorDescription, formatParams);
+			if (m_errorOutput != null) m_errorOutput.WriteLine(errorNo, errorDescription, formatParams);
 			if (m_debugState == true)
 			{
 				DebugOutput.WriteLine(errorNo + " : " + errorDescription, 1, formatParams);
@@ -127,7 +127,7 @@ namespace Com.HP.App.HPAppTools
 			// print errors.
 			string errorNo = assemblyNumber + errorNumber;
 
-			m_errorOutput.WriteLine(errorNo, errorDescription);
+			if (m_errorOutput != null) m_errorOutput.WriteLine(errorNo, errorDescription);
 			if (m_debugState == true)
 			{
 				DebugOutput.WriteLine(errorNo + " : " + errorDescription, 1);
@@ -141,7 +141,7 @@ namespace Com.HP.App.HPAppTools
 		{
 			string errorNo = assemblyNumber + errorNumber;
 
-			m_errorOutput.WriteLine(errorNo, errorDescription, formatParams);
+			if (m_errorOutput != null) m_errorOutput.WriteLine(errorNo, errorDescription, formatParams);
 			if (m_debugState == true)
 			{
 				DebugOutput.WriteLine(errorNo + " : " + errorDescription, 1, formatParams);
@@ -161,7 +161,7 @@ namespace Com.HP.App.HPAppTools
 			// was never thrown.
 			string errorNo = assemblyNumber + errorNumber;
 
-			m_errorOutput.WriteLine(errorNo, e.StackTrace);
+			if (m_errorOutput != null) m_errorOutput.WriteLine(errorNo, e.StackTrace);
 			if (m_debugState == true)
 			{
 				DebugOutput.WriteLine(e.StackTrace, 1);
