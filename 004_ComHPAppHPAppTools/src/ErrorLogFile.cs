@@ -138,6 +138,8 @@ namespace Com.HP.App.HPAppTools
 
                     FileInfo currentFile = new FileInfo(m_logFile);
                     StreamWriter file = File.AppendText(m_logFile);
+					try
+					{
 
 					switch (type)
 					{
@@ -168,9 +170,13 @@ namespace Com.HP.App.HPAppTools
 							break;
 					}
 					
+					}
+					finally
+					{
 					// Length is first read from currentFile after this Close, so the size check
 					// includes the entry just written.
 					file.Close();
+					}
 
 					// If it has gone over limit
 					if (currentFile.Length >= m_maxSize)
