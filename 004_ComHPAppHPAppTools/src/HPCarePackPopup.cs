@@ -587,7 +587,18 @@ namespace Com.HP.App.HPAppTools
                 {
                     // The MemoryStream is not disposed because an Image made with FromStream needs
                     // its stream for as long as the image is used.
-                    picOfferImage.Image = Image.FromStream( new MemoryStream(imageBytes) );
+                    try
+                    {
+                        picOfferImage.Image = Image.FromStream( new MemoryStream(imageBytes) );
+                    }
+                    catch( ArgumentException argEx )
+                    {
+                        HPDebug.DebugOutput.WriteLine("HPCarePackPopup:DisplayImage() - Could not display image data for offer ({0}): {1}",
+                                                        (int)HPDebug.DEBUG_LEVEL.ERROR_MESSAGES,
+                                                        (string)offer["descriptionText"], argEx.Message);
+                        pnlContent.Controls.Remove( picOfferImage );
+                        return;
+                    }
                     if ( pnlContent.Controls.Contains(picOfferImage) == false )
                     {
                         try
@@ -695,8 +706,18 @@ namespace Com.HP.App.HPAppTools
             // _returnCode and shown in the error text.
             if (overallReturnCode == 0)
             {
-                if ( ProcessDfaResponse( dfaResponseIXI.ToString() ) == false )
-                    _noOffersFound = true;
+                try
+                {
+                    if ( ProcessDfaResponse( dfaResponseIXI.ToString() ) == false )
+                        _noOffersFound = true;
+                }
+                catch (Exception ex)
+                {
+                    HPDebug.DebugOutput.WriteLine("HPCarePackPopup.DoRequestResponse() response exception: {0}",
+                                                   (int)DEBUG_LEVEL.ERROR_MESSAGES, ex.Message);
+                    _errorOccurred = true;
+                    _returnCode = overallReturnCode;
+                }
             }
             else if (overallReturnCode == IDfAConstants.MSG_NO_OFFER_FOUND)
             {
