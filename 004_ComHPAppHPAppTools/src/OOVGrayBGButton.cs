@@ -111,6 +111,7 @@ namespace Com.HP.App.HPAppTools
 			// change of Enabled raises this event once, starting from false with Enabled true.
 			_isDisabled = !_isDisabled;
 			this.Invalidate();
+			base.OnEnabledChanged(e);
 		}
 	
 		protected override void OnMouseEnter(System.EventArgs e)
