@@ -336,7 +336,7 @@ namespace Com.HP.App.HPAppTools
             this.pnlMessage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
             this.pnlMessage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 80F));
             this.pnlMessage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.pnlMessage.Controls.Add(this.lblMessage, 0, 0);
+            this.pnlMessage.Controls.Add(this.lblMessage, 1, 0);
             this.pnlMessage.Controls.Add(this.picStatusSymbol, 0, 0);
             this.pnlMessage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMessage.Location = new System.Drawing.Point(0, 0);
