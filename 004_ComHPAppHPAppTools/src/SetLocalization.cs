@@ -113,7 +113,7 @@ namespace Com.HP.App.HPAppTools
 		  // 
 		  // btnOK
 		  // 
-		  this.btnOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+		  this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 		  this.btnOK.Location = new System.Drawing.Point(153, 69);
 		  this.btnOK.Name = "btnOK";
 		  this.btnOK.Size = new System.Drawing.Size(75, 23);
@@ -170,10 +170,10 @@ namespace Com.HP.App.HPAppTools
       private void btnOK_Click(object sender, System.EventArgs e)
       {
          string culture = (string)this.cboLanguages.SelectedItem;
-         // The culture name is taken from the second comma-separated token. This relies on the
-         // display name holding no comma of its own.
+         // The culture name is taken from the last comma-separated token, since the display
+         // name may hold commas of its own.
          string[] cultureTokens = culture.Split(new char[]{','});
-         string cultureStr = cultureTokens[1].Trim();
+         string cultureStr = cultureTokens[cultureTokens.Length - 1].Trim();
 
          // Only the current thread is changed. Other threads keep their cultures.
          Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureStr);
