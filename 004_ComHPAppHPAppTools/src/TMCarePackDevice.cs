@@ -557,8 +557,10 @@ namespace Com.HP.App.HPAppTools
                 {
                     mo = 1;
                 }
-                // Combinations the calendar rejects, such as month 2 day 30 or a day number above
-                // 360, throw here and fall back to today.
+                // A day past the end of a short month, such as month 2 day 30, becomes that
+                // month's last day. A day number above 360 throws here and falls back to today.
+                if (mo >= 1 && mo <= 12)
+                    da = Math.Min(da, DateTime.DaysInMonth(actualYear, mo));
                 return new DateTime(actualYear, mo, da);
             }
             catch (Exception ex)
