@@ -521,9 +521,9 @@ namespace Com.HP.App.HPAppTools
 			}
 			else if ( dataType.Equals( "double" ) )
 			{
-				// Double.Parse uses the current culture's number format, so the expected decimal
-				// separator depends on the user's locale.
-				retype = Double.Parse( val );
+				// Double.Parse uses the invariant number format, so the decimal separator is a
+				// period whatever the user's locale.
+				retype = Double.Parse( val, CultureInfo.InvariantCulture );
 			}
 			else if ( dataType.Equals( "integer" ) )
 			{
@@ -949,6 +949,7 @@ namespace Com.HP.App.HPAppTools
 					else
 					{
 						TreeNode catTreeNode = new TreeNode(_sf.GetString( category.title ) );
+						_tree.Nodes.Add( catTreeNode );
 						object[] catTreeNodeItems		= category.Items;
 						bool shouldNavigate			= true;				// sets the navigate attributes of each category
 						foreach ( object poitem in catTreeNodeItems )
@@ -958,7 +959,7 @@ namespace Com.HP.App.HPAppTools
 							{
 								TreeNode posTreeNode = new TreeNode(_sf.GetString(position.title ));
 								if ( !catTreeNode.Nodes.Contains( posTreeNode ) )
-									 _tree.Nodes.Add( posTreeNode );
+									 catTreeNode.Nodes.Add( posTreeNode );
 
 								object[] posTreeNodeItems		= position.Items;
 								foreach ( object menuItem in posTreeNodeItems )

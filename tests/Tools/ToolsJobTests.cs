@@ -48,8 +48,11 @@ namespace Tests.Tools
                 Assert.False(view.InitializeView(p.Ledm.ModelName));
                 TreeNode root = view.NavigationItems;
                 Assert.Equal(new object[] { "Tintoria CL20 Color MFP", 2, "USB001" }, new object[] { root.Text, root.ImageIndex, root.Tag });
-                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Equal("BeldaFen.PasswordForm", ((PageType)root.Nodes[3].Tag).PasswordPage.Value);
+                // The pages stand under their category, which opens its first page.
+                TreeNode category = root.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal(new object[] { "Printer", "DeviceStatus" }, new object[] { category.Text, ((PageType)category.Tag).name });
+                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, category.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("BeldaFen.PasswordForm", ((PageType)category.Nodes[3].Tag).PasswordPage.Value);
                 Assert.Equal("DeviceStatus", view.GetPage("DefaultPage").Content.pageName);
                 Assert.Equal(true, view.ValueList["SupportsHelp"]);
                 Assert.Equal((sbyte)1, view.GetPageInformation("ErrorLog", "StandardDisplay")["Position"]);
@@ -67,7 +70,7 @@ namespace Tests.Tools
 
                 ViewProcessor pls = (ViewProcessor)p.Pls["ViewProcessor"];
                 pls.InitializeView(p.Pls.ModelName);
-                Assert.Equal("Print Modes", pls.NavigationItems.Nodes.Cast<TreeNode>().Single().Text);
+                Assert.Equal("Print Modes", pls.NavigationItems.Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
                 Assert.Equal(true, pls.ValueList["HideProductRegistrationLink"]);
             }
         }

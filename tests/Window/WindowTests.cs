@@ -74,7 +74,7 @@ namespace Tests.Window
             }
 
             /// <summary>
-            /// The tree node at a path of texts below "All printers", e.g. "Tintoria 3600 Laser/Print Modes".
+            /// The tree node at a path of texts below "All printers", e.g. "Tintoria 3600 Laser/Printer/Print Modes".
             /// </summary>
             public TreeNode Node(string path)
             {
@@ -119,8 +119,8 @@ namespace Tests.Window
                 Assert.Equal("Printer Assistant", w.Control<Label>("lblHPToolboxFX").Text);
                 Assert.Equal(new[] { "All printers" }, Texts(w.Tree.Nodes));
                 Assert.Equal(new[] { "Tintoria CL20 Color MFP", "Tintoria 3600 Laser" }, Texts(w.Tree.Nodes[0].Nodes).OrderByDescending(t => t));
-                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, Texts(w.Node("Tintoria CL20 Color MFP").Nodes));
-                Assert.Equal(new[] { "Print Modes" }, Texts(w.Node("Tintoria 3600 Laser").Nodes));
+                Assert.Equal(new[] { "Device Status", "Error Log", "Alert Settings", "Password", "Set up alerts" }, Texts(w.Node("Tintoria CL20 Color MFP/Printer").Nodes));
+                Assert.Equal(new[] { "Print Modes" }, Texts(w.Node("Tintoria 3600 Laser/Printer").Nodes));
                 Assert.Equal(new[] { "Print", "Refresh" }, new[] { w.Control<ToolBarButton>("tlbr_btnPrint").Text, w.Control<ToolBarButton>("tlbr_btnRefresh").Text });
                 Assert.True(w.Control<StatusBar>("statusBar").Visible);
             }
@@ -172,7 +172,7 @@ namespace Tests.Window
         {
             using (Window w = new Window())
             {
-                Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Error Log"));
+                Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Printer/Error Log"));
                 Assert.Equal("Error Log", w.Control<Label>("lblPageTitle").Text);
                 Assert.Equal("Tintoria CL20 Color MFP", w.Control<Label>("lblContentTitle").Text);
 
@@ -181,10 +181,10 @@ namespace Tests.Window
                 SetPassword(w, "c2VjcmV0");
                 string asked = null;
                 WhenShown<PasswordForm>(f => { asked = f.Text; f.Password = "wrong"; Field<OOVButton>(f, "OKButton").PerformClick(); });
-                Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Password"));
+                Assert.IsType<ErrorLogControl>(w.Select("Tintoria CL20 Color MFP/Printer/Password"));
                 Assert.Equal("Tintoria CL20 Color MFP", asked);
                 WhenShown<PasswordForm>(f => { f.Password = "secret"; Field<OOVButton>(f, "OKButton").PerformClick(); });
-                Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Password"));
+                Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Printer/Password"));
 
                 // A printer that stops answering: its page's error is shown, and its icon turns.
                 string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
@@ -192,7 +192,7 @@ namespace Tests.Window
                 w.Enumerate();
                 string shown = null;
                 WhenShown<OOVMessageBox>(f => { shown = AllText(f); f.Close(); });
-                Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Error Log"));
+                Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Printer/Error Log"));
                 Assert.Contains("The printer cannot be reached.", shown);
                 Assert.Equal(17, w.Node("Tintoria CL20 Color MFP").ImageIndex);
             }
@@ -227,7 +227,7 @@ namespace Tests.Window
                 ToolBar toolbar = w.Control<ToolBar>("tlbarDevice");
                 ToolBarButton print = w.Control<ToolBarButton>("tlbr_btnPrint");
                 ToolBarButton refresh = w.Control<ToolBarButton>("tlbr_btnRefresh");
-                ErrorLogControl log = (ErrorLogControl)w.Select("Tintoria CL20 Color MFP/Error Log");
+                ErrorLogControl log = (ErrorLogControl)w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 Assert.True(print.Enabled && refresh.Enabled);
 
                 string logs = Path.Combine(w.P.Folder.Path, "DevMgmt", "ProductLogsDyn.xml");
@@ -270,7 +270,7 @@ namespace Tests.Window
                 string tree = Path.Combine(w.P.Folder.Path, "hp", "device", "product_information.xml");
                 File.Move(tree, tree + ".away");
                 w.Enumerate();
-                w.Select("Tintoria CL20 Color MFP/Error Log");
+                w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 AllPrinterSummary summary = (AllPrinterSummary)w.Select(null);
                 ListView list = (ListView)summary.Controls[0];
                 Assert.Equal("Tintoria 3600 Laser, Tintoria 3600 Laser, IP_127.0.0.1, Not answering, 17; Tintoria CL20 Color MFP, Tintoria CL20 Color MFP, USB001, Connected, 2",
@@ -314,7 +314,7 @@ namespace Tests.Window
                 {
                     Com.HP.App.HPTools.HPDebug.DebugOutput.Start(Path.Combine(w.P.Folder.Path, "trace.log"), 1);
                 }
-                w.Select("Tintoria 3600 Laser/Print Modes");
+                w.Select("Tintoria 3600 Laser/Printer/Print Modes");
                 string file = Path.Combine(w.P.Folder.Path, "settings.xml"), modes = Path.Combine(w.P.Folder.Path, "hp", "device", "print_modes.xml");
                 BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -390,7 +390,7 @@ namespace Tests.Window
         {
             using (Window w = new Window())
             {
-                w.Select("Tintoria CL20 Color MFP/Error Log");
+                w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 w.Control<OOVGrayBGButton>("btnSuppliesOrdering").PerformClick();
                 OtherLinksControl links = w.Control<OtherLinksControl>("_otherLinksControl");
                 Follow(links, "lnkProductSupport");
@@ -409,7 +409,7 @@ namespace Tests.Window
             using (Window w = new Window())
             {
                 Assert.False(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
-                w.Select("Tintoria CL20 Color MFP/Error Log");
+                w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 Assert.True(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
                 Assert.Equal(new[] { "pnlHPOnlineOffers", "pnlProductSupport", "pnlRegisterProduct" }, Rows(w));
                 Assert.StartsWith("http://apps.example/apps/Nav", Field<string>(w.Control<OtherLinksControl>("_otherLinksControl"), "_generalSupportHubUrl"));
@@ -449,7 +449,7 @@ namespace Tests.Window
                 Assert.Same(summary, w.Form.CurrentUserControl);
                 w.Ui.ModifyRunningOptions(new[] { "/ui:", "pageName=Password", "device=IP_127.0.0.1", "device=USB001=x", "pageName=ErrorLog" });
                 Assert.IsType<ErrorLogControl>(w.Form.CurrentUserControl);
-                Assert.Equal("Tintoria CL20 Color MFP", w.Tree.SelectedNode.Parent.Text);
+                Assert.Equal("Tintoria CL20 Color MFP", w.Tree.SelectedNode.Parent.Parent.Text);
             }
         }
 
@@ -502,7 +502,7 @@ namespace Tests.Window
                 policy.SetDfAPolicyRegStringValue("ShopForSuppliesURLPath", "shop/here");
                 links.setCurrentDevice(w.P.Ledm);
                 Assert.Equal("Ask the hub", Field<LinkLabel>(links, "lnkProductSupport").Text);
-                w.Select("Tintoria CL20 Color MFP/Error Log");
+                w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 Assert.Equal("shop/here", Field<string>(w.Form, "_sfsURLPathValue"));
 
                 // Support off, offers off: only registration is left; the other printer hides that.
@@ -517,7 +517,7 @@ namespace Tests.Window
                 Assert.Equal(new[] { "pnlRegisterProduct" }, Rows(w));
 
                 policy.SetDfAPolicyRegDWORDVal("ShopForSuppliesNotification", 2);
-                w.Select("Tintoria CL20 Color MFP/Device Status");
+                w.Select("Tintoria CL20 Color MFP/Printer/Device Status");
                 Assert.False(w.Control<OOVGrayBGButton>("btnSuppliesOrdering").Visible);
             }
         }
