@@ -39,10 +39,13 @@ namespace Com.HP.App.Device.Communication
 							new List<HttpResponse>(requests.Count);
 						foreach( HttpRequest request in requests )
 						{
-							// The return value of DoRequest is not checked here, so a failed
-							// exchange still adds whatever Response holds at that point.
-							m_httpProxy.DoRequest(ioStream, request.Request);
-							httpResponses.Add(m_httpProxy.Response);
+							// A failed exchange adds a "904" response, as in HandleHttpRequest.
+							HttpProxyReturnValue result =
+								m_httpProxy.DoRequest(ioStream, request.Request);
+							if (result == HttpProxyReturnValue.Success || result == HttpProxyReturnValue.SuccessClose)
+								httpResponses.Add(m_httpProxy.Response);
+							else
+								httpResponses.Add(new HttpResponse("904"));
 						}
 						return httpResponses;
 					}
