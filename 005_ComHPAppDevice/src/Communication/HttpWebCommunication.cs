@@ -52,10 +52,12 @@ namespace Com.HP.App.Device.Communication
                         List<HttpResponse> responses = new List<HttpResponse>(requests.Count);
                         foreach (HttpRequest request in requests)
                         {
-                            // The proxy's return value is ignored here, so a failed request still
-                            // adds whatever Response holds.
-                            m_httpProxy.DoRequest(stream, request.Request);
-                            responses.Add(m_httpProxy.Response);
+                            // A failed request adds a "904" response in its place.
+                            HttpProxyReturnValue httpProxyResult = m_httpProxy.DoRequest(stream, request.Request);
+                            if ((httpProxyResult == HttpProxyReturnValue.Success) || (httpProxyResult == HttpProxyReturnValue.SuccessClose))
+                                responses.Add(m_httpProxy.Response);
+                            else
+                                responses.Add(new HttpResponse("904"));
                         }
                         return responses;
                     }
