@@ -130,7 +130,7 @@ namespace Com.HP.App.Device.DeviceSearch
                                 // empty Value array throws, and that error is caught below.
                                 m_registry.SetDwordValue( reg.Hive, path, reg.Key, resultInt );
                             }
-                            else if (reg.type == RegistryType.sz)
+                            else if (reg.type == RegistryType.@string)
                             {
                                 var val = reg.Value[ 0 ].Replace( "##portName##", portName );
                                 val = val.Replace( "##friendlyName##", friendlyName );
