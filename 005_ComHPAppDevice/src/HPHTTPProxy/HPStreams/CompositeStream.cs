@@ -31,6 +31,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams {
                 if (!fCloseBulk) {
                     throw new Exception("CompositeStreams.CloseBulk(): " + Address);
                 }
+                _didChannelOpen = false;
             }
             base.Close();
         }
@@ -70,8 +71,10 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams {
 
                 byte[] buffer = new byte[1];
                 retVal = Read(buffer, 0, 1);
-                if (retVal != -1) {
+                if (retVal > 0) {
                     retVal = buffer[0];
+                } else {
+                    retVal = -1;
                 }
             }
             return retVal;
@@ -109,7 +112,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams {
                     bool successRead = _readBuffer.BufferedRead(temporaryBuffer, ref byteCount);
                     if (!successRead)
                     {
-                        return 0;
+                        throw new Exception("CompositeStreams.ReadBulk(): " + Address);
                     }
                     // Copy the data read back into original array.
                     // But don't adjust the bytes read, because the buffer array
