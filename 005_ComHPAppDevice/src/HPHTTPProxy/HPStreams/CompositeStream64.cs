@@ -131,6 +131,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                 BOOL retVal = USBCompStreamsInterface64.CloseBulk();
                 if (!retVal)
                     throw new Exception("CompositeStream64.CloseBulk(): " + this.Address);
+                this._didChannelOpen = false;
             }
 
             base.Close();
@@ -179,8 +180,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
         #region Read and Write
 
         /// <summary>
-        /// Returns the byte value 0-255, or -1 when closed; a failed read through the
-        /// three-argument overload yields 0, not -1.
+        /// Returns the byte value 0-255, or -1 when closed or when no byte could be read.
         /// </summary>
         public override int Read()
         {
@@ -189,8 +189,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
             {
                 byte[] readBuf = new byte[1];
                 result = this.Read(readBuf, 0, 1);
-                if (result != -1)
-                    result = (int)readBuf[0];
+                result = (result > 0) ? (int)readBuf[0] : -1;
             }
 
             return result;
@@ -216,7 +215,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
 
 
         /// <summary>
-        /// Returns 0 for a closed channel, a zero count or a failed read.
+        /// Returns 0 for a closed channel or a zero count; a failed read throws.
         /// </summary>
         public override int Read(byte[] buffer, int offset, int count)
         {
@@ -230,7 +229,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                 // copy manually because that is how CompoIO reads.
                 BOOL retVal = USBCompStreamsInterface64.ReadBulk(temp, ref countCopy);
                 if (!retVal)
-                    return 0;
+                    throw new Exception("CompositeStream64.ReadBulk(): " + this.Address);
 
                 // All count bytes of temp are copied regardless of the reported count, so buffer
                 // must hold offset + count bytes.
