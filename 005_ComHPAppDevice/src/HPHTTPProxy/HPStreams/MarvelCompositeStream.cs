@@ -55,6 +55,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
             if (this._didChannelOpen)
             {
                 BOOL retVal = MarvelUSBCompStreamsInterface.CloseBulk();
+                this._didChannelOpen = false;
                 if (!retVal)
                     throw new Exception("MarvelCompositeStream.CloseBulk(): " + this.Address);
             }
@@ -105,8 +106,8 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
         #region Read and Write
 
         /// <summary>
-        /// Returns the byte value 0-255, or -1 when the channel is closed; a failed read through
-        /// the three-argument overload yields 0, not -1.
+        /// Returns the byte value 0-255, or -1 when the channel is closed or no byte was read; a
+        /// failed read through the three-argument overload throws.
         /// </summary>
         public override int Read()
         {
@@ -115,8 +116,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
             {
                 byte[] readBuf = new byte[1];
                 result = this.Read(readBuf, 0, 1);
-                if (result != -1)
-                    result = (int)readBuf[0];
+                result = result > 0 ? (int)readBuf[0] : -1;
             }
 
             return result;
@@ -141,8 +141,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
         }
 
         /// <summary>
-        /// Returns 0 for a closed channel, a zero count or a failed read, so callers cannot tell
-        /// failure from no data.
+        /// Returns 0 for a closed channel or a zero count; a failed read throws.
         /// </summary>
         public override int Read(byte[] buffer, int offset, int count)
         {
@@ -156,7 +155,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                 // copy manually because that is how CompoIO reads.
                 BOOL retVal = MarvelUSBCompStreamsInterface.ReadBulk(temp, ref countCopy);
                 if (!retVal)
-                    return 0;
+                    throw new Exception("MarvelCompositeStream.ReadBulk(): " + this.Address);
 
                 // All count bytes of temp are copied even if the native call reported fewer, so
                 // buffer must hold offset + count bytes.
