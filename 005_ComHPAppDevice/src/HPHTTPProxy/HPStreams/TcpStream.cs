@@ -64,6 +64,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                     try
                     {
                         Connect(address, timeOut, AddressFamily.InterNetworkV6);
+                        return;
                     }
                     catch (Exception exp2)
                     {
