@@ -126,6 +126,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                 BOOL retVal = LegacyUSBCompStreamsInterface.CloseBulk();
                 if (!retVal)
                     throw new Exception("LegacyCompositeStreams.CloseBulk(): " + this.Address);
+                this._didChannelOpen = false;
             }
 
             base.Close();
@@ -174,8 +175,8 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
         #region Read and Write
 
         /// <summary>
-        /// Returns the byte value 0-255, or -1 when closed; a failed read through the
-        /// three-argument overload yields 0, not -1.
+        /// Returns the byte value 0-255, or -1 when closed or when the read yields no byte; a
+        /// failed read throws.
         /// </summary>
         public override int Read()
         {
@@ -184,8 +185,10 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
             {
                 byte[] readBuf = new byte[1];
                 result = this.Read(readBuf, 0, 1);              
-                if (result != -1)
+                if (result > 0)
                     result = (int)readBuf[0];
+                else
+                    result = -1;
             }
 
             return result;
@@ -210,7 +213,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
         }
 
         /// <summary>
-        /// Returns 0 for a closed channel, a zero count or a failed read.
+        /// Returns 0 for a closed channel or a zero count; a failed read throws.
         /// </summary>
         public override int Read(byte[] buffer, int offset, int count)
         {
@@ -225,7 +228,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                 BOOL retVal = LegacyUSBCompStreamsInterface.ReadBulk(temp, ref countCopy);
                              
                 if (!retVal)
-                    return 0;
+                    throw new Exception("LegacyCompositeStreams.ReadBulk(): " + this.Address);
 
                 // All count bytes of temp are copied regardless of the reported count, so buffer
                 // must hold offset + count bytes.
