@@ -209,8 +209,7 @@ namespace BeldaFen
 						// again, if its not found in the string map then we won't add it
 						if (displayString != null)
 						{
-							// When displayString is null, tempIndex keeps the previous entry's
-							// index, so a match on an unmapped field selects that earlier entry.
+							// An unmapped field adds no entry, so it is never selected below.
 							tempIndex = comboBox.Items.Add(displayString);
 						}
 
@@ -224,7 +223,7 @@ namespace BeldaFen
 
 						// if it equals the one passed into this method then set its index to
 						// be its selected index in the combobox
-						if (selectedItem.Equals(tempItem))
+						if (displayString != null && selectedItem.Equals(tempItem))
 						{
 							selectedIndex = tempIndex;
 						}
