@@ -54,6 +54,8 @@ namespace BeldaFen
                 if (_lastError == null)
                 {
                     HandleXmlValues();
+                    if (_lastError != null)
+                        returnVal = 1;
                 }
                 else
                 {
@@ -306,17 +308,18 @@ namespace BeldaFen
                     }
                 }
 
-                // Toss the last '&' of all the strings and build a list
-                string[] result = new string[sbs.Count];
-                
-                int i = 0;
+                // Toss the last '&' of all the strings and build a list; a string that got no
+                // value is left out, and a file with no value at all is refused.
+                ArrayList result = new ArrayList();
                 foreach (DictionaryEntry de in sbs)
                 {
-                    ((StringBuilder)de.Value).Remove(((StringBuilder)de.Value).Length - 1, 1);
-                    result[i++] = ((StringBuilder)de.Value).ToString();
+                    if (((StringBuilder)de.Value).Length > 0)
+                        result.Add(((StringBuilder)de.Value).ToString(0, ((StringBuilder)de.Value).Length - 1));
                 }
+                if (result.Count == 0)
+                    throw new InvalidDataException("The restore file holds no values.");
 
-                return result;
+                return (string[])result.ToArray(typeof(string));
              }
              catch (Exception e)
              {
