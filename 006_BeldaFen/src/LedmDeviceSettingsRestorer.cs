@@ -135,11 +135,14 @@ namespace BeldaFen
 				catch (Exception e)
 				{
 					DebugOutput.WriteLine("Exception in LedmDeviceSettingsRestorer.RestoreTrees(): + {0}", DebugOutput.FLOW_LEVEL, e.Message);
+					ErrorLog.WriteLine(IAssembly_Errors.BeldaFen_ErrorVer, IBeldaFen_ErrorConstants.Restore_Settings_Error,"Exception in LedmDeviceSettingsRestorer.RestoreTrees(): " + e.Message);
+					retVal = 1;
 				}
 			}
 			catch (Exception e)
 			{
 				ErrorLog.WriteLine(IAssembly_Errors.BeldaFen_ErrorVer, IBeldaFen_ErrorConstants.Restore_Settings_Error,"Exception in LedmDeviceSettingsRestorer.RestoreTrees(): " + e.Message);
+				retVal = 1;
 			}
 			stream.Close();
 
