@@ -220,11 +220,12 @@ namespace BeldaFen
 		}
 
 		/// <summary>
-		/// This handler enables the apply button without setting _CardstockChanged, unlike the
+		/// This handler sets _CardstockChanged and enables the apply button, like the
 		/// other cardstock combos.
 		/// </summary>
 		private void comboBox_Cardstock_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			_CardstockChanged = true;
 			button1.Enabled = true;
 		}
 
@@ -259,11 +260,12 @@ namespace BeldaFen
 		}
 
 		/// <summary>
-		/// This handler enables the apply button without setting _BondChanged, unlike the other
+		/// This handler sets _BondChanged and enables the apply button, like the other
 		/// bond combos.
 		/// </summary>
 		private void comboBox_Bond_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			_BondChanged = true;
 			button1.Enabled = true;
 		}
 
@@ -298,11 +300,12 @@ namespace BeldaFen
 		}
 
 		/// <summary>
-		/// This handler enables the apply button without setting _PreprintedChanged, unlike the
+		/// This handler sets _PreprintedChanged and enables the apply button, like the
 		/// other preprinted combos.
 		/// </summary>
 		private void comboBox_Preprinted_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			_PreprintedChanged = true;
 			button1.Enabled = true;
 		}
 
