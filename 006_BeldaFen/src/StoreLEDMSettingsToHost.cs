@@ -167,7 +167,7 @@ namespace BeldaFen
         {
             // This is the default tree list. It is replaced below when a model-specific list names
             // this device.
-            DeviceTree[] trees = devTrees.Tree;
+            DeviceTree[] trees = (devTrees != null) ? devTrees.Tree : null;
 
             XmlTextWriter xmlTextWriter = new XmlTextWriter(fs, Encoding.UTF8);
             xmlTextWriter.Formatting = Formatting.Indented;
@@ -180,7 +180,7 @@ namespace BeldaFen
             // skipped.
             m_lastError = null;
 
-            if (devTrees.ModelTree != null)
+            if (devTrees != null && devTrees.ModelTree != null)
             {
                 DebugOutput.WriteLine("StoreLedmDeviceTrees(): ModelTrees exist", 3);
 
@@ -352,7 +352,8 @@ namespace BeldaFen
                         xslt.Load(restoreTransformDirectory);
                         xslt.Transform(deviceTreeReader, xslTextWriter);
 
-                        byte[] dataBytes = outStream.GetBuffer();
+                        xslTextWriter.Flush();
+                        byte[] dataBytes = outStream.ToArray();
 
                         dataString = encoding.GetString(dataBytes);
 
