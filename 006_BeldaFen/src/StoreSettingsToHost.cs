@@ -144,15 +144,15 @@ namespace BeldaFen
         }
 
         /// <summary>
-        /// devTrees must be non-null. Each written tree becomes a Tree element under a single
-        /// DeviceTrees root.
+        /// A null devTrees writes an empty root. Each written tree becomes a Tree element under a
+        /// single DeviceTrees root.
         /// </summary>
         protected void StoreDeviceTrees( ClientDevice device, DeviceTrees devTrees, Stream fs )
         {
             // Add all of the xml in all the trees into one xml list
             string tError = null;
 
-            DTTree[] trees = devTrees.Tree;
+            DTTree[] trees = devTrees != null ? devTrees.Tree : new DTTree[0];
 
             XmlTextWriter tw = new XmlTextWriter(fs, Encoding.UTF8);
             tw.Formatting = Formatting.Indented;
@@ -166,7 +166,7 @@ namespace BeldaFen
             m_lastError = null;
 
             // ModelTree overrides Tree so if a ModelTree exist then use DTTree to display.
-            if (devTrees.ModelTree != null)
+            if (devTrees != null && devTrees.ModelTree != null)
             {
                 DebugOutput.WriteLine("StoreDeviceTrees(): ModelTrees exist", DEBUG_LEVEL_INFORMATION);
                 foreach (DTModelTree modelTree in devTrees.ModelTree)
@@ -190,6 +190,7 @@ namespace BeldaFen
             foreach (DTTree tree in trees)
             {
                 DebugOutput.WriteLine("StoreDeviceTrees(): tree = " + tree.name.ToString(), DEBUG_LEVEL_INFORMATION);
+                bool treeOpen = false;
                 try
                 {
                     // After the first retrieval error, all remaining trees are skipped. Trees
@@ -206,6 +207,7 @@ namespace BeldaFen
 
                         // add the attributes to the free printing xml page
                         tw.WriteStartElement( "Tree" );
+                        treeOpen = true;
                         tw.WriteAttributeString( "name", treeName );
                         tw.WriteAttributeString( "conversion", conversion );
                         tw.WriteAttributeString( "standaloneElement", standaloneElement );
@@ -258,6 +260,7 @@ namespace BeldaFen
                             tw.WriteRaw( subXml );                                          //  write it out
 
                             // close this tree element
+                            treeOpen = false;
                             tw.WriteEndElement();
                         }
                     }
@@ -270,6 +273,8 @@ namespace BeldaFen
                 {
                     // Exceptions are logged and the loop moves on. They never set m_lastError.
                     DebugOutput.WriteLine("   Exception occurred: {0}", DEBUG_LEVEL_INFORMATION, e.Message);
+                    if (treeOpen)
+                        tw.WriteEndElement();
                 }
             }
 
