@@ -18,7 +18,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects.IOMgmt
     public class Adapters
     {
         [XmlElement("Adapter")]
-        public Adapter[] Adapter { get; set; }
+        public Adapter[] Adapter { get; set; } = new Adapter[0];
     }
 
     [XmlRoot(Namespace = LowEndDataModel.LedmNamespace)]

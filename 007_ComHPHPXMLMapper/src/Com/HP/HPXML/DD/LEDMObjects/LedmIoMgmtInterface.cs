@@ -118,13 +118,13 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         }
 
         /// <summary>
-        /// Unlike the other readers, this method does not check the wireless flag. It depends on
-        /// the manifest having been loaded in the constructor.
+        /// Unlike the other readers, this method does not check the wireless flag. It returns
+        /// empty adapters when no manifest was loaded in the constructor.
         /// </summary>
         public Adapters GetAdapters()
         {
             m_logger.LogInfo("**** Entering GetAdapters ****", LogMessageType.NotSpecified);
-            LedmManifestHelper.ManifestDetails manifestDetails = m_ioMgmtManifest.GetAdaptersManifestDetails();
+            LedmManifestHelper.ManifestDetails manifestDetails = m_ioMgmtManifest == null ? null : m_ioMgmtManifest.GetAdaptersManifestDetails();
             if (manifestDetails != null)
             {
                 m_logger.LogInfo("Manifest details are valid.", LogMessageType.Informational);
@@ -227,6 +227,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                     if (wifiNetworks != null)
                     {
                         m_logger.LogInfo("Device Wifi Networks are valid.", LogMessageType.Informational);
+                        m_retryCounter = 0;
                         return wifiNetworks;
                     }
                     m_logger.LogError("Device accepted the request but has not yet given us a valid response.", LogMessageType.Informational);
@@ -236,7 +237,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                     if (m_ledmXmlObjManager.CurrentResponseCode.Equals(ACCEPT_RESPONSE))
                     {
                         // The retry counter is a field, so both network-listing methods add to it
-                        // and it carries over between calls on this instance. Each retry waits 500
+                        // and it is cleared when a call finishes. Each retry waits 500
                         // ms, so 120 attempts allow roughly one minute of waiting.
                         m_retryCounter++;
                         m_logger.LogError("Sleeping 500 miliseconds.", LogMessageType.Informational);
@@ -249,10 +250,12 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                             return GetWifiNetworks();
                         }
                         m_logger.LogError("Maximum retries hit. Exiting.", LogMessageType.Informational);
+                        m_retryCounter = 0;
                         m_logger.LogInfo("---- Exiting GetWifiNetworks ----", LogMessageType.NotSpecified);
                         return new WifiNetworks();
                     }
                     m_logger.LogError("A valid response was not received.", LogMessageType.Informational);
+                    m_retryCounter = 0;
                     m_logger.LogError("---- Exiting GetWifiNetworks ----", LogMessageType.NotSpecified);
                     return new WifiNetworks();
                 }
@@ -282,6 +285,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                     if (wifiNetworks != null)
                     {
                         m_logger.LogInfo("Returned Networks are valid.", LogMessageType.Informational);
+                        m_retryCounter = 0;
                         return wifiNetworks;
                     }
                     m_logger.LogError("Device accepted the request but has not yet given us a valid response.", LogMessageType.Informational);
@@ -297,10 +301,12 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                             return GetWifiNetworksSSID(ssid);
                         }
                         m_logger.LogError("Maximum retries hit. Exiting.", LogMessageType.Informational);
+                        m_retryCounter = 0;
                         m_logger.LogInfo("---- Exiting GetWifiNetworksSSID ----", LogMessageType.NotSpecified);
                         return new WifiNetworks();
                     }
                     m_logger.LogError("A valid response was not received.", LogMessageType.Informational);
+                    m_retryCounter = 0;
                     m_logger.LogInfo("---- Exiting GetWifiNetworksSSID ----", LogMessageType.NotSpecified);
                     return new WifiNetworks();
                 }
