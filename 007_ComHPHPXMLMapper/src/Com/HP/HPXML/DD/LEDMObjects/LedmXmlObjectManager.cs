@@ -165,6 +165,9 @@ namespace Com.HP.HPXML.DD.LEDMObjects
             {
                 if (_discoveryTreeRetrieved == false)
                     GetDiscoveryTree();
+
+                if (_discoveryTree == null)
+                    throw new System.IO.InvalidDataException("discoveryTree is null: could not retrieve the Discovery Tree");
          
                 //need to return only the elementName of the tree type (should not containt ns0)
                 return _discoveryTree.TreeTypeNames;
@@ -184,7 +187,8 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                 GetDiscoveryTree();
             }
 
-            // This throws NullReferenceException when the discovery tree could not be fetched.
+            if (_discoveryTree == null)
+                throw new System.IO.InvalidDataException("discoveryTree is null: could not retrieve the Discovery Tree");
             return _discoveryTree.GetTreeUri(typeName);
         }
 
@@ -198,6 +202,8 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                 GetDiscoveryTree();
             }
 
+            if (_discoveryTree == null)
+                throw new System.IO.InvalidDataException("discoveryTree is null: could not retrieve the Discovery Tree");
             _logger.LogInfo("Calling GetInterfaceManifestURI with typeName " + typeName, LogMessageType.Verbose);
              string uri = _discoveryTree.GetInterfaceManifestUri(typeName, _logger);
 
