@@ -601,8 +601,8 @@ namespace Com.HP.HPXML.Mapper
 			get 
 			{
 				Hashtable personalities = _productConfigCap.PersonalitySupport;
-				// Tests the same "PCL5" key as PclSupported, so the two properties always agree.
-				if (personalities.ContainsKey("PCL5"))
+				// Tests the "PCLXL" key, independent of the PCL5 keys.
+				if (personalities.ContainsKey("PCLXL"))
 					return true;
 				else
 					return false; 
