@@ -127,11 +127,14 @@ namespace Com.HP.HPXML.Mapper
 		/// <param name="entry">the blocked fax entry to remove</param>
 		public void RemoveBlockedFaxEntry(BlockedFaxEntry entry) 
 		{
-			// A null entry or an unloaded list is silently ignored, unlike SetBlockedFaxEntry.
-			if (entry != null && _faxBlockListDyn != null)
+			// A null entry is silently ignored, unlike SetBlockedFaxEntry.
+			if (entry != null)
 			{
 				if (entry.FaxNumber.Length <= BlockedFaxNumberStringLength)
 				{
+					// A set mapper reads the stored list first, so the write keeps the other entries.
+					if (_faxBlockListDyn == null)
+						_faxBlockListDyn = (hpLedmFaxBlockListDyn) ObjectManager.GetTreeObject(typeof(hpLedmFaxBlockListDyn));
 					_faxBlockListDyn.RemoveBlockedFaxEntry(Com.HP.HPXML.DD.DDFax.BlockedFaxMatch.CONTAINS_NUMBER, entry.FaxNumber);
 				}
 				else
