@@ -20,7 +20,7 @@ namespace Com.HP.HPXML.Mapper
 
         public LedmFaxLogUiElementMapper( XmlObjectManager xmlObjManager, bool set ) : base( xmlObjManager )
         {
-            // A set mapper loads no log objects, and calling LogEntries on one will throw.
+            // A set mapper loads no log objects, and calling LogEntries on one returns null.
             if( false == set )
             {
                 _xmlObjManager      = xmlObjManager;
@@ -67,7 +67,7 @@ namespace Com.HP.HPXML.Mapper
             {
                 // Returns null for an empty log as well as a missing one; entries keep the device
                 // order.
-                if (_faxActivityLogDyn.FaxLogEntries != null && _faxActivityLogDyn.FaxLogEntries.Length > 0)
+                if (_faxActivityLogDyn != null && _faxActivityLogDyn.FaxLogEntries != null && _faxActivityLogDyn.FaxLogEntries.Length > 0)
                 {
                     LedmFaxLogEntry[] entries = new LedmFaxLogEntry[_faxActivityLogDyn.FaxLogEntries.Length];
                     for (int i = 0; i < _faxActivityLogDyn.FaxLogEntries.Length; i++)
