@@ -91,6 +91,14 @@ namespace Com.HP.HPXML.Mapper
                         CreateWriteableAddUpdateEntry((FaxPhoneBookMapperEntry)_writeCollection[key]);
                         WriteSettings(_faxPhoneBookDyn, XmlObjectManager.SetType.RELIABLE_HTTP11);
                     }
+                    else if (key == "removeall")
+                    {
+                        // Every stored entry is deleted at its own address, as a single remove is.
+                        hpLedmFaxPhoneBookDyn book = (hpLedmFaxPhoneBookDyn)ObjectManager.GetTreeObject(typeof(hpLedmFaxPhoneBookDyn), 120000);
+                        if (book.FaxPhoneBookEntries != null)
+                            foreach (hpLedmFaxPhoneBookDyn.FaxPhoneBookSettings stored in book.FaxPhoneBookEntries)
+                                DeleteRequest(CreateWriteableRemoveEntry(stored.IDNumber));
+                    }
                     else if (key.Contains("remove"))
                     {
                         request = CreateWriteableRemoveEntry((int)_writeCollection[key]);
@@ -398,8 +406,8 @@ namespace Com.HP.HPXML.Mapper
         }
 
         /// <summary>
-        /// Clears all queued edits and leaves only the "removeall" marker. WriteSettings matches
-        /// none of its prefixes for that key, so it sends nothing for it.
+        /// Clears all queued edits and leaves only the "removeall" marker, for which WriteSettings
+        /// deletes every stored entry.
         /// </summary>
         public void RemoveAllFaxPhoneBookEntries()
         {
