@@ -140,10 +140,16 @@ namespace Com.HP.HPXML.Mapper
 		/// </summary>
 		public void SetFaxToPrint()
 		{
-			// Only forwarding is switched off here; the fax upload object is not written.
+			// Forwarding is switched off, and receive to PC too when it is currently on.
 			_faxConfigDyn = (hpLedmFaxConfigDyn)ObjectManager.GetNewSettableLedmObject(typeof(hpLedmFaxConfigDyn));
 			_faxConfigDyn.ReceiveForwardEnabled = false;
 			WriteSettings(_faxConfigDyn, Com.HP.HPXML.XmlObjectManager.SetType.PASSWORD);
+			if (IsFaxUploadEnabled)
+			{
+				_faxUploadDyn = (hpLedmFaxUploadDyn)ObjectManager.GetNewSettableLedmObject(typeof(hpLedmFaxUploadDyn));
+				_faxUploadDyn.IsFaxUploadEnabled = false;
+				WriteSettings(_faxUploadDyn, Com.HP.HPXML.XmlObjectManager.SetType.PASSWORD);
+			}
 		}
 
 	}
