@@ -84,7 +84,7 @@ namespace Com.HP.HPXML.Mapper
             // has no matching PortConfiguration member is handled by GetEnumeration, not here.
             string negotiationMode = GetReverseMappedString(speed, _ledmStringMap_netSpeed) + "_"
                 + GetReverseMappedString(duplex, _ledmStringMap_netSpeed);
-            _IoConfigDynTreeObj.SpeedDuplexNegotiationMode = (Com.HP.HPXML.DD.PortConfiguration)GetEnumeration(negotiationMode, typeof(Com.HP.HPXML.DD.PortConfiguration));
+            SetIoConfigDyn.SpeedDuplexNegotiationMode = (Com.HP.HPXML.DD.PortConfiguration)GetEnumeration(negotiationMode, typeof(Com.HP.HPXML.DD.PortConfiguration));
         }
         /// <summary>
         /// These flags report false even though the current values and the supported lists are
