@@ -670,10 +670,10 @@ namespace Com.HP.HPXML.Mapper
             ConsumableConfig.ConsumableInfo info =
                 _suppliesStatus.GetConsumableInfo(label);
 
-            if (info != null)
+            if (info != null && info.Installation != null)
             {
-                // Unlike the other date getters, this one does not check a specified flag. It
-                // needs Installation to be present whenever info exists.
+                // Unlike the other date getters, this one does not check a specified flag. A
+                // missing Installation gives null.
                 return info.Installation.Date.ToShortDateString();
             }
             return null;
