@@ -25,8 +25,8 @@ namespace Com.HP.HPXML.Mapper {
             if (set) {
                 _printConfigCapTreeObj = (hpLedmPrintConfigCap)xmlObjManager.GetTreeObject(typeof(hpLedmPrintConfigCap));
                 _productConfigCapTreeObj = (hpLedmProductConfigCap)xmlObjManager.GetTreeObject(typeof(hpLedmProductConfigCap));
-				// The internal print capability is loaded only in set mode, so CalibrateNow works
-				// only on a mapper built with set true.
+				// The internal print capability is loaded up front only in set mode; otherwise
+				// CalibrateNow fetches it on first use.
 				_internalPrintCap = (hpLedmInternalPrintCap) xmlObjManager.GetTreeObject(hpLedmInternalPrintCap.TagName);
             } else {
                 ArrayList treeObjNameList = new ArrayList();
@@ -280,6 +280,9 @@ namespace Com.HP.HPXML.Mapper {
         }
 
         public void CalibrateNow() {
+			if (_internalPrintCap == null) {
+				_internalPrintCap = (hpLedmInternalPrintCap) ((LedmXmlObjectManager) this.ObjectManager).GetTreeObject(hpLedmInternalPrintCap.TagName);
+			}
 			((LedmXmlObjectManager) this.ObjectManager).PrintInternalPage(InternalPrint.JobType.Startup, _internalPrintCap.JobUrl);
 		}
 
