@@ -94,6 +94,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
                 BOOL retVal = Dot4StreamsInterface.Close();
                 if (!retVal)
                     throw new Exception("Dot4Stream.Close(), could not close connection: " + this.Address);
+                m_didChannelOpen = false;
             }
 
             base.Close();
@@ -151,8 +152,7 @@ namespace Com.HP.App.Device.HPHTTPProxy.HPStreams
             {
                 byte[] readBuf = new byte[1];
                 result = this.Read(readBuf, 0, 1);
-                if (result != -1)
-                    result = (int)readBuf[0];
+                result = (result > 0) ? (int)readBuf[0] : -1;
             } // if channel is open
 
             return result;
