@@ -181,6 +181,16 @@ namespace Tests.Alerts
                     Field<Button>(ocv, "ocvFormButtonClose").PerformClick();
                     Assert.Equal(4, File.ReadAllText(a.Doc("ConsumableConfigDyn.xml")).Split(new[] { "<ConsumableStateAction>useAll<" }, StringSplitOptions.None).Length - 1);
                 }
+
+                // Declining after a look at the privacy statement acknowledges the cartridges too.
+                using (AlertsPrinter a = new AlertsPrinter(p => p.RemoveAlert("OPEN_DOOR")))
+                {
+                    LEDMPopupAlertOCV ocv = AlertsPrinter.Popups<LEDMPopupAlertOCV>().Single();
+                    ocv.DisplayInfoPrivacy();
+                    Field<Button>(Field<Form>(ocv, "_ocvInfoDialog"), "infoButtonCancel").PerformClick();
+                    Field<Button>(ocv, "ocvFormButtonClose").PerformClick();
+                    Assert.Equal(4, File.ReadAllText(a.Doc("ConsumableConfigDyn.xml")).Split(new[] { "<ConsumableStateAction>useAll<" }, StringSplitOptions.None).Length - 1);
+                }
             }
             finally
             {

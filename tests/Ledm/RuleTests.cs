@@ -56,7 +56,7 @@ namespace Tests.Ledm
             }
 
             public bool HttpPostRequest(string devGuid, DeviceRequest request, ref DeviceResponse response) { return BeldaFenServiceWrapper.Instance().HttpPostRequest(devGuid, request, ref response); }
-            public bool HttpPutRequest(string devGuid, DeviceRequest request, ref DeviceResponse response) { return BeldaFenServiceWrapper.Instance().HttpPutRequest(devGuid, request, ref response); }
+            public bool HttpPutRequest(string devGuid, DeviceRequest request, ref DeviceResponse response) { return Answer(request, ref response) || BeldaFenServiceWrapper.Instance().HttpPutRequest(devGuid, request, ref response); }
             public bool HttpDeleteRequest(string devGuid, DeviceRequest request, ref DeviceResponse response) { return BeldaFenServiceWrapper.Instance().HttpDeleteRequest(devGuid, request, ref response); }
             public bool SubscribeToEvents(string devGuid, ServiceCommunicator.EventTypes[] types, ServiceCommunicator.EventingCallBack callBack) { return false; }
             public bool UpdateEventSubscription(string devGuid, ServiceCommunicator.EventTypes[] types, bool remove) { return false; }
@@ -110,6 +110,11 @@ namespace Tests.Ledm
                 Assert.Equal("904", manager.CurrentResponseCode);
                 Assert.True(disconnected);
                 Assert.False(manager.IsDeviceConnected);
+
+                // A write that cannot reach the printer is not taken for a success.
+                service.Url = "/DevMgmt/ProductConfigDyn.xml";
+                manager.SetLedmObject(manager.GetNewSettableLedmObject(typeof(hpLedmProductConfigDyn)), XmlObjectManager.SetType.Put);
+                Assert.Equal("904", manager.CurrentResponseCode);
             }
         }
 

@@ -146,6 +146,16 @@ namespace Tests.Pages
                 PrintModes stored = StoredPrintModes();
                 Assert.Equal(new[] { 1, 0, 1 }, new int[] { stored.BackgroundToner, stored.Tray1Optimize, stored.ExtraCleaning });
 
+                // The standalone element of a tree left out of the restore gets no value; the rest is posted.
+                recorder.Posts.Clear();
+                WhenShown<OOVMessageBox>(box => box.Close());
+                file = "<DeviceTrees>"
+                    + "<Tree name=\"Info\" conversion=\"key_value\" standaloneElement=\"none\" includeInRestore=\"True\"><Info><Location>Room%201</Location></Info></Tree>"
+                    + "<Tree name=\"Skipped\" conversion=\"key_value\" standaloneElement=\"ExtraCleaning\" includeInRestore=\"False\"><Skipped><ExtraCleaning>0</ExtraCleaning></Skipped></Tree>"
+                    + "</DeviceTrees>";
+                Assert.Equal(0, new DeviceSettingsRestorer(p.Pls, "").RestoreTrees(new MemoryStream(Encoding.UTF8.GetBytes(file))));
+                Assert.Equal(new[] { "Location=Room%201" }, recorder.Posts);
+
                 // A file without trees is refused before anything is posted.
                 recorder.Posts.Clear();
                 WhenShown<OOVMessageBox>(box => box.Close());
