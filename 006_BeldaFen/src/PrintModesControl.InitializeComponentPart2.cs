@@ -1,7 +1,6 @@
-// Rebuilds InitializeComponentPart2, the piece of the PrintModesControl designer chain that is missing
-// from the first commit: it continues PrintModesControl.Designer.cs (which stops after
-// panel_Re_transfer.Controls.Add) and ends where PrintModesControl_BeldaFen.cs (Part3) resumes,
-// at comboBox_Mottle_Prevention.Enabled.
+// InitializeComponentPart2, the piece of the PrintModesControl designer chain that continues
+// PrintModesControl.Designer.cs (which stops after panel_Re_transfer.Controls.Add) and ends where
+// PrintModesControl.InitializeComponentPart3.cs resumes, at comboBox_Mottle_Prevention.Enabled.
 #pragma warning disable 1591
 
 namespace BeldaFen
