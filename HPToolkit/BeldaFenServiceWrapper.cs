@@ -8,7 +8,7 @@ using IHPDevice = Com.HP.App.Device.IHPDevice;
 namespace Com.HP.App.HPToolkit
 {
     /// <summary>
-    /// The device service, in process: each printer registered by its device GUID is the 005
+    /// The device service, in process: each printer registered by its device GUID is the Device
     /// IHPDevice created for its print queue, and its requests go through that device's transport
     /// (simulator, TCP or USB). Events are found by reading the printer's status document at an
     /// interval: a change of it is an alerts event.

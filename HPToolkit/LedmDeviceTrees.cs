@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing save/restore definition classes of an LEDM
-// product's <product>_trees.xml, read by 006 StoreLEDMSettingsToHost. Members are those it reads.
+// product's <product>_trees.xml, read by BeldaFen StoreLEDMSettingsToHost. Members are those it reads.
 using System.Xml.Serialization;
 
 namespace Com.HP.App.HPToolkit

@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing toolkit class that undoes the escaping of a
-// form value (006 DeviceSettingsRestorer).
+// form value (BeldaFen DeviceSettingsRestorer).
 using System;
 
 namespace Com.HP.App.HPToolkit

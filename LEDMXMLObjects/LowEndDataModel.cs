@@ -71,7 +71,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         {
             DiscoveryTree = discoveryTree;
             // Text decoded from a written buffer may keep the byte-order mark and the buffer's
-            // unused zero bytes (006 StoreLEDMSettingsToHost).
+            // unused zero bytes (BeldaFen StoreLEDMSettingsToHost).
             using (TextReader reader = new StringReader(xml.Trim('\uFEFF', '\0')))
             {
                 CopyFrom(Serializer(GetType()).Deserialize(reader));

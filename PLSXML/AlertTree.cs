@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing PLS XML class AlertTree
-// (/hp/device/alert_tree.xml). Its one member is the one 001 LEDMXMLStateDevice reads.
+// (/hp/device/alert_tree.xml). Its one member is the one Alerts LEDMXMLStateDevice reads.
 using System.Xml.Serialization;
 
 namespace Com.HP.HPXML.PLSXML

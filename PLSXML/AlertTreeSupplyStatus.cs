@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing PLS XML class AlertTreeSupplyStatus
-// (/hp/device/alert_tree_supply_status.xml) and its four colour classes. Members are those 004
+// (/hp/device/alert_tree_supply_status.xml) and its four colour classes. Members are those HPAppTools
 // DeviceStatusProcessor reads.
 using System.Xml.Serialization;
 

@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing save/restore definition classes of
-// <product>_trees.xml (namespace Com.HP.HPXML.PLSXML.Utility, as 006 StoreSettingsToHost
+// <product>_trees.xml (namespace Com.HP.HPXML.PLSXML.Utility, as BeldaFen StoreSettingsToHost
 // imports it). Members are those StoreSettingsToHost reads.
 using System.Xml.Serialization;
 

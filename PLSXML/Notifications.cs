@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing PLS XML class Notifications
-// (/hp/device/notifications.xml) and its three parts. Members are those 001 StateDevice reads.
+// (/hp/device/notifications.xml) and its three parts. Members are those Alerts StateDevice reads.
 using System.Xml.Serialization;
 
 namespace Com.HP.HPXML.PLSXML

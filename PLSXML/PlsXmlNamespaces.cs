@@ -3,7 +3,7 @@
 namespace Com.HP.HPXML.PLSXML
 {
     /// <summary>
-    /// XML namespaces of the PLS documents. Device is the one 006 StoreSettingsToHost expects in
+    /// XML namespaces of the PLS documents. Device is the one BeldaFen StoreSettingsToHost expects in
     /// the trees it saves (its skip-node paths use it).
     /// </summary>
     internal static class PlsXmlNamespaces

@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing PLS device data layer, PlsdmXmlObjectManager
-// (each PLS printer's device["XmlObjectManager"]) and ObjectToKeyValueMapper, with the members 004
+// (each PLS printer's device["XmlObjectManager"]) and ObjectToKeyValueMapper, with the members HPAppTools
 // AppUtilities and TMCarePackDevice call.
 using System;
 using System.Collections;

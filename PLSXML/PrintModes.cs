@@ -1,5 +1,5 @@
 // Written for this project: stands in for the missing PLS XML class PrintModes
-// (/hp/device/print_modes.xml) and its element types. Members are those 006 PrintModesControl
+// (/hp/device/print_modes.xml) and its element types. Members are those BeldaFen PrintModesControl
 // reads and writes.
 using System.Xml.Serialization;
 
@@ -200,7 +200,7 @@ namespace Com.HP.HPXML.PLSXML
         public PrintModeOnOffList DischargeList;
     }
 
-    // The value lists below are read by 006 ComboBoxEnumEntryMapper through reflection: each
+    // The value lists below are read by BeldaFen ComboBoxEnumEntryMapper through reflection: each
     // public field without attributes is one choice (its name is the DeviceStringMap key, its
     // value the setting), offered when its Specified flag is set. Give the value fields no
     // attributes, or the mapper skips them.

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Com.HP.HPXML.PLSXML
 {
     /// <summary>
-    /// The product information tree ("ProductInformation"). Read by 004 TMCarePackDevice; 005
+    /// The product information tree ("ProductInformation"). Read by HPAppTools TMCarePackDevice; Device
     /// PlsXmlDevice reads the same document by element names.
     /// </summary>
     [XmlType(Namespace = PlsXmlNamespaces.Device)]

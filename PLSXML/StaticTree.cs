@@ -1,6 +1,6 @@
 // Written for this project: stands in for the missing PLS "static tree" classes
 // (Com.HP.HPXML.PLSXML.StaticTree; /hp/device/static_tree.xml, root element Phx) and
-// DataDefinitions. 004 EnumEntryMapper and DeviceStatusProcessor read them by reflection over
+// DataDefinitions. HPAppTools EnumEntryMapper and DeviceStatusProcessor read them by reflection over
 // public fields: the status codes are short fields (the field name is the DeviceStringMap key,
 // <name>_1 and <name>_2), and the class that declares a code in AlertDeviceStatusDefinitions is
 // its severity. Keep these as fields, and keep strings and arrays out of the definition classes.
@@ -121,7 +121,7 @@ namespace Com.HP.HPXML.PLSXML.StaticTree
     }
 
     /// <summary>
-    /// The alerting codes grouped by severity class; 004 DeviceStatusProcessor compares the class
+    /// The alerting codes grouped by severity class; HPAppTools DeviceStatusProcessor compares the class
     /// names.
     /// </summary>
     [XmlType(Namespace = PlsXmlNamespaces.Device)]
@@ -172,7 +172,7 @@ namespace Com.HP.HPXML.PLSXML.StaticTree
     }
 
     /// <summary>
-    /// A numeric range (006 ComboBoxEnumEntryMapper.ProcessComboBoxRange).
+    /// A numeric range (BeldaFen ComboBoxEnumEntryMapper.ProcessComboBoxRange).
     /// </summary>
     [XmlType(Namespace = PlsXmlNamespaces.Device)]
     public class DataDefinitions

@@ -10,7 +10,7 @@ using IHPDevice = Com.HP.App.Device.IHPDevice;
 namespace Com.HP.App.HPToolkit.HPDevice
 {
     /// <summary>
-    /// A printer known to the program: the 005 device found for its print queue, with the
+    /// A printer known to the program: the device (Device) found for its print queue, with the
     /// properties of its model. The model is the printer's base make and model without spaces; its
     /// product file is ProductsDirectory/model/model.xml, holding
     /// &lt;Property key=".." type=".."&gt;value&lt;/Property&gt; elements.

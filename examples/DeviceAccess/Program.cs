@@ -1,4 +1,4 @@
-// Example of 005 (device access). Run from stubs/printer/ (cd stubs/printer && mono ../../bin/DeviceAccess.exe):
+// Example of Device (device access). Run from stubs/printer/ (cd stubs/printer && mono ../../bin/DeviceAccess.exe):
 // finds the simulated printers of DeviceSimulator.xml, identifies the network printer stand-in on
 // 127.0.0.1, fetches one document through each transport (simulator, TCP, USB stand-in) and finds
 // the IP address of a MAC address of this machine's ARP table.

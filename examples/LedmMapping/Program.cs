@@ -1,4 +1,4 @@
-// Example of parts 002 and 007 (LEDM mapping). Run from stubs/printer/
+// Example of HPXMLMapper (LEDM mapping). Run from stubs/printer/
 // (cd stubs/printer && MONO_IOMAP=all mono ../../bin/LedmMapping.exe): on a copy of the current
 // folder, looks up every mapper of UiElementMapperClasses.xml on the simulated LEDM printer
 // (USB001) and prints its values, performs one write on each settable mapper (the fax ones only

@@ -1,4 +1,4 @@
-// Stand-in for AxSHDocVw.AxWebBrowser, the ActiveX web browser (a renderer) that 004
+// Stand-in for AxSHDocVw.AxWebBrowser, the ActiveX web browser (a renderer) that HPAppTools
 // ExternalWebForm embeds: a plain control that records the address it is asked to open and shows
 // it as text.
 using System.ComponentModel;

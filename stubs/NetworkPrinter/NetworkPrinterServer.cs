@@ -1,4 +1,4 @@
-// Stand-in for a network printer's embedded web server, which 005 reaches through HttpWebCommunication
+// Stand-in for a network printer's embedded web server, which Device reaches through HttpWebCommunication
 // (TCP) and, through the hppccompio stand-in, HttpCompUSBCommunication. It answers from a folder on
 // 127.0.0.1 only.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the cartridge verification web service that 001's CheckerSpotRequest posts to (the
+// Stand-in for the cartridge verification web service that the Alerts part's CheckerSpotRequest posts to (the
 // genuine-cartridge check). It listens on 127.0.0.1 only, reads the posted OCV_XML request and answers
 // each cartridge in it from its own data file (cartridges.xml).
 using System;

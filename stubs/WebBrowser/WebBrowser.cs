@@ -1,4 +1,4 @@
-// Stand-in for the parts of System.Windows.Forms.WebBrowser (a renderer) that 001's
+// Stand-in for the parts of System.Windows.Forms.WebBrowser (a renderer) that the Alerts part's
 // CheckerSpotRequest.ParseResponse uses to read the verification service's reply: under Mono a
 // WebBrowser given DocumentText never loads it (its ReadyState stays Uninitialized and the code's
 // wait loop never ends). These classes, in the namespace of the code that uses them, take their

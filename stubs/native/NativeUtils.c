@@ -1,5 +1,5 @@
 /*
- * Stand-in for "NativeUtils.dll", the native helper whose BringWndToForeground(HWND) 003
+ * Stand-in for "NativeUtils.dll", the native helper whose BringWndToForeground(HWND) FrameworkUI
  * InitFrameworkUI calls to bring the main window to the front when a second launch selects a
  * page. Under Mono a form's handle is an X11 window: this raises the top-level window that holds
  * it and gives that window the input focus, through libX11 loaded at run time. Returns 0 when

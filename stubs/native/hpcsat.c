@@ -1,5 +1,5 @@
 /*
- * Stand-in for "hpcsat.dll", the client of the online offers service (an ad service) that 004
+ * Stand-in for "hpcsat.dll", the client of the online offers service (an ad service) that HPAppTools
  * HPCSAT calls for HPCarePackPopup. Nothing is sent anywhere: a request is answered "no offer
  * found" (-108, IDfAConstants.MSG_NO_OFFER_FOUND), and posted metrics are appended, one line each,
  * to the file named by $HPCSAT_LOG (default hpcsat.log in the working directory), so what the

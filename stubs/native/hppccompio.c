@@ -1,6 +1,6 @@
 /*
- * Stand-in for the USB composite channel library "hppccompio" that 005 calls through
- * USBCompStreamsInterface (HPHTTPProxy/HPStreams/USBCompStreamsInterface.cs) and 002 through
+ * Stand-in for the USB composite channel library "hppccompio" that Device calls through
+ * USBCompStreamsInterface (HPHTTPProxy/HPStreams/USBCompStreamsInterface.cs) and HPXMLMapper through
  * ExclusiveBulkLock/Unlock. Instead of a USB bulk pipe, the one channel of the process is a TCP
  * connection to the network printer stand-in on 127.0.0.1, port $HPPCCOMPIO_PORT (default 8080).
  * BOOL is a 4-byte int, ULONG a 64-bit unsigned integer (the C# aliases map ULONG to UInt64).

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the MAC-to-IP discovery library "hpzjcd01.dll" that 005 calls through
+ * Stand-in for the MAC-to-IP discovery library "hpzjcd01.dll" that Device calls through
  * RBacabodMarshaller (Discovery/RBacabodMarshaller.cs). Discovering a MAC address looks it up in
  * this machine's ARP table (/proc/net/arp); each complete entry with that MAC is one discovered
  * device, whose IPv4 address SDI_getIPAddress returns. The table has no IPv6 addresses.

@@ -1,6 +1,6 @@
 // Written for this project: stands in for the missing xsd.exe class PageType of the view file
 // (<model>_ui_config.xml) and its content and password-page types; members are those
-// ViewProcessor and parts 001/003 read.
+// ViewProcessor and Alerts and FrameworkUI read.
 using System.Xml.Serialization;
 
 namespace Com.HP.App.HPAppTools {

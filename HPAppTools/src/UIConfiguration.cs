@@ -1,6 +1,6 @@
 // Written for this project: stands in for the missing xsd.exe classes of the view file
 // (<model>_ui_config.xml, root UIConfiguration) that ViewProcessor deserializes; members are
-// those ViewProcessor and parts 001/003 read.
+// those ViewProcessor and Alerts and FrameworkUI read.
 using System.Xml.Serialization;
 
 namespace Com.HP.App.HPAppTools {

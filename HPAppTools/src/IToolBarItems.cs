@@ -1,4 +1,4 @@
-// Written for this project: stands in for the missing interface IToolBarItems, which part 006's
+// Written for this project: stands in for the missing interface IToolBarItems, which BeldaFen's
 // pages implement; no code in the repo calls a member of it.
 namespace Com.HP.App.HPAppTools
 {
