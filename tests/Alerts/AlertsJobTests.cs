@@ -15,7 +15,7 @@ using static Tests.Tools.ToolsPrinters;
 namespace Tests.Alerts
 {
     /// <summary>
-    /// Jobs A1-A12 of part 001 against the simulated LEDM printer (USB001): its status document
+    /// The jobs of Alerts against the simulated LEDM printer (USB001): its status document
     /// reports a tray to load, the cyan cartridge low, an open door (error) and a cartridge to
     /// confirm (the genuine-cartridge alert, held back while the door is open).
     /// </summary>
@@ -33,7 +33,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A1_AlertsOptionsOfALaterLaunchTurnAPrintersAlertsOffAndOn()
+        public void AlertsOptionsOfALaterLaunchTurnAPrintersAlertsOffAndOn()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -48,7 +48,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A2_NotificationsOptionsTurnScanToPollingOnAndOff()
+        public void NotificationsOptionsTurnScanToPollingOnAndOff()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -66,7 +66,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A3_TestHarnessModuleStartsAndItsPrintJobCheckReadsThePrinterWithoutNewPopups()
+        public void TestHarnessModuleStartsAndItsPrintJobCheckReadsThePrinterWithoutNewPopups()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -82,7 +82,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A4_PrintersAlertsPopUpWithTheirTextsAndPictureAndAreRetractedWhenGone()
+        public void PrintersAlertsPopUpWithTheirTextsAndPictureAndAreRetractedWhenGone()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -103,7 +103,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A5_SnoozedAlertReappearsWhenDueAndStaysSnoozedOverARestart()
+        public void SnoozedAlertReappearsWhenDueAndStaysSnoozedOverARestart()
         {
             // A supply warning without a picture of its own: its pop-up is the one offering snooze.
             string empty = "<Alert><ProductStatusAlertID>TONER_CARTRIDGE_OUT</ProductStatusAlertID><Severity>WARNING</Severity>"
@@ -134,7 +134,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A6_TrayMenuTurnsAlertsOffAndOnPerPrinterAndForAll()
+        public void TrayMenuTurnsAlertsOffAndOnPerPrinterAndForAll()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -163,7 +163,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A7_GenuineCartridgeCheckAuthenticatesThroughTheServiceAndAcknowledgesOnThePrinter()
+        public void GenuineCartridgeCheckAuthenticatesThroughTheServiceAndAcknowledgesOnThePrinter()
         {
             OcvServer service = new OcvServer(Path.Combine(ToolsPrinters.Bin, "OcvService.cartridges.xml"));
             service.Start(0);
@@ -200,7 +200,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A8_BothAlertSettingsPagesApplyAndReadBack()
+        public void BothAlertSettingsPagesApplyAndReadBack()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -226,7 +226,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A9_SuppliesOrderingPageIsWrittenWithThePrintersSuppliesDocument()
+        public void SuppliesOrderingPageIsWrittenWithThePrintersSuppliesDocument()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -247,7 +247,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A10_HubLinkAndHelpAndLearnCenterLink()
+        public void HubLinkAndHelpAndLearnCenterLink()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -266,7 +266,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A11_ScanButtonOfThePrinterStartsTheScanApplication()
+        public void ScanButtonOfThePrinterStartsTheScanApplication()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
@@ -280,7 +280,7 @@ namespace Tests.Alerts
         }
 
         [Fact]
-        public void A12_PasswordFormOfAnLedmPrinterReturnsTheEnteredPassword()
+        public void PasswordFormOfAnLedmPrinterReturnsTheEnteredPassword()
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {

@@ -16,14 +16,14 @@ using Xunit;
 namespace Tests.Device
 {
     /// <summary>
-    /// One test per job D1-D4 of 005 (device access).
+    /// One test per job of Device (device access).
     /// </summary>
     public class DeviceJobTests
     {
         private static readonly Com.HP.App.HPTools.LogTools.ILogger Logger = DeviceFolder.Logger;
 
         [Fact]
-        public void D1_FindDevicesAndGetDeviceGiveTheSupportedPrintQueues()
+        public void FindDevicesAndGetDeviceGiveTheSupportedPrintQueues()
         {
             using (new DeviceFolder())
             {
@@ -50,7 +50,7 @@ namespace Tests.Device
         }
 
         [Fact]
-        public void D2_GetDeviceByAddressProbesLedmThenPlsXml()
+        public void GetDeviceByAddressProbesLedmThenPlsXml()
         {
             using (DeviceFolder folder = new DeviceFolder())
             {
@@ -87,7 +87,7 @@ namespace Tests.Device
         }
 
         [Fact]
-        public void D3_DevicesReadTheirIdentityThroughEachTransport()
+        public void DevicesReadTheirIdentityThroughEachTransport()
         {
             string previousPort = Environment.GetEnvironmentVariable("HPPCCOMPIO_PORT");
             using (DeviceFolder folder = new DeviceFolder())
@@ -133,7 +133,7 @@ namespace Tests.Device
         }
 
         [Fact]
-        public void D4_HttpProxyCarriesRawHttpOverAStream()
+        public void HttpProxyCarriesRawHttpOverAStream()
         {
             HttpRequest request = new HttpRequest("/DevMgmt/ProductConfigDyn.xml", "<a/>") { Password = "pw" };
             CannedStream connection = new CannedStream("HTTP/1.1 201 Created\r\nLocation: /DevMgmt/x.xml\r\nContent-Length: 2\r\n\r\nok");

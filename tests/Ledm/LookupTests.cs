@@ -4,7 +4,7 @@ using Xunit;
 namespace Tests.Ledm
 {
     /// <summary>
-    /// X2: mappers found by name in UiElementMapperClasses.xml, and by type.
+    /// Mappers found by name in UiElementMapperClasses.xml, and by type.
     /// </summary>
     public class LookupTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Ledm
 {
     /// <summary>
-    /// X1: LedmXmlObjectManager reading and writing the simulated LEDM printer's documents.
+    /// LedmXmlObjectManager reading and writing the simulated LEDM printer's documents.
     /// </summary>
     public class ObjectManagerTests
     {

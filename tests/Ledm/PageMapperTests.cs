@@ -11,7 +11,7 @@ using Ui = Com.HP.HPXML.Mapper.UiElementMapper;
 namespace Tests.Ledm
 {
     /// <summary>
-    /// X3: the page mappers that other parts do not ask for by name, grouped by the documents they
+    /// The page mappers that other parts do not ask for by name, grouped by the documents they
     /// read and write, over the simulated LEDM printer.
     /// </summary>
     public class PageMapperTests

@@ -17,7 +17,7 @@ using static Tests.Tools.ToolsPrinters;
 namespace Tests.Pages
 {
     /// <summary>
-    /// One test per job of part 006 (B1-B8), over the simulated printers, with each page made as
+    /// One test per job of BeldaFen, over the simulated printers, with each page made as
     /// the main window makes it.
     /// </summary>
     public class PagesJobTests

@@ -24,7 +24,7 @@ using static Tests.Tools.ToolsPrinters;
 namespace Tests.Tools
 {
     /// <summary>
-    /// One test per job of part 004 (T1-T13), over the simulated printers.
+    /// One test per job of HPAppTools, over the simulated printers.
     /// </summary>
     public class ToolsJobTests
     {

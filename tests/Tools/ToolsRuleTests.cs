@@ -17,7 +17,7 @@ using static Com.HP.HPXML.Mapper.UiElementMapper;
 namespace Tests.Tools
 {
     /// <summary>
-    /// The rules part 004's jobs rest on.
+    /// The rules HPAppTools' jobs rest on.
     /// </summary>
     public class ToolsRuleTests
     {

@@ -21,7 +21,7 @@ using static Tests.Tools.ToolsPrinters;
 namespace Tests.Window
 {
     /// <summary>
-    /// One test per job of part 003 (F1-F10), the main window made as the host makes it, over the
+    /// One test per job of FrameworkUI, the main window made as the host makes it, over the
     /// simulated printers; then the rules those jobs rest on.
     /// </summary>
     public class WindowTests
