@@ -32,7 +32,7 @@ namespace Com.HP.App.Alerts
         private delegate bool SECC(EventingPacket.SubPacket packet);
 		private Hashtable _printerList;
 		private EnumerateClientDeviceList _deviceList;
-		private int _isAlertSystemOn;
+		private int _alertingDeviceCount;
 		private bool _isNotificationSystemOn;
 		private bool _isRegisteredwithPrintMonitor;
 		private bool _eventingRegistered;
@@ -62,10 +62,9 @@ namespace Com.HP.App.Alerts
 			_printerList = new Hashtable(); 
 			_currentWMIPrintJobs = new Hashtable();
 			_trackingDisconnectedDevices = new Hashtable();
-			// This is a count of devices whose alert polling is active, not a flag. The print job
-			// monitor is created when the count goes from 0 to 1 and released when it returns to
-			// 0.
-			_isAlertSystemOn = 0;
+			// The print job monitor is created when the count of alerting devices goes from 0 to 1
+			// and released when it returns to 0.
+			_alertingDeviceCount = 0;
 
 			_isNotificationSystemOn = false;
 			_isRegisteredwithPrintMonitor = false;
@@ -83,7 +82,7 @@ namespace Com.HP.App.Alerts
 
 			// Only runs when InitialDeviceProcessing has already switched alerts on for at least
 			// one device and no service subscription exists yet.
-			if (0 < _isAlertSystemOn && !_isRegisteredwithPrintMonitor && !_eventingRegistered)
+			if (0 < _alertingDeviceCount && !_isRegisteredwithPrintMonitor && !_eventingRegistered)
 			{
 				this.RegisterForPrinterEvent();
 				_isRegisteredwithPrintMonitor = true;
@@ -123,15 +122,15 @@ namespace Com.HP.App.Alerts
 		}
 
 		//---------------------------------------------------------------
-		public int IsAlertSystemOn
+		public int AlertingDeviceCount
 		{
 			get
 			{
-				return _isAlertSystemOn;
+				return _alertingDeviceCount;
 			}
 			set
 			{
-				_isAlertSystemOn = value;
+				_alertingDeviceCount = value;
 			}
 		}
 	
@@ -510,7 +509,7 @@ namespace Com.HP.App.Alerts
 						{
 							if (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings)
 							{
-								if (0 == this.IsAlertSystemOn)
+								if (0 == this.AlertingDeviceCount)
 								{
 									if (!_isRegisteredwithPrintMonitor)
 									{
@@ -547,7 +546,7 @@ namespace Com.HP.App.Alerts
 								// Incremented once per alerting device. This must stay paired with
 								// the decrements in UpdateAlertsSettingsForADevice,
 								// SuspendAllDevicePolling and TurnOffAllDevicePolling.
-								this.IsAlertSystemOn++;
+								this.AlertingDeviceCount++;
 							}
 						}
 			
@@ -670,11 +669,11 @@ namespace Com.HP.App.Alerts
 					
 					// Only a device that was counted is subtracted, and the zero guard keeps the
 					// counter from going negative.
-					if (wasCounted && 0 != this.IsAlertSystemOn)
+					if (wasCounted && 0 != this.AlertingDeviceCount)
 					{
-						this.IsAlertSystemOn--;
+						this.AlertingDeviceCount--;
                
-						if (0 == this.IsAlertSystemOn)
+						if (0 == this.AlertingDeviceCount)
 						{
 							if (_isRegisteredwithPrintMonitor)
 							{
@@ -820,7 +819,7 @@ namespace Com.HP.App.Alerts
 						}
 
 						// Register with print monitoring if it's the first...
-						if (0 == this.IsAlertSystemOn)
+						if (0 == this.AlertingDeviceCount)
 						{
 							if (!_isRegisteredwithPrintMonitor)
 							{
@@ -830,7 +829,7 @@ namespace Com.HP.App.Alerts
 
 						}
 
-						this.IsAlertSystemOn++;
+						this.AlertingDeviceCount++;
 
 						// Subscribe to the service's alerts events, unless subscribed already
 						this.SubscribeToServiceEvents(new HPServiceCommunicator.ServiceCommunicator.EventTypes[] { HPServiceCommunicator.ServiceCommunicator.EventTypes.Alerts }, currentStateDevice);
@@ -1090,11 +1089,11 @@ namespace Com.HP.App.Alerts
 						// Turn off notification and alert polling
 						if (stateDevice.IsAlertSystemOn && (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings))
 						{
-							if (0 != this.IsAlertSystemOn)
+							if (0 != this.AlertingDeviceCount)
 							{
-								this.IsAlertSystemOn--;
+								this.AlertingDeviceCount--;
                
-								if (0 == this.IsAlertSystemOn)
+								if (0 == this.AlertingDeviceCount)
 								{
 									if (_isRegisteredwithPrintMonitor)
 									{
@@ -1175,7 +1174,7 @@ namespace Com.HP.App.Alerts
 					{
 						if (stateDevice.IsAlertSystemOn && (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings))
 						{
-							if (0 == this.IsAlertSystemOn)
+							if (0 == this.AlertingDeviceCount)
 							{
 								if (!_isRegisteredwithPrintMonitor)
 								{
@@ -1185,7 +1184,7 @@ namespace Com.HP.App.Alerts
 
 							}
 
-							this.IsAlertSystemOn++;
+							this.AlertingDeviceCount++;
 						}
 
 						// The master switch registration is restored for fax monitoring too, not
@@ -1445,11 +1444,11 @@ namespace Com.HP.App.Alerts
                         // Turn off notification and alert polling
 						if (stateDevice.IsPrintingAlerts || stateDevice.IsSuppliesAlertsErrors || stateDevice.IsSuppliesAlertsWarnings)
 						{
-							if (stateDevice.IsAlertSystemOn && 0 != this.IsAlertSystemOn)
+							if (stateDevice.IsAlertSystemOn && 0 != this.AlertingDeviceCount)
 							{
-								this.IsAlertSystemOn--;
+								this.AlertingDeviceCount--;
                
-								if (0 == this.IsAlertSystemOn)
+								if (0 == this.AlertingDeviceCount)
 								{
 									if (_isRegisteredwithPrintMonitor)
 									{

@@ -104,16 +104,15 @@ namespace Com.HP.App.HPAppTools
 
                     decimal percentRemaining = _suppliesData.percentRemaining;
 					int totalPageCapacity = _suppliesData.consumableEstimatedPages;
-					// This is the 80% page count, despite its name. For example, 1000 pages gives
-					// 800, shown as "greater than 800".
-					int twentyPercentPageCapacity = (int)(totalPageCapacity * 0.80);
+					// For example, 1000 pages gives 800, shown as "greater than 800".
+					int eightyPercentPageCapacity = (int)(totalPageCapacity * 0.80);
 					int pagesRemaining = _suppliesData.pagesRemaining;
 
 					// Above 80% left, the page estimate is replaced by a lower-bound figure.
 					if (percentRemaining > 80)
 					{
 						string format = _sf.GetString("res_greater_than_number");
-						approxPagesRemaining = String.Format(format, RoundToNearest50(twentyPercentPageCapacity));
+						approxPagesRemaining = String.Format(format, RoundToNearest50(eightyPercentPageCapacity));
 						_approximateValueShown = true;
 						_percentAfterEstimatedPagesShown = true;
 					}

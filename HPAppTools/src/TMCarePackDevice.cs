@@ -400,13 +400,13 @@ namespace Com.HP.App.HPAppTools
 
             // get the installation date from the DfA registry
             string sInstallationDate = dfa.GetDfACarePackDeviceRegStringValue(IDfAConstants._INSTALLATION_DATE);
-            // Despite the name, this holds the current time. The due checks below compare it with
+            // The current time. The due checks below compare it with
             // the stored dates.
-            DateTime installationDate = System.DateTime.Now;
+            DateTime today = System.DateTime.Now;
             if (sInstallationDate == null)
             {
                 // there is no installation yet so assume today
-                System.DateTime instDate = installationDate;
+                System.DateTime instDate = today;
                 sInstallationDate = instDate.Year + "-" + instDate.Month + "-" + instDate.Day;
                 dfa.SetDfACarePackDeviceRegStringValue(IDfAConstants._INSTALLATION_DATE, sInstallationDate);
             }
@@ -438,9 +438,9 @@ namespace Com.HP.App.HPAppTools
             DateTime installBOD = GetDateTime(sInstallationDate);
             if (notificationActedUpon == 1)
                 rc = IDfAConstants.DEV_ERR_INSTALL_OFFER_ACTED_UPON;
-            else if (installationDate < installBOD.AddDays(30))
+            else if (today < installBOD.AddDays(30))
                 rc = IDfAConstants.DEV_ERR_INSTALL_NOTIFICATION_NOT_DUE;
-            else if (installationDate > expirationDate.AddDays(-7))
+            else if (today > expirationDate.AddDays(-7))
                 rc = IDfAConstants.DEV_ERR_INSTALL_DATE_AFTER_WARRANTY;
             else
                 rc = GenerateOfferRequest(xmlDoc, sInstallationDate, prodInfo, IDfAConstants.EVENT_TYPE_ENTITLEMENT);

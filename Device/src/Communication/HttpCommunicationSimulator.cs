@@ -67,11 +67,11 @@ namespace Com.HP.App.Device.Communication
 
                         // Each loop pass adds the bytes read so far; a read that returns 0 before
                         // the end would keep the loop spinning.
-                        int bytesLeft = fs.Read(fileBytes, 0, (int)fileInfo.Length);
+                        int bytesRead = fs.Read(fileBytes, 0, (int)fileInfo.Length);
 
-                        while (bytesLeft < fileInfo.Length)
+                        while (bytesRead < fileInfo.Length)
                         {
-                            bytesLeft = bytesLeft + fs.Read(fileBytes, bytesLeft, (int)fileInfo.Length - bytesLeft);
+                            bytesRead = bytesRead + fs.Read(fileBytes, bytesRead, (int)fileInfo.Length - bytesRead);
                         }
                     }
                 }
