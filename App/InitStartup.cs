@@ -64,7 +64,7 @@ namespace Com.HP.App.Startup
             }
             Directory.CreateDirectory((string)Preferences.GetValue("LogDirectory"));
             DebugOutput.Start(Path.Combine((string)Preferences.GetValue("LogDirectory"), "trace.log"), int.Parse((string)Preferences.GetValue("DebugLevel")));
-            DebugOutput.WriteLine("InitStartup: starting in {0}", 1, Environment.CurrentDirectory);
+            DebugOutput.WriteLine("InitStartup: starting in {0}", DebugOutput.TRACEINIT, Environment.CurrentDirectory);
             new ErrorLog((string)Preferences.GetValue("AppName"), "The program has met an error.", "The error is kept in the program's error log.", "Version", "System");
 
             _invoker = new Control();
@@ -119,7 +119,7 @@ namespace Com.HP.App.Startup
 
         private void Initialize(Module module)
         {
-            DebugOutput.WriteLine("InitStartup: initialising {0}", 1, module.Key);
+            DebugOutput.WriteLine("InitStartup: initialising {0}", DebugOutput.TRACEINIT, module.Key);
             module.Instance.InitializeModule(_modules);
             module.Initialized = true;
         }
@@ -154,7 +154,7 @@ namespace Com.HP.App.Startup
                 }
                 return;
             }
-            DebugOutput.WriteLine("InitStartup: no module takes {0}", 1, prefix);
+            DebugOutput.WriteLine("InitStartup: no module takes {0}", DebugOutput.ERROR_WARNING_LEVEL, prefix);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace Com.HP.App.Startup
                 Module module = (Module)_order[i];
                 if (module.Initialized)
                 {
-                    DebugOutput.WriteLine("InitStartup: shutting down {0}", 1, module.Key);
+                    DebugOutput.WriteLine("InitStartup: shutting down {0}", DebugOutput.TRACEINIT, module.Key);
                     module.Instance.ShutDown();
                 }
             }
@@ -230,7 +230,7 @@ namespace Com.HP.App.Startup
                     {
                         args.Add(line);
                     }
-                    DebugOutput.WriteLine("InitStartup: forwarded \"{0}\"", 1, string.Join(" ", (string[])args.ToArray(typeof(string))));
+                    DebugOutput.WriteLine("InitStartup: forwarded \"{0}\"", DebugOutput.TRACEINIT, string.Join(" ", (string[])args.ToArray(typeof(string))));
                     _invoker.BeginInvoke(new Action<string[]>(Route), new object[] { args.ToArray(typeof(string)) });
                     client.GetStream().WriteByte(1);
                 }

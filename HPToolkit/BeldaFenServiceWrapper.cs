@@ -134,7 +134,7 @@ namespace Com.HP.App.HPToolkit
             }
             catch (Exception e)
             {
-                Com.HP.App.HPTools.HPDebug.DebugOutput.WriteLine("BeldaFenServiceWrapper.Send({0}) failed: {1}", 1, request.Url, e.Message);
+                Com.HP.App.HPTools.HPDebug.DebugOutput.WriteLine("BeldaFenServiceWrapper.Send({0}) failed: {1}", Com.HP.App.HPTools.HPDebug.DebugOutput.ERROR_WARNING_LEVEL, request.Url, e.Message);
                 response.ResponseCode = DeviceResponse.ResponseCodeEnum.ResponseCode_Connection_Failure;
             }
             return true;

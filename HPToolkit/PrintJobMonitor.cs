@@ -27,7 +27,7 @@ namespace Com.HP.App.HPToolkit
             catch (Exception e)
             {
                 _watcher = null;
-                DebugOutput.WriteLine("PrintJobMonitor.StartTracking(): print jobs are not watched: {0}", 1, e.Message);
+                DebugOutput.WriteLine("PrintJobMonitor.StartTracking(): print jobs are not watched: {0}", DebugOutput.ERROR_WARNING_LEVEL, e.Message);
             }
         }
 

@@ -36,8 +36,8 @@ namespace Com.HP.HPXML.PLSXML
         /// <summary>
         /// A manager for the device's PLS trees; the device is polled at its product information.
         /// </summary>
-        public PlsdmXmlObjectManager(ClientDevice device, string devGuid, IBeldaFenService hsc, bool deviceConnected)
-            : base(device, devGuid, hsc, deviceConnected, TreeUrl("ProductInformation"))
+        public PlsdmXmlObjectManager(ClientDevice device, string devGuid, IBeldaFenService service, bool deviceConnected)
+            : base(device, devGuid, service, deviceConnected, TreeUrl("ProductInformation"))
         {
         }
 
@@ -80,7 +80,7 @@ namespace Com.HP.HPXML.PLSXML
         {
             byte[] data = GetTreeData(TreeUrl(name), timeout);
             error = Error(data == null);
-            DebugOutput.WriteLine("PlsdmXmlObjectManager.GetRawData({0}): {1}", 3, name, error ?? "read");
+            DebugOutput.WriteLine("PlsdmXmlObjectManager.GetRawData({0}): {1}", DebugOutput.FLOW_LEVEL, name, error ?? "read");
             return data;
         }
 
@@ -98,7 +98,7 @@ namespace Com.HP.HPXML.PLSXML
         /// </summary>
         public void SetRawDataToTreeName(string treeName, string data, out string error, int timeout)
         {
-            DebugOutput.WriteLine("PlsdmXmlObjectManager.SetRawDataToTreeName({0})", 3, treeName);
+            DebugOutput.WriteLine("PlsdmXmlObjectManager.SetRawDataToTreeName({0})", DebugOutput.FLOW_LEVEL, treeName);
             SetRawDataToUrl(FormUrl, data, out error, timeout);
         }
 
@@ -109,7 +109,7 @@ namespace Com.HP.HPXML.PLSXML
         {
             SetData(url, data, SetType.Post, timeout);
             error = Error(false);
-            DebugOutput.WriteLine("PlsdmXmlObjectManager.SetRawDataToUrl({0}): {1}", 3, url, error ?? "written");
+            DebugOutput.WriteLine("PlsdmXmlObjectManager.SetRawDataToUrl({0}): {1}", DebugOutput.FLOW_LEVEL, url, error ?? "written");
         }
 
         /// <summary>

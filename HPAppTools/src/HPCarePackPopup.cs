@@ -595,7 +595,7 @@ namespace Com.HP.App.HPAppTools
                     {
                         HPDebug.DebugOutput.WriteLine("HPCarePackPopup:DisplayImage() - Could not display image data for offer ({0}): {1}",
                                                         (int)HPDebug.DEBUG_LEVEL.ERROR_MESSAGES,
-                                                        (string)offer["descriptionText"], argEx.Message);
+                                                        offer["descriptionText"], argEx.Message);
                         pnlContent.Controls.Remove( picOfferImage );
                         return;
                     }

@@ -113,7 +113,7 @@ namespace Com.HP.App.HPToolkit.HPDevice
             }
             catch (Exception e)
             {
-                DebugOutput.WriteLine("EnumerateClientDeviceList.Poll() failed: {0}", 1, e.Message);
+                DebugOutput.WriteLine("EnumerateClientDeviceList.Poll() failed: {0}", DebugOutput.ERROR_WARNING_LEVEL, e.Message);
             }
             if (!_disposed)
             {
@@ -154,7 +154,7 @@ namespace Com.HP.App.HPToolkit.HPDevice
                         _deviceList.Remove(device.PortName);
                         _connected.Remove(device.PortName);
                         BeldaFenServiceWrapper.Instance().Unregister(device.DevGuid);
-                        DebugOutput.WriteLine("EnumerateClientDeviceList: removed {0}", 1, device.PortName);
+                        DebugOutput.WriteLine("EnumerateClientDeviceList: removed {0}", DebugOutput.TRACEINIT, device.PortName);
                         if (ClientEnumerationRemoveEvent != null)
                         {
                             ClientEnumerationRemoveEvent(this, new DevEnumEventArgs(device.PortName));
@@ -177,7 +177,7 @@ namespace Com.HP.App.HPToolkit.HPDevice
             }
             catch (Exception e)
             {
-                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} on {1} is not supported: {2}", 1, hpDevice.MakeAndModel, hpDevice.PortName, e.Message);
+                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} on {1} is not supported: {2}", DebugOutput.ERROR_WARNING_LEVEL, hpDevice.MakeAndModel, hpDevice.PortName, e.Message);
                 return;
             }
             BeldaFenServiceWrapper.Instance().Register(device.DevGuid, hpDevice);
@@ -186,16 +186,16 @@ namespace Com.HP.App.HPToolkit.HPDevice
             {
                 // Reads and writes the printer's LEDM documents; follows DeviceConnectionStateEvent.
                 device["XmlObjectManager"] = new LedmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
-                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its LedmXmlObjectManager", 1, device.PortName);
+                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its LedmXmlObjectManager", DebugOutput.TRACEINIT, device.PortName);
             }
             else if ((string)device["dataModelName"] == "PLSXML")
             {
                 device["XmlObjectManager"] = new Com.HP.HPXML.PLSXML.PlsdmXmlObjectManager(device, device.DevGuid, BeldaFenServiceWrapper.Instance(), IsDeviceConnected(device.PortName));
-                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its PlsdmXmlObjectManager", 1, device.PortName);
+                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} holds its PlsdmXmlObjectManager", DebugOutput.TRACEINIT, device.PortName);
             }
             device["ViewProcessor"] = new Com.HP.App.HPAppTools.GuidoViewProcessor(device);
             _deviceList[device.PortName] = device;
-            DebugOutput.WriteLine("EnumerateClientDeviceList: added {0} ({1}, {2}, model {3}, address {4}, guid {5}, {6})", 1, device.PortName, device.FriendlyName,
+            DebugOutput.WriteLine("EnumerateClientDeviceList: added {0} ({1}, {2}, model {3}, address {4}, guid {5}, {6})", DebugOutput.TRACEINIT, device.PortName, device.FriendlyName,
                 device.ModelName, device["model"], device.DefaultIpAddress, device.DevGuid, IsDeviceConnected(device.PortName) ? "connected" : "disconnected");
             if (ClientEnumerationAdditionEvent != null)
             {
@@ -209,7 +209,7 @@ namespace Com.HP.App.HPToolkit.HPDevice
             if (connected != IsDeviceConnected(device.PortName))
             {
                 _connected[device.PortName] = connected;
-                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} {1}", 1, device.PortName, connected ? "connected" : "disconnected");
+                DebugOutput.WriteLine("EnumerateClientDeviceList: {0} {1}", DebugOutput.TRACEINIT, device.PortName, connected ? "connected" : "disconnected");
                 if (DeviceConnectionStateEvent != null)
                 {
                     DeviceConnectionStateEvent(device.DevGuid, connected
@@ -227,8 +227,8 @@ namespace Com.HP.App.HPToolkit.HPDevice
         {
             DeviceResponse response = null;
             bool sent = BeldaFenServiceWrapper.Instance().HttpGetRequest(device.DevGuid, new DeviceRequest((string)device["pollingUrl"], null, null), ref response);
-            DebugOutput.WriteLine("EnumerateClientDeviceList: {0} answers {1} for {2}", 3, device.PortName, sent ? ((int)response.ResponseCode).ToString() : "nothing", device["pollingUrl"]);
-            return sent && ((int)response.ResponseCode == 200 || (int)response.ResponseCode == 401);
+            DebugOutput.WriteLine("EnumerateClientDeviceList: {0} answers {1} for {2}", DebugOutput.FLOW_LEVEL, device.PortName, sent ? ((int)response.ResponseCode).ToString() : "nothing", device["pollingUrl"]);
+            return sent && (response.ResponseCode == DeviceResponse.ResponseCodeEnum.ResponseCode_Ok || (int)response.ResponseCode == 401);
         }
 
         private static SupportedDeviceList SupportedDevices()

@@ -44,7 +44,7 @@ namespace Com.HP.App.HPTools.LogTools
         {
             if (_logging)
             {
-                Com.HP.App.HPTools.HPDebug.DebugOutput.WriteLine("HPLogger {0} [{1}] {2}", 3, kind, type, _privateData ? "(private data)" : message);
+                Com.HP.App.HPTools.HPDebug.DebugOutput.WriteLine("HPLogger {0} [{1}] {2}", Com.HP.App.HPTools.HPDebug.DebugOutput.FLOW_LEVEL, kind, type, _privateData ? "(private data)" : message);
             }
         }
     }

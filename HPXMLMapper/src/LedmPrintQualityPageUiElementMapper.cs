@@ -281,7 +281,7 @@ namespace Com.HP.HPXML.Mapper {
 
         public void CalibrateNow() {
 			if (_internalPrintCap == null) {
-				_internalPrintCap = (hpLedmInternalPrintCap) ((LedmXmlObjectManager) this.ObjectManager).GetTreeObject(hpLedmInternalPrintCap.TagName);
+				_internalPrintCap = (hpLedmInternalPrintCap) this.ObjectManager.GetTreeObject(hpLedmInternalPrintCap.TagName);
 			}
 			((LedmXmlObjectManager) this.ObjectManager).PrintInternalPage(InternalPrint.JobType.Startup, _internalPrintCap.JobUrl);
 		}

@@ -26,7 +26,7 @@ namespace AxSHDocVw
         {
             LocationURL = url;
             Text = url;
-            DebugOutput.WriteLine("AxWebBrowser: opening " + url, 1);
+            DebugOutput.WriteLine("AxWebBrowser: opening " + url, DebugOutput.TRACEINIT);
         }
 
         public void BeginInit()

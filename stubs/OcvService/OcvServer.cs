@@ -102,12 +102,12 @@ namespace OcvService
                     using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                         body = reader.ReadToEnd();
                     string page = Answer(body);
-                    Reply(context.Response, page == null ? 400 : 200, page ?? "No OCV_XML request.");
+                    Reply(context.Response, (int)(page == null ? HttpStatusCode.BadRequest : HttpStatusCode.OK), page ?? "No OCV_XML request.");
                 }
                 catch (Exception ex)
                 {
                     Console.Error.WriteLine("OcvService: " + ex.Message);
-                    Reply(context.Response, 400, "Unreadable OCV_XML request.");
+                    Reply(context.Response, (int)HttpStatusCode.BadRequest, "Unreadable OCV_XML request.");
                 }
             }
         }
