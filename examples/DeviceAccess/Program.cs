@@ -73,10 +73,10 @@ namespace DeviceAccess
             }
 
             // MAC-to-IP discovery (the hpzjcd01 stand-in answers from this machine's ARP table).
-            string[] arp = File.ReadAllLines("/proc/net/arp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).FirstOrDefault(c => c.Length > 3 && (Convert.ToInt32(c[2], 16) & 2) != 0);
-            HttpWebCommunication discovery = new HttpWebCommunication(logger, new DeviceDiscovery(new RBacabodMarshaller(), logger), new HttpProxy(logger)) { MacAddress = arp == null ? null : arp[3] };
+            string[] arpEntry = File.ReadAllLines("/proc/net/arp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).FirstOrDefault(fields => fields.Length > 3 && (Convert.ToInt32(fields[2], 16) & 2) != 0);
+            HttpWebCommunication discovery = new HttpWebCommunication(logger, new DeviceDiscovery(new RBacabodMarshaller(), logger), new HttpProxy(logger)) { MacAddress = arpEntry == null ? null : arpEntry[3] };
             Console.WriteLine();
-            Console.WriteLine(arp == null ? "DiscoverDevice: this machine's ARP table has no entry" : string.Format("DiscoverDevice({0}): {1}, Address {2}", arp[3], discovery.DiscoverDevice(), discovery.Address));
+            Console.WriteLine(arpEntry == null ? "DiscoverDevice: this machine's ARP table has no entry" : string.Format("DiscoverDevice({0}): {1}, Address {2}", arpEntry[3], discovery.DiscoverDevice(), discovery.Address));
             Console.WriteLine();
             Console.WriteLine("Log: {0}", logFile);
         }

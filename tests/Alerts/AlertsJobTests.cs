@@ -52,10 +52,10 @@ namespace Tests.Alerts
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
-                string log = Path.Combine(a.P.Folder.Path, "scan.log");
+                string log = Path.Combine(a.Printers.Folder.Path, "scan.log");
                 Environment.SetEnvironmentVariable("SCAN_APP_LOG", log);
                 InitNotifications notifications = new InitNotifications();
-                notifications.InitializeModule(a.P.Modules);
+                notifications.InitializeModule(a.Printers.Modules);
                 Assert.True(InitNotifications.IsNotificationsInitialized);
                 notifications.ModifyRunningOptions(new[] { "/notifications:DevAddr=USB001", "DevMon=On", "DevHostId=host7" });
                 Assert.True(a.Ledm.IsMonitorForScanTo);
@@ -71,7 +71,7 @@ namespace Tests.Alerts
             using (AlertsPrinter a = new AlertsPrinter())
             {
                 InitTestHarnessInterface harness = new InitTestHarnessInterface();
-                harness.InitializeModule(a.P.Modules);
+                harness.InitializeModule(a.Printers.Modules);
                 Assert.True(InitTestHarnessInterface.IsTestHarnessInterfaceInitialized);
                 int shown = AlertsPrinter.Popups<LEDMPopupAlert>().Length;
                 a.Manager.TestHarnessPrintJobIntercept("USB001");
@@ -204,7 +204,7 @@ namespace Tests.Alerts
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
-                AlertsConfigControl page = new AlertsConfigControl(a.Device, a.P.Modules);
+                AlertsConfigControl page = new AlertsConfigControl(a.Device, a.Printers.Modules);
                 page.CreateControl();
                 Field<CheckBox>(page, "checkAlertPopup").Checked = false;
                 Field<Button>(page, "btnApply").PerformClick();
@@ -214,7 +214,7 @@ namespace Tests.Alerts
                 // The second page is the one the printer's view file lists as SetupAlerts.
                 Com.HP.App.HPAppTools.ViewProcessor view = (Com.HP.App.HPAppTools.ViewProcessor)a.Device["ViewProcessor"];
                 view.InitializeView(a.Device.ModelName);
-                view.StartupModules = a.P.Modules;
+                view.StartupModules = a.Printers.Modules;
                 AlertsConfigControlAbstractModel second = (AlertsConfigControlAbstractModel)view.GetPageObject("SetupAlerts");
                 second.CreateControl();
                 Assert.False(Field<CheckBox>(second, "chkShowAlertsAsPopup").Checked);
@@ -253,7 +253,7 @@ namespace Tests.Alerts
             {
                 Assert.Equal("https://support.vendor.example/hub/product?page=support&lang=en&cc=US&query=Tintoria+CL20+Color+MFP&client=printerapp",
                     new HubLinkGenerator(a.Device).getHubLink(null));
-                string links = Path.Combine(a.P.Folder.Path, "AlertHelpLinks.xml");
+                string links = Path.Combine(a.Printers.Folder.Path, "AlertHelpLinks.xml");
                 File.WriteAllText(links, "<AlertHelpLinks xmlns=\"http://www.hp.com/schemas/imaging/con/alerthelplinks/2009/10/27\"><ProductSeriesName>Tintoria</ProductSeriesName>"
                     + "<HelpAppSubPath>help</HelpAppSubPath><AlertInfo><AlertLink><LEDMAlertID_Location>closeDoorOrCover_front</LEDMAlertID_Location>"
                     + "<PathToHLC>/opt/%ProductSeriesName%/%HelpAppSubPath%/hlc</PathToHLC><HLCArgs>-topic %LEDMAlertID_Location%</HLCArgs></AlertLink></AlertInfo></AlertHelpLinks>");
@@ -270,7 +270,7 @@ namespace Tests.Alerts
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
-                string log = Path.Combine(a.P.Folder.Path, "scan.log");
+                string log = Path.Combine(a.Printers.Folder.Path, "scan.log");
                 Environment.SetEnvironmentVariable("SCAN_APP_LOG", log);
                 new ScanToTools().StartScanButtonPressed("USB001", a.Device);
                 new ScanToTools().StartScanToButtonPressed("USB001", "Desk \"A\"", "host7", "HOST7", a.Device);

@@ -18,7 +18,7 @@ namespace Tests.Alerts
     /// </summary>
     public sealed class AlertsPrinter : IDisposable
     {
-        public readonly ToolsPrinters P = new ToolsPrinters();
+        public readonly ToolsPrinters Printers = new ToolsPrinters();
         public readonly InitAlerts Alerts = new InitAlerts();
 
         /// <summary>
@@ -32,32 +32,32 @@ namespace Tests.Alerts
             {
                 prepare(this);
             }
-            P.Modules["MasterPollingSwitch"] = new DevicePollingMasterSwitchManager();
-            P.Modules["FUS"] = new FUSManager();
-            P.Modules["TMCarePack"] = new TMCarePack();
+            Printers.Modules["MasterPollingSwitch"] = new DevicePollingMasterSwitchManager();
+            Printers.Modules["FUS"] = new FUSManager();
+            Printers.Modules["TMCarePack"] = new TMCarePack();
             foreach (string module in new[] { "MasterPollingSwitch", "FUS", "TMCarePack" })
             {
-                ((Com.HP.App.HPTools.IStartupModule)P.Modules[module]).InitializeModule(P.Modules);
+                ((Com.HP.App.HPTools.IStartupModule)Printers.Modules[module]).InitializeModule(Printers.Modules);
             }
             Start();
         }
 
         public void Start()
         {
-            Alerts.InitializeModule(P.Modules);
-            P.Modules["Alerts"] = Alerts;
+            Alerts.InitializeModule(Printers.Modules);
+            Printers.Modules["Alerts"] = Alerts;
         }
 
         public StateManager Manager { get { return Alerts.GetMasterManager; } }
         public StateDevice Ledm { get { return Manager.GetStateDevice("USB001"); } }
-        public ClientDevice Device { get { return P.Ledm; } }
+        public ClientDevice Device { get { return Printers.Ledm; } }
 
         /// <summary>
         /// A document of the printer copy.
         /// </summary>
         public string Doc(string name)
         {
-            return Path.Combine(P.Folder.Path, "DevMgmt", name);
+            return Path.Combine(Printers.Folder.Path, "DevMgmt", name);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Tests.Alerts
         public void Dispose()
         {
             Stop();
-            P.Dispose();
+            Printers.Dispose();
             ClearKept();
         }
     }

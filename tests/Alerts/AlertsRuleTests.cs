@@ -27,14 +27,14 @@ namespace Tests.Alerts
             {
                 string tree = a.Doc("DiscoveryTree.xml");
                 File.Move(tree, tree + ".away");
-                a.P.List.Enumerate();
+                a.Printers.List.Enumerate();
                 Assert.True(Pump(() => !a.Ledm.IsDeviceConnected));
                 File.Move(tree + ".away", tree);
-                a.P.List.Enumerate();
+                a.Printers.List.Enumerate();
                 Assert.True(Pump(() => a.Ledm.IsDeviceConnected));
-                string printers = Path.Combine(a.P.Folder.Path, "DeviceSimulator.xml");
+                string printers = Path.Combine(a.Printers.Folder.Path, "DeviceSimulator.xml");
                 File.WriteAllText(printers, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(printers), "<Device friendlyName=\"Tintoria CL20.*?</Device>", "", System.Text.RegularExpressions.RegexOptions.Singleline));
-                a.P.List.Enumerate();
+                a.Printers.List.Enumerate();
                 Assert.True(Pump(() => a.Manager.GetStateDevice("USB001") == null));
             }
         }
@@ -188,7 +188,7 @@ namespace Tests.Alerts
         {
             using (AlertsPrinter a = new AlertsPrinter())
             {
-                string log = Path.Combine(a.P.Folder.Path, "scan.log");
+                string log = Path.Combine(a.Printers.Folder.Path, "scan.log");
                 Environment.SetEnvironmentVariable("SCAN_APP_LOG", log);
                 new ScanToTools().InitializeScanTo("USB001", a.Device);
                 new ScanToTools().ReSendDestination("USB001", a.Device);

@@ -44,8 +44,8 @@ namespace Tests.App
                 FakeModule ui = new FakeModule { Dialog = true };
                 host.Add("FrameworkUI", "/ui:", true, ui);
                 int port = int.Parse((string)Preferences.GetValue("InstancePort"));
-                int devices = 0;
-                bool tray = false;
+                int deviceCount = 0;
+                bool trayVisible = false;
                 bool[] forwarded = new bool[2];
                 // The program runs on this thread (Mono's Windows Forms serve one thread of a
                 // process); a second launch's arguments come from another.
@@ -56,16 +56,16 @@ namespace Tests.App
                     {
                         Thread.Sleep(100);
                     }
-                    devices = ((EnumerateClientDeviceList)host.Modules["Enumeration"]).DeviceList.Count;
-                    tray = ToolsPrinters.Field<NotifyIcon>(ToolsPrinters.Field<object>(((InitAlerts)host.Modules["Alerts"]).GetMasterManager, "_systray"), "_sysTrayIcon").Visible;
+                    deviceCount = ((EnumerateClientDeviceList)host.Modules["Enumeration"]).DeviceList.Count;
+                    trayVisible = ToolsPrinters.Field<NotifyIcon>(ToolsPrinters.Field<object>(((InitAlerts)host.Modules["Alerts"]).GetMasterManager, "_systray"), "_sysTrayIcon").Visible;
                     forwarded[0] = InitStartup.ForwardToRunningInstance(port, new[] { "/ui:", "device=USB001", "pageName=Status" });
                     forwarded[1] = InitStartup.ForwardToRunningInstance(port, new[] { "/shutdown" });
                 });
                 launch.Start();
                 host.Run(new string[0]);
                 launch.Join();
-                Assert.Equal(2, devices);
-                Assert.True(tray);
+                Assert.Equal(2, deviceCount);
+                Assert.True(trayVisible);
                 Assert.Equal(1, ui.Initialized);
                 Assert.Equal(new[] { true, true }, forwarded);
                 Assert.Equal(new[] { "/ui: device=USB001 pageName=Status" }, ui.Options.ToArray());

@@ -55,12 +55,12 @@ namespace Tests.Device
             using (DeviceFolder folder = new DeviceFolder())
             {
                 // The LEDM documents answer on port 8080, the PLS-XML ones on port 80.
-                string pls80 = Path.Combine(folder.Path, "pls");
-                Directory.CreateDirectory(pls80);
-                Directory.Move(Path.Combine(folder.Path, "hp"), Path.Combine(pls80, "hp"));
+                string plsFolder = Path.Combine(folder.Path, "pls");
+                Directory.CreateDirectory(plsFolder);
+                Directory.Move(Path.Combine(folder.Path, "hp"), Path.Combine(plsFolder, "hp"));
                 NetworkPrinterServer ledmServer = new NetworkPrinterServer(), plsServer = new NetworkPrinterServer();
                 ledmServer.Start(folder.Path, 8080);
-                plsServer.Start(pls80, 80);
+                plsServer.Start(plsFolder, 80);
                 try
                 {
                     LocalDevices local = new LocalDevices(Logger, new MemoryRegistry(), null);
@@ -75,7 +75,7 @@ namespace Tests.Device
                     Assert.IsType<PlsXmlDevice>(pls);
                     Assert.Equal(new[] { "Tintoria 3600 Laser", "02A0B0C03600" }, new[] { pls.MakeAndModel, pls.MacAddress });
 
-                    File.Delete(Path.Combine(pls80, "hp", "device", "product_information.xml"));
+                    File.Delete(Path.Combine(plsFolder, "hp", "device", "product_information.xml"));
                     Assert.Equal("404", Assert.Throws<HttpCommunicationException>(() => local.GetDeviceByAddress("127.0.0.1")).Response.ResponseCode);
                 }
                 finally

@@ -31,7 +31,7 @@ namespace Tests.Window
         /// </summary>
         private sealed class Window : IDisposable
         {
-            public readonly ToolsPrinters P = new ToolsPrinters();
+            public readonly ToolsPrinters Printers = new ToolsPrinters();
             public readonly InitFrameworkUI Ui = new InitFrameworkUI();
             public FrameworkUIForm Form;
             public TreeView Tree;
@@ -44,15 +44,15 @@ namespace Tests.Window
                 }
                 Environment.SetEnvironmentVariable("XDG_OPEN_LOG", Opened);
                 TMCarePack offers = new TMCarePack();
-                offers.InitializeModule(P.Modules);
-                P.Modules["TMCarePack"] = offers;
-                Ui.InitializeModule(P.Modules);
+                offers.InitializeModule(Printers.Modules);
+                Printers.Modules["TMCarePack"] = offers;
+                Ui.InitializeModule(Printers.Modules);
                 Form = Ui.FrameworkUI;
                 Tree = Field<TreeView>(Field<DeviceListControl>(Form, "_deviceListControl"), "deviceListTreeView");
                 Application.DoEvents();
             }
 
-            public string Opened { get { return Path.Combine(P.Folder.Path, "opened.log"); } }
+            public string Opened { get { return Path.Combine(Printers.Folder.Path, "opened.log"); } }
 
             /// <summary>
             /// Lists the PLS printer in DeviceSimulator.xml or not, and enumerates again off this
@@ -60,7 +60,7 @@ namespace Tests.Window
             /// </summary>
             public void SetPrinters(bool withPls)
             {
-                string file = Path.Combine(P.Folder.Path, "DeviceSimulator.xml");
+                string file = Path.Combine(Printers.Folder.Path, "DeviceSimulator.xml");
                 string xml = File.ReadAllText(Path.Combine(Bin, "..", "stubs", "printer", "DeviceSimulator.xml"));
                 File.WriteAllText(file, withPls ? xml : Regex.Replace(xml, "<Device friendlyName=\"Tintoria 3600 Laser\".*?</Device>", "", RegexOptions.Singleline));
                 Enumerate();
@@ -68,7 +68,7 @@ namespace Tests.Window
 
             public void Enumerate()
             {
-                Thread enumeration = new Thread(P.List.Enumerate);
+                Thread enumeration = new Thread(Printers.List.Enumerate);
                 enumeration.Start();
                 Assert.True(Pump(() => !enumeration.IsAlive));
             }
@@ -101,7 +101,7 @@ namespace Tests.Window
             public void Dispose()
             {
                 Ui.ShutDown();
-                P.Dispose();
+                Printers.Dispose();
             }
         }
 
@@ -156,7 +156,7 @@ namespace Tests.Window
                 w.SetPrinters(true);
                 Assert.Equal(2, w.Node("Tintoria 3600 Laser").ImageIndex);
 
-                string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
+                string tree = Path.Combine(w.Printers.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
                 File.Move(tree, tree + ".away");
                 w.Enumerate();
                 Assert.Equal(17, w.Node("Tintoria CL20 Color MFP").ImageIndex);
@@ -187,7 +187,7 @@ namespace Tests.Window
                 Assert.IsType<PasswordControl>(w.Select("Tintoria CL20 Color MFP/Printer/Password"));
 
                 // A printer that stops answering: its page's error is shown, and its icon turns.
-                string tree = Path.Combine(w.P.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
+                string tree = Path.Combine(w.Printers.Folder.Path, "DevMgmt", "DiscoveryTree.xml");
                 File.Delete(tree);
                 w.Enumerate();
                 string shown = null;
@@ -203,7 +203,7 @@ namespace Tests.Window
         /// </summary>
         private static void SetPassword(Window w, string base64)
         {
-            string security = Path.Combine(w.P.Folder.Path, "DevMgmt", "SecurityDyn.xml");
+            string security = Path.Combine(w.Printers.Folder.Path, "DevMgmt", "SecurityDyn.xml");
             File.WriteAllText(security, File.ReadAllText(security).Replace("</SecurityDyn>", "<Password>" + base64 + "</Password></SecurityDyn>"));
         }
 
@@ -230,7 +230,7 @@ namespace Tests.Window
                 ErrorLogControl log = (ErrorLogControl)w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 Assert.True(print.Enabled && refresh.Enabled);
 
-                string logs = Path.Combine(w.P.Folder.Path, "DevMgmt", "ProductLogsDyn.xml");
+                string logs = Path.Combine(w.Printers.Folder.Path, "DevMgmt", "ProductLogsDyn.xml");
                 File.WriteAllText(logs, File.ReadAllText(logs).Replace("jam in tray 2", "jam in tray 3"));
                 Click(toolbar, refresh);
                 Assert.Contains("jam in tray 3", AllText(log));
@@ -267,7 +267,7 @@ namespace Tests.Window
         {
             using (Window w = new Window())
             {
-                string tree = Path.Combine(w.P.Folder.Path, "hp", "device", "product_information.xml");
+                string tree = Path.Combine(w.Printers.Folder.Path, "hp", "device", "product_information.xml");
                 File.Move(tree, tree + ".away");
                 w.Enumerate();
                 w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
@@ -312,10 +312,10 @@ namespace Tests.Window
             {
                 if (!Com.HP.App.HPTools.HPDebug.DebugOutput.IsDebugEnabled())
                 {
-                    Com.HP.App.HPTools.HPDebug.DebugOutput.Start(Path.Combine(w.P.Folder.Path, "trace.log"), 1);
+                    Com.HP.App.HPTools.HPDebug.DebugOutput.Start(Path.Combine(w.Printers.Folder.Path, "trace.log"), 1);
                 }
                 w.Select("Tintoria 3600 Laser/Printer/Print Modes");
-                string file = Path.Combine(w.P.Folder.Path, "settings.xml"), modes = Path.Combine(w.P.Folder.Path, "hp", "device", "print_modes.xml");
+                string file = Path.Combine(w.Printers.Folder.Path, "settings.xml"), modes = Path.Combine(w.Printers.Folder.Path, "hp", "device", "print_modes.xml");
                 BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
                 answer.Tick += (s, e) =>
@@ -415,7 +415,7 @@ namespace Tests.Window
                 Assert.StartsWith("http://apps.example/apps/Nav", Field<string>(w.Control<OtherLinksControl>("_otherLinksControl"), "_generalSupportHubUrl"));
 
                 // The PLS printer has no supplies-ordering document: ordering for it ends quietly.
-                new Com.HP.App.Alerts.SuppliesOrderingControl(w.P.Pls, "post-embed/ordersupplies-na");
+                new Com.HP.App.Alerts.SuppliesOrderingControl(w.Printers.Pls, "post-embed/ordersupplies-na");
 
                 HPCarePackPopup offers = null;
                 WhenShown<HPCarePackPopup>(f => offers = f);
@@ -468,7 +468,7 @@ namespace Tests.Window
         {
             using (Window w = new Window())
             {
-                ViewProcessor view = (ViewProcessor)w.P.Ledm["ViewProcessor"];
+                ViewProcessor view = (ViewProcessor)w.Printers.Ledm["ViewProcessor"];
                 Assert.True(w.Form.IsPasswordValid("USB001", view.GetPage("ErrorLog")));
                 SetPassword(w, "c2VjcmV0");
                 Preferences.SetElement("SWPasswordUSB001", "secret");
@@ -494,13 +494,13 @@ namespace Tests.Window
             using (Window w = new Window())
             {
                 OtherLinksControl links = w.Control<OtherLinksControl>("_otherLinksControl");
-                DfAPolicyManager policy = new DfAPolicyManager(w.P.Ledm);
+                DfAPolicyManager policy = new DfAPolicyManager(w.Printers.Ledm);
                 policy.SetDfAPolicyRegStringValue("GeneralSupportHubURL", "http://hub.example/");
                 policy.SetDfAPolicyRegStringValue("GeneralSupportHubURLText", "Ask the hub");
                 policy.SetDfAPolicyRegStringValue("eSupportURL", "http://support.example/");
                 policy.SetDfAPolicyRegStringValue("eSupportURLText", "Support");
                 policy.SetDfAPolicyRegStringValue("ShopForSuppliesURLPath", "shop/here");
-                links.setCurrentDevice(w.P.Ledm);
+                links.setCurrentDevice(w.Printers.Ledm);
                 Assert.Equal("Ask the hub", Field<LinkLabel>(links, "lnkProductSupport").Text);
                 w.Select("Tintoria CL20 Color MFP/Printer/Error Log");
                 Assert.Equal("shop/here", Field<string>(w.Form, "_sfsURLPathValue"));
@@ -508,10 +508,10 @@ namespace Tests.Window
                 // Support off, offers off: only registration is left; the other printer hides that.
                 policy.SetDfAPolicyRegDWORDVal("eSupportNotification", 0);
                 policy.SetDfACarePackRegDWORDVal("entNotification", 0);
-                links.setCurrentDevice(w.P.Ledm);
+                links.setCurrentDevice(w.Printers.Ledm);
                 Assert.Equal(new[] { "pnlRegisterProduct" }, Rows(w));
                 policy.SetDfAPolicyRegDWORDVal("eSupportNotification", 1);
-                links.setCurrentDevice(w.P.Pls);
+                links.setCurrentDevice(w.Printers.Pls);
                 Assert.Equal(new[] { "pnlProductSupport" }, Rows(w));
                 links.setCurrentDevice(null);
                 Assert.Equal(new[] { "pnlRegisterProduct" }, Rows(w));
