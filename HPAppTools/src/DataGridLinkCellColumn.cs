@@ -46,7 +46,7 @@ namespace Com.HP.App.HPAppTools
 			float fStringWidthHalf = myStringSize.Width/2;
             
             //Let's colour link differently when it has already been read/viewed.
-            SolidBrush InvoiceTextBrush = null;
+            SolidBrush linkTextBrush = null;
             string viewedTransfer = null;
 
             try 
@@ -60,13 +60,13 @@ namespace Com.HP.App.HPAppTools
             }
 			// Links already marked read are drawn gray. All others are drawn blue.
 			if(viewedTransfer != null && viewedTransfer == "faxRead")
-			    InvoiceTextBrush = new SolidBrush(Color.Gray);
+			    linkTextBrush = new SolidBrush(Color.Gray);
             else
-			    InvoiceTextBrush = new SolidBrush(Color.Blue);
+			    linkTextBrush = new SolidBrush(Color.Blue);
 
-			g.DrawString(Convert.ToString(value), myFont, InvoiceTextBrush, iCellWidthHalf - fStringWidthHalf, iCellHeightHalf - fCapHeightHalf);              
+			g.DrawString(Convert.ToString(value), myFont, linkTextBrush, iCellWidthHalf - fStringWidthHalf, iCellHeightHalf - fCapHeightHalf);              
 
-			InvoiceTextBrush.Dispose();
+			linkTextBrush.Dispose();
 		}
 
 		public void addFaxLink(string ID, string text)
