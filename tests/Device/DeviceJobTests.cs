@@ -64,6 +64,8 @@ namespace Tests.Device
                 try
                 {
                     LocalDevices local = new LocalDevices(Logger, new MemoryRegistry(), null);
+                    // The printer's certificate is taken for its own request; the process keeps its checks.
+                    Assert.Null(System.Net.ServicePointManager.ServerCertificateValidationCallback);
                     IHPDevice ledm = local.GetDeviceByAddress("127.0.0.1");
                     Assert.IsType<LedmDevice>(ledm);
                     Assert.Equal(new object[] { "127.0.0.1", true, "Tintoria CL20 Color MFP", "02A0B0C02001" },

@@ -57,8 +57,6 @@ namespace Com.HP.App.Device.DeviceSearch
             m_registry = registry;
             m_deviceList = deviceList;
             m_numUpdTargets = 0;
-            ServicePointManager.ServerCertificateValidationCallback +=
-                                AcceptAllCertificatePolicy;
         }
 
 
@@ -193,9 +191,11 @@ namespace Com.HP.App.Device.DeviceSearch
             // Check for 443 with WSD* first, if it's present
             try
             {
-                var web = new WebClient();
                 var url = String.Format("https://{0}/jd_diag.htm", hostNameOrIpAddress);
-                web.DownloadString(url);
+                var web = (HttpWebRequest)WebRequest.Create(url);
+                // The printer's own certificate is accepted for this request alone.
+                web.ServerCertificateValidationCallback = AcceptAllCertificatePolicy;
+                web.GetResponse().Close();
 
                 var assembly = Assembly.Load(wsdDeviceObject.assembly);
                 Type t = assembly.GetType(wsdDeviceObject.@class);
