@@ -910,7 +910,7 @@ namespace BeldaFen
             }
 
             // Heavy Envelopes
-            if (_printModes.HeavyEnvelopeMediaType != null)
+            if (_printModes.HeavyEnvelopeMediaTypeList != null)
             {
                 if (_printModes.HeavyEnvelopeMediaType.FusingSpecified)
                 {
@@ -964,9 +964,7 @@ namespace BeldaFen
             {
                 // Same one-time shrink as the Prepunched row. Envelopes and Heavy Envelopes share
                 // panel_MediaType_Envelopes, so the panel stays and only the Heavy Envelope
-                // drop-downs go. The test above this branch is on HeavyEnvelopeMediaType, not on
-                // its list as in the other sections, while the fill calls still read
-                // HeavyEnvelopeMediaTypeList.
+                // drop-downs go.
                 this.panel_MediaType_Envelopes.Height = (this.panel_MediaType_Envelopes.Height - 35);
                 this.panel_MediaType_Envelopes.Controls.Remove(this.comboBox_Fusing_HeavyEnvelope);
                 this.panel_MediaType_Envelopes.Controls.Remove(this.comboBox_Transfer_HeavyEnvelope);
@@ -1869,6 +1867,7 @@ namespace BeldaFen
             if (_printModes.BeltContactOptimizeSpecified)
             {
                 _OptimizeEnabled = true;
+                comboBox_Belt_Contact.Items.Clear();
                 _BeltContactMapper = _mapper.ProcessComboBoxList(comboBox_Belt_Contact, _printModes.BeltContactOptimize, _printModes.BeltContactOptimizeList, false);
             }
             else

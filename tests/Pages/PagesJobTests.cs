@@ -69,6 +69,9 @@ namespace Tests.Pages
         {
             using (ToolsPrinters p = new ToolsPrinters())
             {
+                // A heavy envelope setting without its list of values shows no row; the belt contact option has one.
+                File.WriteAllText("hp/device/print_modes.xml", File.ReadAllText("hp/device/print_modes.xml").Replace("</PrintModes>",
+                    "<HeavyEnvelopeMediaType><Fusing>1</Fusing></HeavyEnvelopeMediaType><BeltContactOptimize>0</BeltContactOptimize><BeltContactOptimizeList><Normal>0</Normal><Alternate>1</Alternate></BeltContactOptimizeList></PrintModes>"));
                 PrintModesControl page = Show<PrintModesControl>(p.Pls, "PrintModes");
                 ComboBox lightFusing = Field<ComboBox>(page, "comboBox_Fusing_Light");
                 Assert.Equal(new[] { "Lower", "Normal", "Higher" }, lightFusing.Items.Cast<object>());
@@ -99,6 +102,7 @@ namespace Tests.Pages
                 File.WriteAllText("hp/device/print_modes.xml", File.ReadAllText("hp/device/print_modes.xml").Replace("<Tray1Optimize>1<", "<Tray1Optimize>0<"));
                 page.RefreshSettings();
                 Assert.Equal("Normal", Field<ComboBox>(page, "comboBox_Tray_1").Text);
+                Assert.Equal(new[] { "Normal", "Alternate" }, Field<ComboBox>(page, "comboBox_Belt_Contact").Items.Cast<object>());
                 Assert.False(apply.Enabled);
                 Assert.Null(page.RetrieveError());
 
