@@ -244,11 +244,11 @@ namespace Com.HP.App.HPAppTools
 						// Ignore comment strings
 						if( !currentLine.StartsWith("#") )
 						{
-							// Each non-comment line must contain '='; a line without one throws
-							// IndexOutOfRange, and text after a second '=' is dropped. A later
-							// duplicate key replaces the earlier value.
-							string[] key_value = currentLine.Split( '=' );
-							nvc[key_value[0]] = key_value[1];
+							// A line without '=' is skipped, and a value keeps any '=' after the first. A
+							// later duplicate key replaces the earlier value.
+							string[] key_value = currentLine.Split( new char[] { '=' }, 2 );
+							if ( key_value.Length == 2 )
+								nvc[key_value[0]] = key_value[1];
 						}
 					}
 				}
@@ -277,8 +277,9 @@ namespace Com.HP.App.HPAppTools
 					// Ignore comment strings
 					if( !currentLine.StartsWith("#") )
 					{
-						string[] key_value = currentLine.Split( '=' );
-						nvc[key_value[0]] = key_value[1];
+						string[] key_value = currentLine.Split( new char[] { '=' }, 2 );
+						if ( key_value.Length == 2 )
+							nvc[key_value[0]] = key_value[1];
 					}
 				}
 			}

@@ -197,6 +197,16 @@ namespace Tests.Tools
         }
 
         [Fact]
+        public void KeyValueFilesSkipLinesWithoutEqualsSignAndKeepTheRestOfTheValue()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "# comment\nurl=http://host.example/?a=1\n\nno value\nname=Tintoria\n");
+            var values = AppUtilities.ReadKeyValueFile(file);
+            File.Delete(file);
+            Assert.Equal(new[] { "url=http://host.example/?a=1", "name=Tintoria" }, values.AllKeys.Select(k => k + "=" + values[k]));
+        }
+
+        [Fact]
         public void EmailAddressesAndHostNamesAreChecked()
         {
             NetArgValidate check = NetArgValidate.Instance();
