@@ -102,8 +102,9 @@ namespace Com.HP.App.HPAppTools
 			PlsdmXmlObjectManager xmlMgr = (PlsdmXmlObjectManager)device["XmlObjectManager"];
 			
 			byte[] obj = xmlMgr.GetRawData(pageName, out error, timeOut);
-			// UTF-8 decoding of the raw bytes; if GetRawData returns null on failure, GetString
-			// throws.
+			// No document when the printer sends none; error says why.
+			if (obj == null)
+				return null;
 			return (new HPXmlDocument(System.Text.Encoding.UTF8.GetString(obj)));
 		}
 		

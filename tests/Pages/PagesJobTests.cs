@@ -244,6 +244,12 @@ namespace Tests.Pages
                 string ledm = SaveChangeRestore(p.Ledm, "DevMgmt/ProductConfigDyn.xml", "<ContactPerson>Sam Porter<", "<ContactPerson>Nobody<");
                 Assert.Contains("<Tree name=\"hpLedmProductConfigDyn\" assembly=\"LEDMXMLObjects\"", ledm);
                 Assert.DoesNotContain("SerialNumber", ledm);
+
+                // A tree the printer does not send is the save's error, not an empty tree.
+                File.Delete("hp/device/print_modes.xml");
+                StoreSettingsToHost store = new StoreSettingsToHost(p.Pls);
+                store.Save(new MemoryStream());
+                Assert.Equal("404", store.getLastError());
             }
         }
 
