@@ -206,7 +206,17 @@ namespace BeldaFen
 
             LedmXmlObjectManager xmlMgr = (LedmXmlObjectManager)m_device["XmlObjectManager"];
 
-            hpLedmProductConfigDyn productConfigDyn = (hpLedmProductConfigDyn)xmlMgr.GetTreeObject(typeof(hpLedmProductConfigDyn));
+            hpLedmProductConfigDyn productConfigDyn = null;
+            try
+            {
+                productConfigDyn = (hpLedmProductConfigDyn)xmlMgr.GetTreeObject(typeof(hpLedmProductConfigDyn));
+            }
+            catch (Exception)
+            {
+                // The printer does not send its product config: its response code is the error,
+                // and no tree is saved.
+                m_lastError = xmlMgr.CurrentResponseCode;
+            }
 
             bool isFaxEnabled = false;
 

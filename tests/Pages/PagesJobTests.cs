@@ -250,6 +250,10 @@ namespace Tests.Pages
                 StoreSettingsToHost store = new StoreSettingsToHost(p.Pls);
                 store.Save(new MemoryStream());
                 Assert.Equal("404", store.getLastError());
+                File.Delete("DevMgmt/ProductConfigDyn.xml");
+                StoreLEDMSettingsToHost ledmStore = new StoreLEDMSettingsToHost(p.Ledm);
+                ledmStore.Save(new MemoryStream());
+                Assert.Equal("404", ledmStore.getLastError());
             }
         }
 
